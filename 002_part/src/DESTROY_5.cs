@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Same pickup as DESTROY_4, but fills ACCESORIES1.boxes2.
+/// </summary>
+public class DESTROY_5 : MonoBehaviour {
+
+public GameObject OBJ;
+public AudioClip SND;
+private int h;
+
+	void OnTriggerEnter (Collider car2) 
+	{
+       if(car2.gameObject.tag == "PLAYER" && h == 0)
+       {
+       h=1;
+	   
+	   ACCESORIES1.boxes2 += 0.1f;
+	   
+	   
+	   AudioSource.PlayClipAtPoint(SND, Camera.main.transform.localPosition);
+	   
+	   Destroy(gameObject);
+       }
+	}
+}

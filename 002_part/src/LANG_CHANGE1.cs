@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Same language choice as LANG_CHANGE, applied to a TextMesh and only once at Awake.
+/// </summary>
+public class LANG_CHANGE1 : MonoBehaviour {
+	
+	public string RUS;
+	public string ENG;
+	
+	
+	
+	void Awake () {
+		MENU_MANAGER.LANGUNAGE =  PlayerPrefs.GetInt("LANGUAGE");
+		
+				if (MENU_MANAGER.LANGUNAGE == 1)
+				{
+			gameObject.GetComponent<TextMesh>().text=""+RUS;
+				}
+				
+						if (MENU_MANAGER.LANGUNAGE == 0)
+						{
+			gameObject.GetComponent<TextMesh>().text=""+ENG;
+						}
+		}
+}

@@ -1,0 +1,304 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// This sets the three medal time targets, in the same units as the values shown, for the current
+/// race.
+/// </summary>
+public class RALLY_SET_TIME : MonoBehaviour {
+	
+	public int PARKOVKA_1_TIME;
+	public int PARKOVKA_2_TIME;
+	public int PARKOVKA_3_TIME;
+	
+	/// <summary>
+	/// A race ID outside 1 to 36 matches no branch and keeps the values set in the Inspector.
+	/// </summary>
+	void Awake ()
+	{
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 1)
+		{
+		PARKOVKA_1_TIME = 180;
+		PARKOVKA_2_TIME = 190;
+		PARKOVKA_3_TIME = 200;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 2)
+		{
+		PARKOVKA_1_TIME = 185;
+		PARKOVKA_2_TIME = 195;
+		PARKOVKA_3_TIME = 205;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 3)
+		{
+		PARKOVKA_1_TIME = 165;
+		PARKOVKA_2_TIME = 175;
+		PARKOVKA_3_TIME = 185;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 4)
+		{
+		PARKOVKA_1_TIME = 170;
+		PARKOVKA_2_TIME = 180;
+		PARKOVKA_3_TIME = 190;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 5)
+		{
+		PARKOVKA_1_TIME = 195;
+		PARKOVKA_2_TIME = 200;
+		PARKOVKA_3_TIME = 205;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 6)
+		{
+		PARKOVKA_1_TIME = 170;
+		PARKOVKA_2_TIME = 180;
+		PARKOVKA_3_TIME = 190;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 7)
+		{
+		PARKOVKA_1_TIME = 190;
+		PARKOVKA_2_TIME = 195;
+		PARKOVKA_3_TIME = 210;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 8)
+		{
+		PARKOVKA_1_TIME = 185;
+		PARKOVKA_2_TIME = 190;
+		PARKOVKA_3_TIME = 200;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 9)
+		{
+		PARKOVKA_1_TIME = 185;
+		PARKOVKA_2_TIME = 195;
+		PARKOVKA_3_TIME = 205;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 10)
+		{
+		PARKOVKA_1_TIME = 190;
+		PARKOVKA_2_TIME = 195;
+		PARKOVKA_3_TIME = 205;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 11)
+		{
+		PARKOVKA_1_TIME = 205;
+		PARKOVKA_2_TIME = 210;
+		PARKOVKA_3_TIME = 220;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 12)
+		{
+		PARKOVKA_1_TIME = 180;
+		PARKOVKA_2_TIME = 185;
+		PARKOVKA_3_TIME = 195;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 13)
+		{
+		PARKOVKA_1_TIME = 170;
+		PARKOVKA_2_TIME = 180;
+		PARKOVKA_3_TIME = 190;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 14)
+		{
+		PARKOVKA_1_TIME = 175;
+		PARKOVKA_2_TIME = 185;
+		PARKOVKA_3_TIME = 195;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 15)
+		{
+		PARKOVKA_1_TIME = 155;
+		PARKOVKA_2_TIME = 165;
+		PARKOVKA_3_TIME = 175;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 16)
+		{
+		PARKOVKA_1_TIME = 160;
+		PARKOVKA_2_TIME = 170;
+		PARKOVKA_3_TIME = 180;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 17)
+		{
+		PARKOVKA_1_TIME = 185;
+		PARKOVKA_2_TIME = 190;
+		// For race 17 the third target is lower than the second.
+		PARKOVKA_3_TIME = 185;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 18)
+		{
+		PARKOVKA_1_TIME = 160;
+		PARKOVKA_2_TIME = 170;
+		PARKOVKA_3_TIME = 180;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 19)
+		{
+		PARKOVKA_1_TIME = 180;
+		PARKOVKA_2_TIME = 185;
+		PARKOVKA_3_TIME = 200;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 20)
+		{
+		PARKOVKA_1_TIME = 175;
+		PARKOVKA_2_TIME = 180;
+		PARKOVKA_3_TIME = 190;
+		}
+		
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 21)
+		{
+		PARKOVKA_1_TIME = 175;
+		PARKOVKA_2_TIME = 185;
+		PARKOVKA_3_TIME = 195;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 22)
+		{
+		PARKOVKA_1_TIME = 180;
+		PARKOVKA_2_TIME = 185;
+		PARKOVKA_3_TIME = 195;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 23)
+		{
+		PARKOVKA_1_TIME = 195;
+		PARKOVKA_2_TIME = 200;
+		PARKOVKA_3_TIME = 210;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 24)
+		{
+		PARKOVKA_1_TIME = 170;
+		PARKOVKA_2_TIME = 175;
+		PARKOVKA_3_TIME = 185;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 25)
+		{
+		PARKOVKA_1_TIME = 160;
+		PARKOVKA_2_TIME = 175;
+		PARKOVKA_3_TIME = 180;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 26)
+		{
+		PARKOVKA_1_TIME = 140;
+		PARKOVKA_2_TIME = 150;
+		PARKOVKA_3_TIME = 160;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 27)
+		{
+		PARKOVKA_1_TIME = 150;
+		PARKOVKA_2_TIME = 155;
+		PARKOVKA_3_TIME = 165;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 28)
+		{
+		PARKOVKA_1_TIME = 165;
+		PARKOVKA_2_TIME = 170;
+		PARKOVKA_3_TIME = 180;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 29)
+		{
+		PARKOVKA_1_TIME = 160;
+		PARKOVKA_2_TIME = 165;
+		PARKOVKA_3_TIME = 175;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 30)
+		{
+		PARKOVKA_1_TIME = 130;
+		PARKOVKA_2_TIME = 135;
+		PARKOVKA_3_TIME = 140;
+		}
+		
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 31)
+		{
+		PARKOVKA_1_TIME = 150;
+		PARKOVKA_2_TIME = 155;
+		PARKOVKA_3_TIME = 165;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 32)
+		{
+		PARKOVKA_1_TIME = 160;
+		PARKOVKA_2_TIME = 175;
+		PARKOVKA_3_TIME = 180;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 33)
+		{
+		PARKOVKA_1_TIME = 160;
+		PARKOVKA_2_TIME = 170;
+		PARKOVKA_3_TIME = 180;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 34)
+		{
+		PARKOVKA_1_TIME = 170;
+		PARKOVKA_2_TIME = 180;
+		PARKOVKA_3_TIME = 190;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 35)
+		{
+		PARKOVKA_1_TIME = 165;
+		PARKOVKA_2_TIME = 170;
+		PARKOVKA_3_TIME = 175;
+		}
+		
+		if(GAME_MANAGER.PARKOVKA_LEVEL_ID == 36)
+		{
+		// Race 36 has far shorter targets than all the other races.
+		PARKOVKA_1_TIME = 70;
+		PARKOVKA_2_TIME = 75;
+		PARKOVKA_3_TIME = 80;
+		}
+		
+		
+		
+		
+		
+		
+		// The targets stored on GAME_MANAGER are 10 higher than the displayed ones; for example
+		// race 1 shows 180 and stores 190.
+		GAME_MANAGER.PARKOVKA_1_TIME_ = PARKOVKA_1_TIME + 10;
+		GAME_MANAGER.PARKOVKA_2_TIME_ = PARKOVKA_2_TIME + 10;
+		GAME_MANAGER.PARKOVKA_3_TIME_ = PARKOVKA_3_TIME + 10;
+		
+	// The same script is placed on three labels, and the GameObject name "1", "2" or "3" picks
+	// which target that label shows.
+	if(gameObject.name == "1")
+	{
+	gameObject.GetComponent<Text>().text = "" + PARKOVKA_1_TIME;
+	}
+	
+	if(gameObject.name == "2")
+	{
+	gameObject.GetComponent<Text>().text = "" + PARKOVKA_2_TIME;
+	}
+	
+	if(gameObject.name == "3")
+	{
+	gameObject.GetComponent<Text>().text = "" + PARKOVKA_3_TIME;
+	}
+	}
+	
+}

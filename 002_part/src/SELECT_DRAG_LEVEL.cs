@@ -1,0 +1,14 @@
+using UnityEngine;
+
+/// <summary>
+/// This activates only the level object for the chosen race, using a 1-based index.
+/// </summary>
+public class SELECT_DRAG_LEVEL : MonoBehaviour {
+	
+	public GameObject[] LEVELS;
+	
+	void Awake()
+	{
+	LEVELS[GAME_MANAGER.PARKOVKA_LEVEL_ID - 1].SetActive(true);
+	}
+}
