@@ -544,6 +544,22 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		MAIN_MENU_WIN.SetActive (true);
 		CLOSED_WINDOW.SetActive (false);
 	}
+	public void QUIT_MENU(){
+		EFFECT.enabled = true;
+		MAIN_MENU_WIN.SetActive (false);
+		QUIT_GAME_WIN.SetActive (true);
+	}
+	public void QUIT_MENU_YES(){
+		PlayerPrefs.Save();
+		AudioSource.PlayClipAtPoint(CLICK,Camera.main.transform.localPosition);
+		Application.Quit();
+	}
+	public void QUIT_MENU_NO(){
+		EFFECT.enabled = false;
+		AudioSource.PlayClipAtPoint(CLICK,Camera.main.transform.localPosition);
+		MAIN_MENU_WIN.SetActive (true);
+		QUIT_GAME_WIN.SetActive (false);
+	}
 	
 	
 	public void SET_FPS_OFF() {

@@ -1,0 +1,169 @@
+// Stand-in for Unity's UI (UnityEngine.UI, EventSystems) and immediate-mode GUI: not Unity
+// itself. Widgets hold their state and draw nothing; a GUI button is true once when the host
+// clicks its label.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class RectTransform : Transform
+	{
+		public Vector2 anchoredPosition { get; set; }
+		public Vector2 sizeDelta { get; set; }
+	}
+
+	public class Canvas : Behaviour { }
+
+	public class CanvasGroup : Behaviour
+	{
+		public float alpha { get; set; } = 1f;
+		public bool interactable { get; set; } = true;
+		public bool blocksRaycasts { get; set; } = true;
+	}
+
+	public class GUIStyle { public int fontSize; }
+	public class GUISkin
+	{
+		public GUIStyle label = new GUIStyle(), button = new GUIStyle(), box = new GUIStyle();
+	}
+	public sealed class GUILayoutOption { }
+
+	public static class GUI
+	{
+		static readonly HashSet<string> clicked = new HashSet<string>();
+		static readonly HashSet<string> shown = new HashSet<string>();
+		public static Color backgroundColor { get; set; } = Color.white;
+		public static Color color { get; set; } = Color.white;
+		public static GUISkin skin { get; set; } = new GUISkin();
+
+		/// <summary>The host's click: the next button drawn with this label returns true, once.</summary>
+		public static void Click(string label) { clicked.Add(label); }
+		internal static bool Pressed(string label)
+		{
+			shown.Add(label);
+			return clicked.Remove(label);
+		}
+		internal static void EndFrame() { shown.Clear(); }
+
+		public static void Label(Rect position, string text) { }
+		public static void Label(Rect position, string text, GUIStyle style) { }
+		public static void Box(Rect position, string text) { }
+		public static bool Button(Rect position, string text) { return Pressed(text); }
+		public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(text); }
+	}
+
+	public static class GUILayout
+	{
+		public static void BeginArea(Rect screenRect) { }
+		public static void EndArea() { }
+		public static void BeginHorizontal(params GUILayoutOption[] options) { }
+		public static void EndHorizontal() { }
+		public static void Space(float pixels) { }
+		public static GUILayoutOption MaxHeight(float height) { return new GUILayoutOption(); }
+		public static bool Button(string text, params GUILayoutOption[] options) { return GUI.Pressed(text); }
+	}
+}
+
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+	public delegate void UnityAction<T0>(T0 arg0);
+	public class UnityEvent<T0>
+	{
+		readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
+		public void AddListener(UnityAction<T0> call) { calls.Add(call); }
+		public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in calls.ToArray()) c(arg0); }
+	}
+	public class UnityEvent
+	{
+		readonly List<UnityAction> calls = new List<UnityAction>();
+		public void AddListener(UnityAction call) { calls.Add(call); }
+		public void RemoveAllListeners() { calls.Clear(); }
+		public void Invoke() { foreach (UnityAction c in calls.ToArray()) c(); }
+	}
+}
+
+namespace UnityEngine.UI
+{
+	public class Graphic : Behaviour
+	{
+		public Color color { get; set; } = Color.white;
+		public RectTransform rectTransform { get { return (RectTransform)transform; } }
+	}
+
+	public class Text : Graphic
+	{
+		public string text { get; set; } = "";
+		public int fontSize { get; set; } = 14;
+	}
+
+	public class Image : Graphic
+	{
+		public Sprite sprite { get; set; }
+		public float fillAmount { get; set; } = 1f;
+	}
+
+	public class Selectable : Behaviour
+	{
+		public bool interactable { get; set; } = true;
+		public Image image { get { return GetComponent<Image>(); } }
+	}
+
+	public class Button : Selectable
+	{
+		public class ButtonClickedEvent : Events.UnityEvent { }
+		public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
+	}
+
+	public class Slider : Selectable
+	{
+		public float value { get; set; }
+		public float minValue { get; set; }
+		public float maxValue { get; set; } = 1f;
+	}
+}
+
+namespace UnityEngine.EventSystems
+{
+	public class BaseEventData
+	{
+		public bool used { get; private set; }
+		public void Use() { used = true; }
+	}
+	public class PointerEventData : BaseEventData
+	{
+		public Vector2 position { get; set; }
+	}
+	public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, EndDrag }
+
+	/// <summary>Calls its entries' callbacks when the host passes an event on.</summary>
+	public class EventTrigger : MonoBehaviour
+	{
+		public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
+		public class Entry
+		{
+			public EventTriggerType eventID;
+			public TriggerEvent callback = new TriggerEvent();
+		}
+		public List<Entry> triggers { get; set; } = new List<Entry>();
+		public void Raise(EventTriggerType type, BaseEventData data)
+		{
+			foreach (Entry e in triggers.ToArray())
+				if (e.eventID == type) e.callback.Invoke(data);
+		}
+	}
+}
+
+namespace UnityEngine.SceneManagement
+{
+	public struct Scene
+	{
+		public int buildIndex;
+	}
+
+	public static class SceneManager
+	{
+		public static void LoadScene(int sceneBuildIndex) { Application.LoadLevel(sceneBuildIndex); }
+		public static Scene GetActiveScene() { return new Scene { buildIndex = Application.loadedLevel }; }
+	}
+}
