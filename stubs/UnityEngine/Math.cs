@@ -265,8 +265,8 @@ namespace UnityEngine
 		public Keyframe(float time, float value) { this.time = time; this.value = value; }
 	}
 
-	/// <summary>A curve through its keys; Evaluate interpolates between neighbours (linearly, where
-	/// Unity's default tangents would smooth) and holds the end values outside them.</summary>
+	/// <summary>A curve through its keys; Evaluate eases between neighbouring keys (a smooth step,
+	/// flat at each key) and holds the end values outside them.</summary>
 	[Serializable]
 	public class AnimationCurve
 	{
