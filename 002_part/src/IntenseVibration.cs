@@ -17,8 +17,8 @@ public class IntenseVibration : MonoBehaviour
     /// </summary>
     static IntenseVibration mInstance = null;
     /// <summary>
-    /// Lazily creates a GameObject carrying this component the first time it is used; its Start
-    /// runs a frame later, so the vibrator and patterns are not ready yet.
+    /// Lazily creates a GameObject carrying this component the first time it is used; its Awake
+    /// runs inside AddComponent, so the vibrator and patterns are ready for that first call.
     /// </summary>
     public static IntenseVibration Instance
     {
@@ -62,7 +62,7 @@ public class IntenseVibration : MonoBehaviour
     {
         // Stops any running vibration and clears the timer so a new call replaces the old one.
         Cancel();
-        mJVibrator.Call("vibrate", milliseconds);
+        mJVibrator?.Call("vibrate", milliseconds);
     }
 
     /// <summary> 
@@ -71,7 +71,7 @@ public class IntenseVibration : MonoBehaviour
     public void Vibrate(long[] pattern, int repeat)
     {
         Cancel();
-        mJVibrator.Call("vibrate", pattern, repeat);
+        mJVibrator?.Call("vibrate", pattern, repeat);
     }
 
     /// <summary> 
@@ -79,7 +79,7 @@ public class IntenseVibration : MonoBehaviour
     /// </summary>
     public void Vibrate(long milliseconds, int intensity)
     {
-        // Intensity must be 0 to 9, matching the ten patterns built in Start; other values are
+        // Intensity must be 0 to 9, matching the ten patterns built in Awake; other values are
         // silently ignored.
         if (intensity >= 0 && intensity < 10)
         {
@@ -97,16 +97,16 @@ public class IntenseVibration : MonoBehaviour
     public void Cancel()
     {
         mVibrateTimeLeft = 0;
-        mJVibrator.Call("cancel");
+        mJVibrator?.Call("cancel");
     }
 
     /// <summary> 
-    /// Init when the script starts.
+    /// Init when the component is added.
     /// </summary>
-    void Start()
+    void Awake()
     {
-        // With the setting off, the component is disabled and mJVibrator stays unset, so later
-        // calls through Instance would fail.
+        // With the setting off, the component is disabled and mJVibrator stays unset, so calls
+        // through Instance do nothing.
         if (MENU_MANAGER.VIBRATOR == 1)
         {
 			Init();

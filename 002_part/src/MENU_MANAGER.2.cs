@@ -483,4 +483,34 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		MAP1.GetComponent<Image> ().color = new Color (0.7f, 0.7f, 0.7f, 0.6f);
 	}
 	#endregion
+	
+	#region SELECT WEATHER
+	/// <summary>
+	/// The index written here (0 sunny, 1 rain, 2 fog, 3 night) is what Awake reads back from
+	/// "WEATHERS"; Update shows it on the four borders.
+	/// </summary>
+	public void _SELECT_SUNNY () {
+		select_weather_memory = 0;
+		AudioSource.PlayClipAtPoint (CLICK, Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("WEATHERS", 0);
+	}
+	
+	public void _SELECT_RAIN () {
+		select_weather_memory = 1;
+		AudioSource.PlayClipAtPoint (CLICK, Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("WEATHERS", 1);
+	}
+	
+	public void _SELECT_FOG () {
+		select_weather_memory = 2;
+		AudioSource.PlayClipAtPoint (CLICK, Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("WEATHERS", 2);
+	}
+	
+	public void _SELECT_NIGHT () {
+		select_weather_memory = 3;
+		AudioSource.PlayClipAtPoint (CLICK, Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("WEATHERS", 3);
+	}
+	#endregion
 }

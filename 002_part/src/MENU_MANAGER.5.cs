@@ -235,10 +235,10 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		long lengthPauses = 100; // Define the pauses between vibrations
 		
 		long[] my_pattern = { lengthPauses, lengthSpire,lengthPauses,lengthSpire,lengthPauses,lengthSpire,lengthPauses,lengthSpike,lengthPauses,lengthSpike,lengthPauses, lengthSpire,lengthPauses,lengthSpire,lengthPauses,lengthSpire};
-		IntenseVibration.Instance.Vibrate (my_pattern, -1); // Call vibration
-		
 		PlayerPrefs.SetInt ("VIBRATOR", 1);
 		VIBRATOR = 1;
+		
+		IntenseVibration.Instance.Vibrate (my_pattern, -1); // Call vibration
 	}
 	
 	public void SET_POLICE_OFF() {
@@ -614,6 +614,54 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 		PlayerPrefs.SetInt ("DISTANCE", 1);
 		DISTANCE_VIEW = 1;
+	}
+	public void SET_DISTANCE_MED() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("DISTANCE", 2);
+		DISTANCE_VIEW = 2;
+	}
+	public void SET_DISTANCE_HIGH() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("DISTANCE", 3);
+		DISTANCE_VIEW = 3;
+	}
+	
+	public void SET_TERRAIN_LOW() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("TERRAIN", 1);
+		TERRAIN_QUALITY = 1;
+	}
+	public void SET_TERRAIN_MED() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("TERRAIN", 2);
+		TERRAIN_QUALITY = 2;
+	}
+	public void SET_TERRAIN_HIGH() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("TERRAIN", 3);
+		TERRAIN_QUALITY = 3;
+	}
+	
+	public void SET_MOTION_OFF() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("MOTION_BLUR", 0);
+		MOTION_BLUR = 0;
+	}
+	public void SET_MOTION_ON() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("MOTION_BLUR", 1);
+		MOTION_BLUR = 1;
+	}
+	
+	public void SET_BLOOM_OFF() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("BLOOM", 0);
+		BLOOM_FX = 0;
+	}
+	public void SET_BLOOM_ON() {
+		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
+		PlayerPrefs.SetInt ("BLOOM", 1);
+		BLOOM_FX = 1;
 	}
 
 }

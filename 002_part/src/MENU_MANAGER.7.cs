@@ -207,7 +207,7 @@ public partial class MENU_MANAGER : MonoBehaviour
 		PlayerPrefs.SetInt("DRAG_PLACE17",0);
 		PlayerPrefs.SetInt("DRAG_PLACE18",0);
 		PlayerPrefs.SetInt("DRAG_PLACE19",0);
-		PlayerPrefs.SetInt("DRAG_PLACEE20",0);
+		PlayerPrefs.SetInt("DRAG_PLACE20",0);
 		PlayerPrefs.SetInt("DRAG_PLACE21",0);
 		PlayerPrefs.SetInt("DRAG_PLACE22",0);
 		PlayerPrefs.SetInt("DRAG_PLACE23",0);
@@ -294,7 +294,7 @@ public partial class MENU_MANAGER : MonoBehaviour
 		PlayerPrefs.SetInt("DRIFT_PLACE17",0);
 		PlayerPrefs.SetInt("DRIFT_PLACE18",0);
 		PlayerPrefs.SetInt("DRIFT_PLACE19",0);
-		PlayerPrefs.SetInt("DRIFT_PLACEE20",0);
+		PlayerPrefs.SetInt("DRIFT_PLACE20",0);
 		PlayerPrefs.SetInt("DRIFT_PLACE21",0);
 		PlayerPrefs.SetInt("DRIFT_PLACE22",0);
 		PlayerPrefs.SetInt("DRIFT_PLACE23",0);

@@ -486,10 +486,9 @@ public class STYLES_SELECT : MonoBehaviour {
 		}
 
 
-		// The stored progress is an int compared against a float, so a stored 99 or anything lower
-		// keeps this cover shown and only 100 or more hides it. A missing key reads as 0 and also
-		// keeps it shown.
-		if (ID == 17 & PlayerPrefs.GetInt ("PROGRESS") < 99.9f) {
+		// The stored progress is a float, so anything below 99.9 keeps this cover shown. A missing
+		// key reads as 0 and also keeps it shown.
+		if (ID == 17 & PlayerPrefs.GetFloat ("PROGRESS") < 99.9f) {
 			if (MENU_MANAGER.LANGUNAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите игру на 100% процентов";
 			} else {
