@@ -318,8 +318,8 @@ namespace UnityEngine
 			return g.components.OfType<Collider>().FirstOrDefault(c => c) ?? g.AddComponent<BoxCollider>();
 		}
 
-		/// <summary>A new run: no objects, time at 0, no input, and PlayerPrefs read again from
-		/// their file. The game's statics are the game's own and stay.</summary>
+		/// <summary>A new run: no objects, time at 0, no input, the screen at its native size, and
+		/// PlayerPrefs read again from their file. The game's statics are the game's own and stay.</summary>
 		public static void Reset()
 		{
 			foreach (GameObject g in objects.Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
@@ -332,6 +332,7 @@ namespace UnityEngine
 			inFrame = false;
 			Time.Reset();
 			Input.Reset();
+			Screen.Reset();
 			GUI.EndFrame();
 			Application.loadedLevelValue = 0;
 			PlayerPrefs.Load();

@@ -84,6 +84,7 @@ namespace UnityEngine
 			width = w; height = h;
 			Engine.Log("resolution " + w + "x" + h + (fullscreen ? " fullscreen" : ""));
 		}
+		internal static void Reset() { width = 1280; height = 720; }
 	}
 
 	public enum AnisotropicFiltering { Disable, Enable, ForceEnable }
