@@ -33,6 +33,9 @@ public class MenuTests
 		Scene.Start(firstLaunch: false);
 	}
 
+	/// <summary>As at a process start: no vibrator set up by an earlier run.</summary>
+	static void NoVibrator() { typeof(IntenseVibration).GetField("mJVibrator", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null); }
+
 	static MENU_MANAGER Manager { get { return Object.FindObjectOfType<MENU_MANAGER>(); } }
 
 	[Fact]
@@ -192,7 +195,7 @@ public class MenuTests
 	public void TheVibrationTestScreenVibratesOnFirstUseAndCancelsAfterTheTime()
 	{
 		Scene.Start();
-		typeof(IntenseVibration).GetField("mJVibrator", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		NoVibrator();
 		MENU_MANAGER.VIBRATOR = 1;
 		var log = Run("add Test TestIntenseVibration\nclick Vibrate 200ms (Intensity: 3)\nframes 20");
 		int buzz = log.IndexOf("android getSystemService:vibrator.vibrate([6, 20], 0)");
@@ -204,7 +207,7 @@ public class MenuTests
 	public void VibrationOffDoesNotInitTheVibratorAndTurningItOnVibrates()
 	{
 		Launched();
-		typeof(IntenseVibration).GetField("mJVibrator", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		NoVibrator();
 		PlayerPrefs.SetInt("VIBRATOR", 0);
 		var log = Menu("add Test TestIntenseVibration\nclick Vibrate 50ms\nframes 1");
 		Assert.DoesNotContain(log, l => l.StartsWith("android"));
