@@ -62,7 +62,7 @@ public class IntenseVibration : MonoBehaviour
     {
         // Stops any running vibration and clears the timer so a new call replaces the old one.
         Cancel();
-        mJVibrator?.Call("vibrate", milliseconds);
+        mJVibrator.Call("vibrate", milliseconds);
     }
 
     /// <summary> 
@@ -71,7 +71,7 @@ public class IntenseVibration : MonoBehaviour
     public void Vibrate(long[] pattern, int repeat)
     {
         Cancel();
-        mJVibrator?.Call("vibrate", pattern, repeat);
+        mJVibrator.Call("vibrate", pattern, repeat);
     }
 
     /// <summary> 
@@ -97,7 +97,7 @@ public class IntenseVibration : MonoBehaviour
     public void Cancel()
     {
         mVibrateTimeLeft = 0;
-        mJVibrator?.Call("cancel");
+        mJVibrator.Call("cancel");
     }
 
     /// <summary> 
@@ -105,8 +105,8 @@ public class IntenseVibration : MonoBehaviour
     /// </summary>
     void Awake()
     {
-        // With the setting off, the component is disabled and mJVibrator stays unset, so calls
-        // through Instance do nothing.
+        // With the setting off, the component is disabled and mJVibrator stays unset, so later
+        // calls through Instance would fail.
         if (MENU_MANAGER.VIBRATOR == 1)
         {
 			Init();

@@ -574,15 +574,15 @@ public partial class MENU_MANAGER : MonoBehaviour {
 
                if(CAR_COLOR == 9)
          {
-            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_MainTex", YELLOW_TEX);
-            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_SpecGlossMap", YELLOW_TEX);
+            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_MainTex", RED_TEX);
+            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_SpecGlossMap", RED_TEX);
          }
 
 
                if(CAR_COLOR == 10)
          {
-            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_MainTex", RED_TEX);
-            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_SpecGlossMap", RED_TEX);
+            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_MainTex", YELLOW_TEX);
+            CAR_OBJ.GetComponent<MeshRenderer>().material.SetTexture("_SpecGlossMap", YELLOW_TEX);
          }
 
 

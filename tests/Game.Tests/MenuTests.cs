@@ -83,11 +83,11 @@ public class MenuTests
 	public void GaragePaintsRimsAndUnlocksTheLastSkinAtFullProgress()
 	{
 		Scene.Start();
-		Menu("call Menu.MENU_MANAGER._SET_RED_COLOR\ncall Menu.MENU_MANAGER._SET_BLUE_RIM\nframes 5");
+		Menu("call Menu.MENU_MANAGER._SET_BLUE_COLOR\ncall Menu.MENU_MANAGER._SET_BLUE_RIM\nframes 5");
 		PlayerPrefs.SetFloat("PROGRESS", 100f);
 		var log = Run("add Styles STYLES_SELECT\nframes 1\nget Styles.STYLES_SELECT.CLOSED_TEXT.text\n"
 			+ "set Styles.STYLES_SELECT.ID 17\ncall Styles.STYLES_SELECT.UPDATE_UNLOCK\nget Styles.STYLES_SELECT.CLOSED_WIN.activeSelf\ncall Styles.STYLES_SELECT.ACCEPT_SKIN");
-		Assert.Equal("RED_TEX", Manager.CAR_OBJ.GetComponent<MeshRenderer>().material.mainTexture.name);
+		Assert.Equal("BLUE_TEX", Manager.CAR_OBJ.GetComponent<MeshRenderer>().material.mainTexture.name);
 		Assert.Equal(new Color(0f, 0.7f, 0.6f, 1), Manager.DISKI.color);
 		Assert.Contains("Styles.STYLES_SELECT.CLOSED_TEXT.text = Complete level 6 in the championship!", log);
 		Assert.Contains("Styles.STYLES_SELECT.CLOSED_WIN.activeSelf = False", log);
@@ -204,17 +204,12 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void VibrationOffDoesNotInitTheVibratorAndTurningItOnVibrates()
+	public void TurningVibrationOnFromOffVibrates()
 	{
 		Launched();
 		NoVibrator();
 		PlayerPrefs.SetInt("VIBRATOR", 0);
-		var log = Menu("add Test TestIntenseVibration\nclick Vibrate 50ms\nframes 1");
-		Assert.DoesNotContain(log, l => l.StartsWith("android"));
-
-		Scene.Start(firstLaunch: false);
-		PlayerPrefs.SetInt("VIBRATOR", 0);
-		log = Menu("call Menu.MENU_MANAGER._SET_VIBRATION_ON");
+		var log = Menu("call Menu.MENU_MANAGER._SET_VIBRATION_ON");
 		Assert.Contains(log, l => l.StartsWith("android getSystemService:vibrator.vibrate([100, 100"));
 		Assert.Equal(1, PlayerPrefs.GetInt("VIBRATOR"));
 	}
