@@ -60,8 +60,8 @@ public static class Host
 				Set(target, m, array);
 				break;
 			case "set":
-				(object obj, MemberInfo member) = Member(w[1]);
-				Set(obj, member, Parse(string.Join(" ", w.Skip(2)), Kind(member)));
+				(_, MemberInfo member) = Member(w[1]);
+				Store(w[1], Parse(string.Join(" ", w.Skip(2)), Kind(member)));
 				break;
 			case "get":
 				(object o, MemberInfo mi) = Member(w[1]);
@@ -138,10 +138,20 @@ public static class Host
 		else ((PropertyInfo)m).SetValue(target, value);
 	}
 
-	/// <summary>A number, a bool, an enum's name, a vector "x,y,z", or an object by its name.</summary>
+	/// <summary>Sets the member at PATH; a member of a struct (a wheel's ground hit) is written back
+	/// into the struct's holder.</summary>
+	static void Store(string path, object value)
+	{
+		(object target, MemberInfo m) = Member(path);
+		Set(target, m, value);
+		if (target != null && target.GetType().IsValueType) Store(path.Substring(0, path.LastIndexOf('.')), target);
+	}
+
+	/// <summary>A number, a bool, an enum's name, a vector "x,y,z", a type, or an object by its name.</summary>
 	static object Parse(string s, Type t)
 	{
 		if (t == typeof(string)) return s;
+		if (t == typeof(Type)) return Type(s);
 		if (t == typeof(int)) return int.Parse(s, CultureInfo.InvariantCulture);
 		if (t == typeof(long)) return long.Parse(s, CultureInfo.InvariantCulture);
 		if (t == typeof(float)) return float.Parse(s, CultureInfo.InvariantCulture);

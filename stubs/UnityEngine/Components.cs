@@ -152,9 +152,11 @@ namespace UnityEngine
 
 	public class Collider : Component
 	{
+		PhysicMaterial materialValue;
 		public bool enabled { get; set; } = true;
 		public bool isTrigger { get; set; }
-		public PhysicMaterial material { get; set; }
+		/// <summary>The collider's own copy of its shared material, made on first read, as Unity does.</summary>
+		public PhysicMaterial material { get { return materialValue ?? (materialValue = new PhysicMaterial { name = (sharedMaterial ? sharedMaterial.name : "Default") + " (Instance)" }); } set { materialValue = value; } }
 		public PhysicMaterial sharedMaterial { get; set; }
 		public Rigidbody attachedRigidbody
 		{
