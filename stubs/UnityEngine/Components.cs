@@ -30,7 +30,9 @@ namespace UnityEngine
 	public class Sprite : Object { }
 	public class Mesh : Object
 	{
-		public Vector3[] vertices { get; set; } = new Vector3[0];
+		Vector3[] verticesValue = new Vector3[0];
+		/// <summary>A copy each way, as Unity gives.</summary>
+		public Vector3[] vertices { get { return (Vector3[])verticesValue.Clone(); } set { verticesValue = (Vector3[])value.Clone(); } }
 		public void RecalculateNormals() { }
 		public void RecalculateBounds() { }
 	}
@@ -92,8 +94,10 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		bool playing;
+		float volumeValue = 1f;
 		public AudioClip clip { get; set; }
-		public float volume { get; set; } = 1f;
+		/// <summary>Kept between 0 and 1, as Unity does.</summary>
+		public float volume { get { return volumeValue; } set { volumeValue = Mathf.Clamp01(value); } }
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
 		public bool playOnAwake { get; set; } = true;
