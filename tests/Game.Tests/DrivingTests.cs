@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class DrivingTests
+{
+	/// <summary>The camera with its vignette, the game manager, and the car tagged PLAYER on four
+	/// grounded wheels with its UI pedals (Gas, Brake, Nitro), as a game scene holds them.</summary>
+	internal const string CAR = @"add Cam Camera AudioListener UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration
+tag Cam MainCamera
+add GM GAME_MANAGER
+set GM.GAME_MANAGER.EFFFECT1 Cam
+call PARKOVKA_WIN.GameObject.SetActive false
+call PARKOVKA_FALIE.GameObject.SetActive false
+add FL WheelCollider
+add FR WheelCollider
+add RL WheelCollider
+add RR WheelCollider
+add Car Rigidbody RCCCarControllerV2
+tag Car PLAYER
+set Car.RCCCarControllerV2.FrontLeftWheelCollider FL
+set Car.RCCCarControllerV2.FrontRightWheelCollider FR
+set Car.RCCCarControllerV2.RearLeftWheelCollider RL
+set Car.RCCCarControllerV2.RearRightWheelCollider RR
+add Gas RCCUIController
+add Brake RCCUIController
+add Nitro RCCUIController
+set Car.RCCCarControllerV2.gasPedalUI Gas
+set Car.RCCCarControllerV2.brakePedalUI Brake
+set Car.RCCCarControllerV2.boostUI Nitro
+add Ground BoxCollider
+";
+
+	/// <summary>A new run with the car's wheels under it on the ground, and no state left from
+	/// other runs that stops a car (water, police, a mission, a book, vibration).</summary>
+	internal static string Fresh(int scene)
+	{
+		Scene.Start();
+		MENU_MANAGER.VIBRATOR = 0;
+		RCCCarControllerV2.IN_WATER = 0;
+		WATER_CONTROL.WATER_FALIED = 0;
+		POLICE_UI.fill = 0;
+		MISSION_MANAGER.BUSY_NOW = 0;
+		LOCATION_MANAGER.CURRENT_MAP = 0;
+		string wheels = "";
+		foreach (string w in new[] { "FL", "FR", "RL", "RR" })
+			wheels += "set " + w + ".Transform.parent Car\nset " + w + ".WheelCollider.hit.collider Ground\n";
+		return "load " + scene + "\n" + CAR + wheels;
+	}
+
+	/// <summary>The body moving forward at that speed, its wheels turning to match.</summary>
+	internal static string Speed(float kmh)
+	{
+		string rpm = (kmh * 2.625f / 0.5f).ToString(CultureInfo.InvariantCulture);
+		return "set Car.Rigidbody.velocity 0,0," + (kmh / 3.6f).ToString(CultureInfo.InvariantCulture) + "\n"
+			+ string.Concat(new[] { "FL", "FR", "RL", "RR" }.Select(w => "set " + w + ".WheelCollider.rpm " + rpm + "\n"));
+	}
+
+	internal static float Get(List<string> log, string path)
+	{
+		string line = log.Last(l => l.StartsWith(path + " = "));
+		return float.Parse(line.Substring(path.Length + 3).Trim('[', '(', ')', ']').Split(',').Last(), CultureInfo.InvariantCulture);
+	}
+
+	[Fact]
+	public void PedalTiltUpgradeAndBoostDriveTheCarItsGearsNeedleAndDamage()
+	{
+		string scene = Fresh(1);
+		foreach (var (key, value) in new[] { ("CONTROL", 2), ("TILT", 2), ("ENGINE", 9), ("MAX_SPEED", 0), ("ZADANIE_6", 1), ("DEFORM", 1) })
+			PlayerPrefs.SetInt(key, value);
+		var log = Scene.Run(scene + @"add Speedo DASH
+add Boost BOOST_BUTTON Button Image
+add Body MeshFilter
+set Body.Transform.parent Car
+fill Body.MeshFilter.mesh.vertices 1
+add Wall BoxCollider
+set Wall.Transform.position 0,0,3
+call GM.GAME_MANAGER.CLOSE_SMS
+frames 3
+set Gas.RCCUIController.pressing true
+set Input.acceleration 0.25,0,0
+" + Speed(90) + @"frames 120
+get Car.RCCCarControllerV2.engineTorque
+get Car.RCCCarControllerV2.currentGear
+get RL.WheelCollider.motorTorque
+get FL.WheelCollider.steerAngle
+get Speedo.Transform.localEulerAngles
+set Nitro.RCCUIController.pressing true
+frames 15
+get Car.RCCCarControllerV2.boostInput
+collide Car Wall 30
+get Body.MeshFilter.mesh.vertices");
+		Assert.DoesNotContain(log, l => l.Contains("Exception"));
+		Assert.Equal(3600, Get(log, "Car.RCCCarControllerV2.engineTorque"));
+		Assert.Equal(3, Get(log, "Car.RCCCarControllerV2.currentGear"));
+		Assert.InRange(Get(log, "RL.WheelCollider.motorTorque"), 2000, 2400);
+		Assert.Equal(5, Get(log, "FL.WheelCollider.steerAngle"));
+		Assert.InRange(Get(log, "Speedo.Transform.localEulerAngles"), 17, 19.5f);
+		Assert.Equal(6, Get(log, "Car.RCCCarControllerV2.boostInput"));
+		Assert.Equal(0.5f, Get(log, "Body.MeshFilter.mesh.vertices"), 3);
+	}
+}
