@@ -251,13 +251,13 @@ public class MISSION_MANAGER2 : MonoBehaviour {
             // The billboard counter only completes a stage while ZADANIE_6_1 is active. With &
             // every object named here must be assigned, because activeInHierarchy is read even
             // when the earlier tests fail.
-            if (BILLLBOARDS.billboard > 0.99f & MISSION_MANAGER.ZADANIE_COMPLETE == 0 & ZADANIE_6_1.activeInHierarchy == a)
+            if (BILLLBOARDS.billboard > 0.99f & ZADANIE_COMPLETE == 0 & ZADANIE_6_1.activeInHierarchy == a)
             {
                 BILLLBOARDS.billboard = 0;
                 ZADANIE_COMPLETE = 1;
             }
             // The boxes counter only completes a stage while ZADANIE_7_2 is active.
-            if (ACCESORIES.boxes > 0.99f & MISSION_MANAGER.ZADANIE_COMPLETE == 0 & ZADANIE_7_2.activeInHierarchy == a)
+            if (ACCESORIES.boxes > 0.99f & ZADANIE_COMPLETE == 0 & ZADANIE_7_2.activeInHierarchy == a)
             {
                 ACCESORIES.boxes = 0;
                 ZADANIE_COMPLETE = 1;

@@ -1,0 +1,150 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class WorldTests : System.IDisposable
+{
+	// The statics these scenes leave set, which other scenes read: the car's speed, a drowning, a book pause.
+	public void Dispose() { RCCCarControllerV2.my_speed = RCCCarControllerV2.my_rpm = 0; WATER_CONTROL.WATER_FALIED = 0; BOOK.BOOK_PICKUP = 0; }
+
+	// Free ride (scene 1): the main camera, the player's car (a Rigidbody is enough for triggers).
+	static string Cam(string more = "") { return "add Cam Camera AudioListener AudioSource" + more + "\ntag Cam MainCamera\n"; }
+	const string LOAD = "load 1\nset MENU_MANAGER.VIBRATOR 0\n";
+	static readonly string SCENE = LOAD + Cam();
+	const string CAR = "add Car Rigidbody\ntag Car PLAYER\n";
+
+	static void NoException(System.Collections.Generic.List<string> log) { Assert.DoesNotContain(log, l => l.Contains("Exception")); }
+
+	[Fact]
+	public void FreeRideBuildsTheChosenMapWeatherAndWorld()
+	{
+		Scene.Start();
+		foreach (string k in new[] { "MAP", "ANIMALS", "DISTANCE" }) PlayerPrefs.SetInt(k, k == "DISTANCE" ? 2 : 1);
+		var log = Scene.Run(SCENE + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Ground Terrain\nadd Loc LOCATION_MANAGER\n" +
+			"add Car Rigidbody FREEMODE_CAR_POS WATER_CONTROL\ntag Car PLAYER\nset Car.FREEMODE_CAR_POS.enabled true\n" +
+			"add Weather WEATHER_CONTROL\nadd GM GAME_MANAGER\nadd Dirt DIRT_ZONE\nadd Cow WanderBehavior ANIMAL_CONTROL\nadd Traffic TRAFFIC\nframes 3\n" +
+			"get Car.Transform.position\nget Cam.Camera.farClipPlane\nget Cam.AudioSource.clip\n" +
+			"set RCCCarControllerV2.my_speed 20\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
+			"set Car.Transform.position 2300,9,180\nframes 25\nget GM.GAME_MANAGER.FALIED2.activeSelf\nframes 120\nget Cow.WanderBehavior.enabled");
+		NoException(log);
+		Assert.True(GameObject.Find("NEW_MAP(Clone)") && !GameObject.Find("OLD_MAP") && !GameObject.Find("OBJ1"));
+		Assert.Contains("Car.Transform.position = (3078.00, 23.00, 1508.00)", log);
+		Assert.Contains("Cam.Camera.farClipPlane = 220", log);
+		Assert.Contains("Cam.AudioSource.clip = RAIN_AMB (AudioClip)", log);
+		Assert.Contains("DIRT_FX1.ParticleEmitter.emit = True", log);
+		Assert.Contains("GM.GAME_MANAGER.FALIED2.activeSelf = True", log);
+		Assert.Contains("Cow.WanderBehavior.enabled = True", log);
+	}
+
+	[Fact]
+	public void BillboardPickupsCompleteTheStoryMissionAndSaveIt()
+	{
+		Scene.Start();
+		string off = string.Concat(new[] { "1", "2", "2_1", "3_1", "3_2", "4_1", "4_2", "5_1" }.Select(s => "set M.MISSION_MANAGER2.ZADANIE_" + s + ".active false\n"));
+		string signs = string.Concat(Enumerable.Range(0, 20).Select(i => "add Sign" + i + " DESTROY_3\ntrigger enter Sign" + i + " Car\n"));
+		// The other manager's finish zone leaves its own flag set; this manager's stage must not mind.
+		var log = Scene.Run(SCENE + CAR + "add M MISSION_MANAGER2\nadd Bar BILLLBOARDS Image\n" + off + "add Finish finish_check1\nframes 1\n" +
+			"trigger stay Finish Car\ncall M.MISSION_MANAGER2.ACTIVE_ZADANIE_6_1\n" + signs + "frames 1\nget Bar.Image.fillAmount\nframes 50\n" +
+			"get M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf\ncall M.MISSION_MANAGER2.CLOSE_ZADANIE_6_2");
+		NoException(log);
+		Assert.Contains("Bar.Image.fillAmount = 1", log);
+		Assert.Contains("M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf = False", log);
+		Assert.Equal(1, PlayerPrefs.GetInt("_ZADANIE_6"));
+		Assert.Equal(0.373f, PlayerPrefs.GetFloat("PROGRESS"));
+	}
+
+	// The police car: its car controller (switched on in a chase), a wheel, and POLICE_CONTROL's car.
+	static readonly string POLICE = Cam(" UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration") + CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
+		"set Wheel.Transform.parent Police\nset PC.POLICE_CONTROL.CAR Police\nset PC.POLICE_CONTROL.COMPLETE_IMG.active false\n" +
+		"set Police.Transform.position 0,0,10\n";
+	const string SPEEDING = "frames 2\nset RCCCarControllerV2.my_speed 120\ntrigger stay Police Car\nset RCCCarControllerV2.my_speed 10\n";
+
+	[Fact]
+	public void SpeedingStartsAChaseAndEscapingLeavesTheCarWanted()
+	{
+		Scene.Start();
+		var log = Scene.Run(LOAD + POLICE + SPEEDING + "frames 120\nget GAME_MANAGER.CHASE\nget Bar.Image.fillAmount\n" +
+			"set Police.Transform.position 0,0,200\nframes 100\nget GAME_MANAGER.CHASE\nget POLICE_CONTROL.WANTED\nget PC.POLICE_CONTROL.WANTED_IMG.activeSelf");
+		Assert.Contains("GAME_MANAGER.CHASE = 1", log);
+		Assert.Contains("Bar.Image.fillAmount = 0.333", log);
+		Assert.Contains("GAME_MANAGER.CHASE = 0", log);
+		Assert.Contains("POLICE_CONTROL.WANTED = 1", log);
+		Assert.Contains("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = True", log);
+	}
+
+	[Fact]
+	public void FullXpBarGivesALevelAndTheChosenUpgradeIsSaved()
+	{
+		Scene.Start();
+		PlayerPrefs.SetInt("PLAYER_LEVEL", 1);
+		PlayerPrefs.SetFloat("XP", 0.98f);
+		var log = Scene.Run(SCENE + "add XP DRIVER_XP\nset RCCCarControllerV2.my_speed 80\nset RCCCarControllerV2.my_rpm 3000\nframes 120\n" +
+			"get XP.DRIVER_XP.UPGRADE_PANEL.activeSelf\ncall XP.DRIVER_XP.UPGRADE_SPEED\nget XP.DRIVER_XP.SPEED_LINE.fillAmount\n" +
+			"call XP.DRIVER_XP.CLOSE_UPGARDE_PANEL\nget XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text");
+		NoException(log);
+		Assert.Contains("XP.DRIVER_XP.UPGRADE_PANEL.activeSelf = True", log);
+		Assert.Contains("XP.DRIVER_XP.SPEED_LINE.fillAmount = 0.2", log);
+		Assert.Contains("XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text = 2", log);
+		Assert.Equal(1, PlayerPrefs.GetInt("MAX_SPEED"));
+		Assert.Equal(2, PlayerPrefs.GetInt("PLAYER_LEVEL"));
+		Assert.Equal(0.383f, PlayerPrefs.GetFloat("PROGRESS"));
+	}
+
+	[Fact]
+	public void RadioTurnsOnAndSteppsThroughTheStations()
+	{
+		Scene.Start();
+		var log = Scene.Run(SCENE + "add Radio RADIO_MANAGER\ncall Radio.RADIO_MANAGER.SWITCH_RADIO\nget Radio.RADIO_MANAGER.STATION.text\nframes 100\n" +
+			"get Radio.RADIO_MANAGER.RADIO_SOURCE.activeSelf\ncall Radio.RADIO_MANAGER.NEXT_STATION\nget Radio.RADIO_MANAGER.STATION.text\n" +
+			"call Radio.RADIO_MANAGER.PREV_STATION\ncall Radio.RADIO_MANAGER.PREV_STATION\nget Radio.RADIO_MANAGER.STATION.text");
+		NoException(log);
+		Assert.Contains("Radio.RADIO_MANAGER.STATION.text = DNB FM", log);
+		Assert.Contains("Radio.RADIO_MANAGER.RADIO_SOURCE.activeSelf = True", log);
+		Assert.Contains("Radio.RADIO_MANAGER.STATION.text = ROCK FM", log);
+		Assert.Contains("Radio.RADIO_MANAGER.STATION.text = HIT FM", log);
+	}
+
+	[Fact]
+	public void PausePhoneOffersPhotoModeQuitRestartAndMainMenu()
+	{
+		Scene.Start();
+		string gm = Cam(" look") + "set Cam.look.enabled false\nadd GM GAME_MANAGER\nset GM.GAME_MANAGER.PARKOVKA_WIN.active false\n" +
+			"set GM.GAME_MANAGER.PARKOVKA_FALIE.active false\nset GM.GAME_MANAGER.LAODING.active false\nset GM.GAME_MANAGER.FALIED.active false\nframes 2\n";
+		var log = Scene.Run(LOAD + gm + "input key Escape up\nframes 1\nget Time.timeScale\ncall GM.GAME_MANAGER.FOTO_MODE\n" +
+			"get Cam.look.enabled\ninput axis Mouse X 2\nframes 3\nget Cam.Transform.eulerAngles\ninput key Escape up\nframes 1\n" +
+			"get GM.GAME_MANAGER.MENU_PHONE.activeSelf\ncall GM.GAME_MANAGER.QUIT_PHONE_YES\ncall GM.GAME_MANAGER.RESTART_PHONE_YES\n" + gm +
+			"call GM.GAME_MANAGER.MAINMENU_PHONE_YES\nadd Btn engine_start Image\nset Btn.Image.fillAmount 0\ncall Btn.engine_start.START_ENGINE\n" +
+			"frames 30\nget Btn.Image.fillAmount\nframes 30");
+		NoException(log);
+		Assert.Contains("Time.timeScale = 0", log);
+		Assert.Contains("Cam.look.enabled = True", log);
+		Assert.Contains("Cam.Transform.eulerAngles = (0.00, 6.00, 0.00)", log);
+		Assert.Contains("GM.GAME_MANAGER.MENU_PHONE.activeSelf = True", log);
+		Assert.Equal(new[] { "quit", "scene 1 loaded", "scene 0 loaded" }, log.Where(l => l == "quit" || l.StartsWith("scene ")).Skip(1));
+		Assert.Contains("Btn.Image.fillAmount = 0.6", log);
+		Assert.False(GameObject.Find("Btn"));
+	}
+
+	[Fact]
+	public void DebugCameraFliesAndTurnsWithTheKeys()
+	{
+		Scene.Start();
+		var log = Scene.Run("add Cam Camera TempCameraMove\ninput key w down\nframes 60\ninput key w up\ninput key d down\nframes 30\ninput key d up\n" +
+			"get Cam.Transform.position\ninput key RightArrow down\nframes 60\nget Cam.Transform.eulerAngles");
+		NoException(log);
+		Assert.Contains("Cam.Transform.position = (100.00, 0.00, 200.00)", log);
+		Assert.Contains("Cam.Transform.eulerAngles = (0.00, 40.00, 0.00)", log);
+	}
+
+	[Fact]
+	public void FailZonesEndTheRunWithTheirScreenNotAnException()
+	{
+		// Caught by the police: the arrest bar fills while the car is slow and near.
+		Scene.Start();
+		var log = Scene.Run(LOAD + POLICE + "add GM GAME_MANAGER\nset GM.GAME_MANAGER.FALIED.active false\n" + SPEEDING + "frames 400\n" +
+			"get GM.GAME_MANAGER.FALIED.activeSelf\nget GAME_MANAGER.PARKOVKA_FALIED\nget POLICE_UI.fill");
+		Assert.Contains("GM.GAME_MANAGER.FALIED.activeSelf = True", log);
+		Assert.Contains("GAME_MANAGER.PARKOVKA_FALIED = 1", log);
+		Assert.DoesNotContain(log, l => l.Contains("Exception") && !l.Contains("RCCCarControllerV2"));
+	}
+}
