@@ -79,7 +79,7 @@ public static class Host
 			case "trigger": Engine.Trigger(char.ToUpper(w[1][0]) + w[1].Substring(1), Find(w[2]), Find(w[3])); break;
 			case "collide": Engine.Collide(Find(w[1]), Find(w[2]), float.Parse(w[3], CultureInfo.InvariantCulture)); break;
 			case "input":
-				if (w[1] == "axis") Input.SetAxis(w[2], float.Parse(w[3], CultureInfo.InvariantCulture));
+				if (w[1] == "axis") Input.SetAxis(string.Join(" ", w.Skip(2).Take(w.Length - 3)), float.Parse(w[w.Length - 1], CultureInfo.InvariantCulture));
 				else Input.SetKey(w[2], w[3]);
 				break;
 			case "click": GUI.Click(string.Join(" ", w.Skip(1))); break;
