@@ -53,9 +53,9 @@ public class WorldTests : System.IDisposable
 		Assert.Equal(0.373f, PlayerPrefs.GetFloat("PROGRESS"));
 	}
 
-	// The police car: its car controller (switched on in a chase), a wheel, and POLICE_CONTROL's car.
-	static readonly string POLICE = Cam(" UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration") + CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
-		"set Wheel.Transform.parent Police\nset PC.POLICE_CONTROL.CAR Police\nset PC.POLICE_CONTROL.COMPLETE_IMG.active false\n" +
+	// The police car: its own car controller (switched on in a chase) with a wheel, and POLICE_CONTROL's car.
+	static readonly string POLICE = Cam() + CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
+		"set Wheel.Transform.parent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\nset PC.POLICE_CONTROL.COMPLETE_IMG.active false\n" +
 		"set Police.Transform.position 0,0,10\n";
 	const string SPEEDING = "frames 2\nset RCCCarControllerV2.my_speed 120\ntrigger stay Police Car\nset RCCCarControllerV2.my_speed 10\n";
 
@@ -70,6 +70,7 @@ public class WorldTests : System.IDisposable
 		Assert.Contains("GAME_MANAGER.CHASE = 0", log);
 		Assert.Contains("POLICE_CONTROL.WANTED = 1", log);
 		Assert.Contains("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = True", log);
+		Assert.DoesNotContain(log, l => l.Contains("Exception") && !l.Contains("RCCCarControllerV2"));
 	}
 
 	[Fact]
