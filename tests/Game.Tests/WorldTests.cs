@@ -4,10 +4,14 @@ using Xunit;
 
 public class WorldTests : System.IDisposable
 {
-	// The statics these scenes leave set, which other scenes read: the car's speed, a drowning, a book pause.
-	public void Dispose() { RCCCarControllerV2.my_speed = RCCCarControllerV2.my_rpm = 0; WATER_CONTROL.WATER_FALIED = 0; BOOK.BOOK_PICKUP = 0; }
+	// Statics these scenes leave set that other scenes read: speed, a drowning, a book pause, an arrest, the map.
+	public void Dispose()
+	{
+		RCCCarControllerV2.my_speed = RCCCarControllerV2.my_rpm = POLICE_UI.fill = 0;
+		WATER_CONTROL.WATER_FALIED = BOOK.BOOK_PICKUP = POLICE_CONTROL.WANTED = LOCATION_MANAGER.CURRENT_MAP = MENU_MANAGER.WEATHER = 0;
+	}
 
-	// Free ride (scene 1): the main camera, the player's car (a Rigidbody is enough for triggers).
+	// Free ride (scene 1): the main camera; the player's car is a Rigidbody, enough for triggers.
 	static string Cam(string more = "") { return "add Cam Camera AudioListener AudioSource" + more + "\ntag Cam MainCamera\n"; }
 	const string LOAD = "load 1\nset MENU_MANAGER.VIBRATOR 0\n";
 	static readonly string SCENE = LOAD + Cam();
@@ -21,7 +25,7 @@ public class WorldTests : System.IDisposable
 		Scene.Start();
 		foreach (string k in new[] { "MAP", "ANIMALS", "DISTANCE" }) PlayerPrefs.SetInt(k, k == "DISTANCE" ? 2 : 1);
 		var log = Scene.Run(SCENE + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Ground Terrain\nadd Loc LOCATION_MANAGER\n" +
-			"add Car Rigidbody FREEMODE_CAR_POS WATER_CONTROL\ntag Car PLAYER\nset Car.FREEMODE_CAR_POS.enabled true\n" +
+			"add Car Rigidbody FREEMODE_CAR_POS WATER_CONTROL\ntag Car PLAYER\nset Car.FREEMODE_CAR_POS.enabled true\n" + // as LOCATION_MANAGER does to its POSITION_SCRIPT
 			"add Weather WEATHER_CONTROL\nadd GM GAME_MANAGER\nadd Dirt DIRT_ZONE\nadd Cow WanderBehavior ANIMAL_CONTROL\nadd Traffic TRAFFIC\nframes 3\n" +
 			"get Car.Transform.position\nget Cam.Camera.farClipPlane\nget Cam.AudioSource.clip\n" +
 			"set RCCCarControllerV2.my_speed 20\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
@@ -92,7 +96,7 @@ public class WorldTests : System.IDisposable
 	}
 
 	[Fact]
-	public void RadioTurnsOnAndSteppsThroughTheStations()
+	public void RadioTurnsOnAndStepsThroughTheStations()
 	{
 		Scene.Start();
 		var log = Scene.Run(SCENE + "add Radio RADIO_MANAGER\ncall Radio.RADIO_MANAGER.SWITCH_RADIO\nget Radio.RADIO_MANAGER.STATION.text\nframes 100\n" +
@@ -138,9 +142,9 @@ public class WorldTests : System.IDisposable
 	}
 
 	[Fact]
-	public void FailZonesEndTheRunWithTheirScreenNotAnException()
+	public void CaughtByThePoliceTheRunEndsOnItsScreenNotAnException()
 	{
-		// Caught by the police: the arrest bar fills while the car is slow and near.
+		// The arrest bar fills while the car is slow and near the police car.
 		Scene.Start();
 		var log = Scene.Run(LOAD + POLICE + "add GM GAME_MANAGER\nset GM.GAME_MANAGER.FALIED.active false\n" + SPEEDING + "frames 400\n" +
 			"get GM.GAME_MANAGER.FALIED.activeSelf\nget GAME_MANAGER.PARKOVKA_FALIED\nget POLICE_UI.fill");
