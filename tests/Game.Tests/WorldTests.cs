@@ -24,8 +24,8 @@ public class WorldTests : System.IDisposable
 	{
 		Scene.Start();
 		foreach (string k in new[] { "MAP", "ANIMALS", "DISTANCE" }) PlayerPrefs.SetInt(k, k == "DISTANCE" ? 2 : 1);
-		var log = Scene.Run(SCENE + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Ground Terrain\nadd Loc LOCATION_MANAGER\n" +
-			"add Car Rigidbody FREEMODE_CAR_POS WATER_CONTROL\ntag Car PLAYER\nset Car.FREEMODE_CAR_POS.enabled true\n" + // as LOCATION_MANAGER does to its POSITION_SCRIPT
+		var log = Scene.Run(SCENE + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Ground Terrain\nadd Car Rigidbody FREEMODE_CAR_POS WATER_CONTROL\ntag Car PLAYER\n" +
+			"add Loc\ncall Loc.GameObject.SetActive false\ncall Loc.GameObject.AddComponent LOCATION_MANAGER\nset Loc.LOCATION_MANAGER.POSITION_SCRIPT Car\nset Loc.LOCATION_MANAGER.CAR Car\ncall Loc.GameObject.SetActive true\n" +
 			"add Weather WEATHER_CONTROL\nadd GM GAME_MANAGER\nadd Dirt DIRT_ZONE\nadd Cow WanderBehavior ANIMAL_CONTROL\nadd Traffic TRAFFIC\nframes 3\n" +
 			"get Car.Transform.position\nget Cam.Camera.farClipPlane\nget Cam.AudioSource.clip\n" +
 			"set RCCCarControllerV2.my_speed 20\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
@@ -74,7 +74,7 @@ public class WorldTests : System.IDisposable
 		Assert.Contains("GAME_MANAGER.CHASE = 0", log);
 		Assert.Contains("POLICE_CONTROL.WANTED = 1", log);
 		Assert.Contains("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = True", log);
-		Assert.DoesNotContain(log, l => l.Contains("Exception") && !l.Contains("RCCCarControllerV2"));
+		NoException(log);
 	}
 
 	[Fact]
@@ -150,6 +150,6 @@ public class WorldTests : System.IDisposable
 			"get GM.GAME_MANAGER.FALIED.activeSelf\nget GAME_MANAGER.PARKOVKA_FALIED\nget POLICE_UI.fill");
 		Assert.Contains("GM.GAME_MANAGER.FALIED.activeSelf = True", log);
 		Assert.Contains("GAME_MANAGER.PARKOVKA_FALIED = 1", log);
-		Assert.DoesNotContain(log, l => l.Contains("Exception") && !l.Contains("RCCCarControllerV2"));
+		NoException(log);
 	}
 }
