@@ -204,6 +204,16 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void AfterASceneLoadTheVibratorIsMadeAnewAndStillStopsAfterTheTime()
+	{
+		Scene.Start();
+		MENU_MANAGER.VIBRATOR = 1;
+		string buzz = "add Test TestIntenseVibration\nclick Vibrate 50ms (Intensity: 0)\nframes 10\n";
+		var log = Run(buzz + "load 2\n" + buzz);
+		Assert.Equal("android getSystemService:vibrator.cancel()", log[log.Count - 1]);
+	}
+
+	[Fact]
 	public void TurningVibrationOnFromOffVibrates()
 	{
 		Launched();
