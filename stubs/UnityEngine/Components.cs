@@ -8,24 +8,15 @@ namespace UnityEngine
 	public class Material : Object
 	{
 		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
-		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
-		public Material() { }
-		public Material(Shader shader) { this.shader = shader; }
-		public Shader shader { get; set; }
-		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-		public Texture mainTexture { get { return GetTexture("_MainTex"); } set { SetTexture("_MainTex", value); } }
+		public Color color { get; set; } = Color.white;
+		public Texture mainTexture { get { return textures.TryGetValue("_MainTex", out Texture t) ? t : null; } set { SetTexture("_MainTex", value); } }
 		public void SetTexture(string property, Texture texture) { textures[property] = texture; }
-		public Texture GetTexture(string property) { return textures.TryGetValue(property, out Texture t) ? t : null; }
-		public void SetColor(string property, Color value) { colors[property] = value; }
-		public Color GetColor(string property) { return colors.TryGetValue(property, out Color c) ? c : Color.white; }
 		public void SetFloat(string property, float value) { }
 		public void SetVector(string property, Vector4 value) { }
 		public Vector2 mainTextureOffset { get; set; }
 	}
 
-	public class Shader : Object { }
 	public class Texture : Object { }
-	public class Texture2D : Texture { }
 	public class RenderTexture : Texture { }
 	public class Sprite : Object { }
 	public class Mesh : Object
@@ -42,8 +33,6 @@ namespace UnityEngine
 	}
 	public class PhysicMaterial : Object
 	{
-		public float staticFriction { get; set; }
-		public float dynamicFriction { get; set; }
 	}
 	public class AnimationClip : Object { }
 
@@ -63,8 +52,6 @@ namespace UnityEngine
 		Material materialValue;
 		public bool enabled { get; set; } = true;
 		public Material material { get { return materialValue ?? (materialValue = new Material { name = name }); } set { materialValue = value; } }
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] materials { get { return new[] { material }; } set { material = value.Length > 0 ? value[0] : null; } }
 		public Bounds bounds { get { return new Bounds { center = transform.position, extents = transform.lossyScale * 0.5f }; } }
 	}
 	public class MeshRenderer : Renderer { }
@@ -77,7 +64,6 @@ namespace UnityEngine
 	{
 		Mesh meshValue;
 		public Mesh mesh { get { return meshValue ?? (meshValue = new Mesh { name = name }); } set { meshValue = value; } }
-		public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
 	}
 
 	public class TextMesh : Component
@@ -100,13 +86,9 @@ namespace UnityEngine
 		public float volume { get { return volumeValue; } set { volumeValue = Mathf.Clamp01(value); } }
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool playOnAwake { get; set; } = true;
-		public bool mute { get; set; }
 		public float spatialBlend { get; set; }
 		public float minDistance { get; set; } = 1f;
 		public float maxDistance { get; set; } = 500f;
-		public float dopplerLevel { get; set; } = 1f;
-		public int priority { get; set; } = 128;
 		public bool isPlaying { get { return playing && enabled; } }
 		public void Play()
 		{
@@ -114,19 +96,14 @@ namespace UnityEngine
 			Engine.Log("sound " + (clip ? clip.name : "none") + " on " + name);
 		}
 		public void Stop() { playing = false; }
-		public void Pause() { playing = false; }
-		public void PlayOneShot(AudioClip c) { Engine.Log("sound " + (c ? c.name : "none") + " on " + name); }
-		public void PlayOneShot(AudioClip c, float volumeScale) { PlayOneShot(c); }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { Engine.Log("sound " + (c ? c.name : "none")); }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { PlayClipAtPoint(c, position); }
 	}
 
 	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
 	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
-	public enum ForceMode { Force, Impulse, VelocityChange, Acceleration }
 
-	/// <summary>No simulation: velocity is what the host or the scripts set; forces are kept as
-	/// the last one added.</summary>
+	/// <summary>No simulation: velocity is what the host or the scripts set; forces move nothing.</summary>
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity { get; set; }
@@ -136,22 +113,12 @@ namespace UnityEngine
 		public float angularDrag { get; set; } = 0.05f;
 		public float maxAngularVelocity { get; set; } = 7f;
 		public bool isKinematic { get; set; }
-		public bool useGravity { get; set; } = true;
 		public Vector3 centerOfMass { get; set; }
-		public Vector3 worldCenterOfMass { get { return transform.TransformPoint(centerOfMass); } }
 		public RigidbodyInterpolation interpolation { get; set; }
 		public CollisionDetectionMode collisionDetectionMode { get; set; }
-		public Vector3 lastForce { get; private set; }
-		public void AddForce(Vector3 force) { lastForce = force; }
-		public void AddForce(Vector3 force, ForceMode mode) { lastForce = force; }
-		public void AddForceAtPosition(Vector3 force, Vector3 position) { lastForce = force; }
-		public void AddRelativeForce(Vector3 force) { lastForce = transform.TransformDirection(force); }
-		public void AddTorque(Vector3 torque) { }
+		public void AddForce(Vector3 force) { }
+		public void AddForceAtPosition(Vector3 force, Vector3 position) { }
 		public void AddRelativeTorque(Vector3 torque) { }
-		public Vector3 GetPointVelocity(Vector3 point) { return velocity; }
-		public bool IsSleeping() { return false; }
-		public void Sleep() { }
-		public void WakeUp() { }
 	}
 
 	public class Collider : Component
@@ -162,28 +129,12 @@ namespace UnityEngine
 		/// <summary>The collider's own copy of its shared material, made on first read, as Unity does.</summary>
 		public PhysicMaterial material { get { return materialValue ?? (materialValue = new PhysicMaterial { name = (sharedMaterial ? sharedMaterial.name : "Default") + " (Instance)" }); } set { materialValue = value; } }
 		public PhysicMaterial sharedMaterial { get; set; }
-		public Rigidbody attachedRigidbody
-		{
-			get
-			{
-				for (Transform t = transform; t != null; t = t.parent)
-					foreach (Component c in t.gameObject.components)
-						if (c is Rigidbody r && r) return r;
-				return null;
-			}
-		}
-		public Bounds bounds { get { return new Bounds { center = transform.position, extents = transform.lossyScale * 0.5f }; } }
 	}
 	public class BoxCollider : Collider
 	{
 		public Vector3 center { get; set; }
 		public Vector3 size { get; set; } = Vector3.one;
 	}
-	public class SphereCollider : Collider
-	{
-		public float radius { get; set; } = 0.5f;
-	}
-	public class MeshCollider : Collider { }
 
 	public struct ContactPoint
 	{
@@ -199,7 +150,6 @@ namespace UnityEngine
 		public ContactPoint[] contacts = new ContactPoint[0];
 		public GameObject gameObject { get { return collider ? collider.gameObject : null; } }
 		public Transform transform { get { return collider ? collider.transform : null; } }
-		public Rigidbody rigidbody { get { return collider ? collider.attachedRigidbody : null; } }
 	}
 
 	public struct JointSpring
@@ -235,7 +185,6 @@ namespace UnityEngine
 		public float brakeTorque { get; set; }
 		public float steerAngle { get; set; }
 		public float rpm { get; set; }
-		public bool isGrounded { get { return grounded; } }
 		public bool grounded = true;
 		public WheelHit hit;
 		public bool GetGroundHit(out WheelHit h)
@@ -244,27 +193,18 @@ namespace UnityEngine
 			return grounded;
 		}
 		public void ConfigureVehicleSubsteps(float speedThreshold, int stepsBelowThreshold, int stepsAboveThreshold) { }
-		public void GetWorldPose(out Vector3 pos, out Quaternion quat)
-		{
-			pos = transform.position;
-			quat = transform.rotation;
-		}
 	}
 
-	public enum LightShadows { None, Hard, Soft }
 	public class Light : Behaviour
 	{
 		public float intensity { get; set; } = 1f;
 		public Color color { get; set; } = Color.white;
 		public float range { get; set; } = 10f;
-		public LightShadows shadows { get; set; }
 	}
 
 	public class Camera : Behaviour
 	{
 		public float farClipPlane { get; set; } = 1000f;
-		public float nearClipPlane { get; set; } = 0.3f;
-		public float fieldOfView { get; set; } = 60f;
 		/// <summary>The first enabled camera on an active object tagged MainCamera.</summary>
 		public static Camera main
 		{
@@ -294,16 +234,12 @@ namespace UnityEngine
 		public bool emit { get; set; } = true;
 	}
 
-	public class TerrainData : Object { }
 	public class Terrain : Behaviour
 	{
 		public static Terrain activeTerrain { get { return FindObjectOfType<Terrain>(); } }
-		public TerrainData terrainData { get; set; } = new TerrainData();
 		public float basemapDistance { get; set; } = 1000f;
 		public float heightmapPixelError { get; set; } = 5f;
 		public bool drawTreesAndFoliage { get; set; } = true;
-		public float detailObjectDistance { get; set; } = 80f;
-		public float treeDistance { get; set; } = 5000f;
 	}
 
 	public class Animation : Behaviour

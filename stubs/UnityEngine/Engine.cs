@@ -14,7 +14,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
-		internal static readonly List<(float time, Action action, Object owner)> timers = new List<(float, Action, Object)>();
+		internal static readonly List<(float time, Action action)> timers = new List<(float, Action)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static bool inFrame;
 		static int pendingLevel = -1;
@@ -41,7 +41,7 @@ namespace UnityEngine
 			foreach (var t in timers.Where(t => t.time <= Time.time).ToList())
 			{
 				timers.Remove(t);
-				if (t.owner == null || t.owner) Guard(t.action);
+				Guard(t.action);
 			}
 			foreach (Coroutine r in coroutines.ToList()) Step(r);
 			Phase("LateUpdate");
@@ -133,7 +133,7 @@ namespace UnityEngine
 			catch (Exception e) { Debug.LogException(e is TargetInvocationException t ? t.InnerException : e); }
 		}
 
-		internal static void Schedule(float time, Action action, Object owner = null) { timers.Add((time, action, owner)); }
+		internal static void Schedule(float time, Action action) { timers.Add((time, action)); }
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
 		{
@@ -277,14 +277,13 @@ namespace UnityEngine
 
 		static Object Named(Object o, string name) { o.name = name; return o; }
 
-		/// <summary>Loads a scene: the objects not kept with DontDestroyOnLoad go, and the index
-		/// becomes Application.loadedLevel. Called within a frame, it happens at the frame's end.</summary>
+		/// <summary>Loads a scene: the scene's objects go, and the index becomes
+		/// Application.loadedLevel. Called within a frame, it happens at the frame's end.</summary>
 		internal static void LoadLevel(int index)
 		{
 			if (inFrame) { pendingLevel = index; return; }
 			pendingLevel = -1;
-			foreach (GameObject g in objects.Where(g => g.transform.parent == null && !g.keep).ToList()) DestroyNow(g);
-			timers.RemoveAll(t => t.owner == null || !t.owner);
+			foreach (GameObject g in objects.Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
 			Application.loadedLevelValue = index;
 			Log("scene " + index + " loaded");
 		}

@@ -15,8 +15,6 @@ namespace UnityEngine
 		string objectName;
 
 		public virtual string name { get { return objectName; } set { objectName = value; } }
-		public HideFlags hideFlags { get; set; }
-		public int GetInstanceID() { return id; }
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 		public override bool Equals(object other) { return other is Object o ? this == o : other == null && !this; }
 		public override int GetHashCode() { return id; }
@@ -37,12 +35,6 @@ namespace UnityEngine
 			if (t <= 0f) Engine.destroyQueue.Add(obj);
 			else Engine.Schedule(Time.time + t, () => Destroy(obj));
 		}
-		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
-		public static void DontDestroyOnLoad(Object target)
-		{
-			GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-			if (go) go.transform.root.gameObject.keep = true;
-		}
 
 		public static Object Instantiate(Object original) { return Engine.Clone(original, null, null); }
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Engine.Clone(original, position, rotation); }
@@ -59,13 +51,10 @@ namespace UnityEngine
 		}
 	}
 
-	public enum HideFlags { None = 0, HideAndDontSave = 61 }
-
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
-		internal bool keep;
 		/// <summary>Made to fill a script's unassigned reference: it stands for a scene object, so
 		/// an engine component that the scripts ask of it is there (added on first GetComponent).</summary>
 		internal bool wired;
@@ -135,12 +124,7 @@ namespace UnityEngine
 				.SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
 		}
 
-		public void SendMessage(string methodName) { foreach (Component c in components.ToArray()) Engine.Call(c, methodName); }
-
 		public static GameObject Find(string name) { return Engine.objects.FirstOrDefault(g => g && g.activeInHierarchy && g.name == name); }
-		public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-		public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.objects.Where(g => g && g.activeInHierarchy && g.tag == tag).ToArray(); }
 	}
 
 	public class Component : Object
@@ -158,7 +142,6 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>() { return gameObjectValue.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() { return gameObjectValue.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObjectValue.GetComponentsInChildren<T>(includeInactive); }
-		public void SendMessage(string methodName) { gameObjectValue.SendMessage(methodName); }
 	}
 
 	public class Behaviour : Component
@@ -177,21 +160,17 @@ namespace UnityEngine
 				else if (live) Engine.Send(this, "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled { get { return enabledValue && gameObject && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
+		public static void print(object message) { Debug.Log(message); }
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
 			return StartCoroutine((IEnumerator)Engine.Call(this, methodName, value == null ? new object[0] : new[] { value }));
 		}
-		public void StopAllCoroutines() { Engine.coroutines.RemoveAll(r => r.owner == this); }
-		public void Invoke(string methodName, float time) { Engine.Schedule(Time.time + time, () => Engine.Call(this, methodName), this); }
-		public void CancelInvoke() { Engine.timers.RemoveAll(t => t.owner == this); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public sealed class Coroutine
@@ -201,8 +180,7 @@ namespace UnityEngine
 		internal float waitUntil;
 	}
 
-	public class YieldInstruction { }
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }

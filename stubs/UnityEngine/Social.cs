@@ -54,7 +54,7 @@ namespace UnityEngine
 
 	public static class Social
 	{
-		public static ISocialPlatform Active { get; set; } = new SocialPlatforms.GameCenter.GameCenterPlatform();
+		static readonly ISocialPlatform Active = new SocialPlatforms.GameCenter.GameCenterPlatform();
 		public static ILocalUser localUser { get { return Active.localUser; } }
 		public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
 		public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }

@@ -26,7 +26,7 @@ namespace UnityEngine
 		internal static void Reset() { time = deltaTime = 0; frameCount = 0; timeScaleValue = 1f; fixedDeltaTime = 0.02f; }
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, I = 105, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276, Mouse0 = 323 }
+	public enum KeyCode { None = 0, Escape = 27, I = 105, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276 }
 
 	/// <summary>Reads the values the host sets: axes, keys held, pressed or let go this frame,
 	/// the accelerometer and mouse buttons.</summary>
@@ -43,7 +43,7 @@ namespace UnityEngine
 		public static bool GetKeyUp(KeyCode key) { return up.Contains(Name(key)); }
 		public static bool GetMouseButtonUp(int button) { return up.Contains("mouse" + button); }
 
-		static string Name(KeyCode key) { return key == KeyCode.Mouse0 ? "mouse0" : key.ToString().ToLowerInvariant(); }
+		static string Name(KeyCode key) { return key.ToString().ToLowerInvariant(); }
 
 		public static void SetAxis(string name, float value) { axes[name] = value; }
 		/// <summary>value: "down" presses (held from now), "up" lets go; each shows for one frame.</summary>
@@ -60,8 +60,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.Log(message == null ? "Null" : message.ToString()); }
-		public static void LogWarning(object message) { Log(message); }
-		public static void LogError(object message) { Log(message); }
 		public static void LogException(Exception e) { Engine.Log(e.GetType().Name + ": " + e.Message + " " + e.StackTrace?.Split('\n').FirstOrDefault()?.Trim()); }
 	}
 
@@ -175,16 +173,10 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static void SetFloat(string key, float value) { values[key] = value; }
-		public static void SetString(string key, string value) { values[key] = value; }
 		public static int GetInt(string key) { return GetInt(key, 0); }
 		public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
 		public static float GetFloat(string key) { return GetFloat(key, 0f); }
 		public static float GetFloat(string key, float defaultValue) { return values.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
-		public static void DeleteKey(string key) { values.Remove(key); }
-		public static void DeleteAll() { values.Clear(); }
 		/// <summary>Every key and its value, for the host's prefs command.</summary>
 		public static IEnumerable<KeyValuePair<string, object>> All() { return values.OrderBy(kv => kv.Key, StringComparer.Ordinal); }
 	}

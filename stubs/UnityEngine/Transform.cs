@@ -15,8 +15,6 @@ namespace UnityEngine
 
 		public Transform parent { get { return parentValue; } set { SetParent(value); } }
 		public Transform root { get { return parentValue == null ? this : parentValue.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		public void SetParent(Transform p) { SetParent(p, true); }
@@ -78,8 +76,6 @@ namespace UnityEngine
 		}
 		public void Rotate(Vector3 axis, float angle, Space space) { Rotate(axis, angle); }
 		public void Rotate(Vector3 axis, float angle) { localRotation = localRotation * Quaternion.AngleAxis(angle, axis); }
-		public void LookAt(Transform target) { LookAt(target.position); }
-		public void LookAt(Vector3 target) { rotation = Quaternion.LookRotation(target - position, Vector3.up); }
 
 		public Transform Find(string n)
 		{

@@ -8,8 +8,6 @@ namespace UnityEngine
 {
 	public class RectTransform : Transform
 	{
-		public Vector2 anchoredPosition { get; set; }
-		public Vector2 sizeDelta { get; set; }
 	}
 
 	public class Canvas : Behaviour { }
@@ -17,14 +15,12 @@ namespace UnityEngine
 	public class CanvasGroup : Behaviour
 	{
 		public float alpha { get; set; } = 1f;
-		public bool interactable { get; set; } = true;
-		public bool blocksRaycasts { get; set; } = true;
 	}
 
 	public class GUIStyle { public int fontSize; }
 	public class GUISkin
 	{
-		public GUIStyle label = new GUIStyle(), button = new GUIStyle(), box = new GUIStyle();
+		public GUIStyle label = new GUIStyle(), box = new GUIStyle();
 	}
 	public sealed class GUILayoutOption { }
 
@@ -66,20 +62,12 @@ namespace UnityEngine
 
 namespace UnityEngine.Events
 {
-	public delegate void UnityAction();
 	public delegate void UnityAction<T0>(T0 arg0);
 	public class UnityEvent<T0>
 	{
 		readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
 		public void AddListener(UnityAction<T0> call) { calls.Add(call); }
 		public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in calls.ToArray()) c(arg0); }
-	}
-	public class UnityEvent
-	{
-		readonly List<UnityAction> calls = new List<UnityAction>();
-		public void AddListener(UnityAction call) { calls.Add(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
-		public void Invoke() { foreach (UnityAction c in calls.ToArray()) c(); }
 	}
 }
 
@@ -109,17 +97,11 @@ namespace UnityEngine.UI
 		public Image image { get { return GetComponent<Image>(); } }
 	}
 
-	public class Button : Selectable
-	{
-		public class ButtonClickedEvent : Events.UnityEvent { }
-		public ButtonClickedEvent onClick { get; } = new ButtonClickedEvent();
-	}
+	public class Button : Selectable { }
 
 	public class Slider : Selectable
 	{
 		public float value { get; set; }
-		public float minValue { get; set; }
-		public float maxValue { get; set; } = 1f;
 	}
 }
 
@@ -136,7 +118,7 @@ namespace UnityEngine.EventSystems
 	}
 	public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, EndDrag }
 
-	/// <summary>Calls its entries' callbacks when the host passes an event on.</summary>
+	/// <summary>Holds the entries whose callbacks the pointer's events call.</summary>
 	public class EventTrigger : MonoBehaviour
 	{
 		public class TriggerEvent : Events.UnityEvent<BaseEventData> { }
@@ -146,24 +128,13 @@ namespace UnityEngine.EventSystems
 			public TriggerEvent callback = new TriggerEvent();
 		}
 		public List<Entry> triggers { get; set; } = new List<Entry>();
-		public void Raise(EventTriggerType type, BaseEventData data)
-		{
-			foreach (Entry e in triggers.ToArray())
-				if (e.eventID == type) e.callback.Invoke(data);
-		}
 	}
 }
 
 namespace UnityEngine.SceneManagement
 {
-	public struct Scene
-	{
-		public int buildIndex;
-	}
-
 	public static class SceneManager
 	{
 		public static void LoadScene(int sceneBuildIndex) { Application.LoadLevel(sceneBuildIndex); }
-		public static Scene GetActiveScene() { return new Scene { buildIndex = Application.loadedLevel }; }
 	}
 }
