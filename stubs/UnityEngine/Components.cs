@@ -211,7 +211,7 @@ namespace UnityEngine
 			get
 			{
 				foreach (Camera c in FindObjectsOfType<Camera>())
-					if (c.CompareTag("MainCamera")) return c;
+					if (c.tag == "MainCamera") return c;
 				return null;
 			}
 		}

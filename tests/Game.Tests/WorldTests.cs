@@ -17,7 +17,7 @@ public class WorldTests : System.IDisposable
 	static readonly string SCENE = LOAD + Cam();
 	const string CAR = "add Car Rigidbody\ntag Car PLAYER\n";
 
-	static void NoException(System.Collections.Generic.List<string> log) { Assert.DoesNotContain(log, l => l.Contains("Exception")); }
+	static void NoException(System.Collections.Generic.List<string> log) { Assert.DoesNotContain(log, l => l.Contains("Exception") || l.StartsWith("error")); }
 
 	[Fact]
 	public void FreeRideBuildsTheChosenMapWeatherAndWorld()
@@ -44,7 +44,7 @@ public class WorldTests : System.IDisposable
 	public void BillboardPickupsCompleteTheStoryMissionAndSaveIt()
 	{
 		Scene.Start();
-		string off = string.Concat(new[] { "1", "2", "2_1", "3_1", "3_2", "4_1", "4_2", "5_1" }.Select(s => "set M.MISSION_MANAGER2.ZADANIE_" + s + ".active false\n"));
+		string off = string.Concat(new[] { "1", "2", "2_1", "3_1", "3_2", "4_1", "4_2", "5_1" }.Select(s => "call ZADANIE_" + s + ".GameObject.SetActive false\n"));
 		string signs = string.Concat(Enumerable.Range(0, 20).Select(i => "add Sign" + i + " DESTROY_3\ntrigger enter Sign" + i + " Car\n"));
 		// The other manager's finish zone leaves its own flag set; this manager's stage must not mind.
 		var log = Scene.Run(SCENE + CAR + "add M MISSION_MANAGER2\nadd Bar BILLLBOARDS Image\n" + off + "add Finish finish_check1\nframes 1\n" +
@@ -59,7 +59,7 @@ public class WorldTests : System.IDisposable
 
 	// The police car: its own car controller (switched on in a chase) with a wheel, and POLICE_CONTROL's car.
 	static readonly string POLICE = Cam() + CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
-		"set Wheel.Transform.parent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\nset PC.POLICE_CONTROL.COMPLETE_IMG.active false\n" +
+		"set Wheel.Transform.parent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\ncall COMPLETE_IMG.GameObject.SetActive false\n" +
 		"set Police.Transform.position 0,0,10\n";
 	const string SPEEDING = "frames 2\nset RCCCarControllerV2.my_speed 120\ntrigger stay Police Car\nset RCCCarControllerV2.my_speed 10\n";
 
@@ -113,8 +113,8 @@ public class WorldTests : System.IDisposable
 	public void PausePhoneOffersPhotoModeQuitRestartAndMainMenu()
 	{
 		Scene.Start();
-		string gm = Cam(" look") + "set Cam.look.enabled false\nadd GM GAME_MANAGER\nset GM.GAME_MANAGER.PARKOVKA_WIN.active false\n" +
-			"set GM.GAME_MANAGER.PARKOVKA_FALIE.active false\nset GM.GAME_MANAGER.LAODING.active false\nset GM.GAME_MANAGER.FALIED.active false\nframes 2\n";
+		string gm = Cam(" look") + "set Cam.look.enabled false\nadd GM GAME_MANAGER\ncall PARKOVKA_WIN.GameObject.SetActive false\n" +
+			"call PARKOVKA_FALIE.GameObject.SetActive false\ncall LAODING.GameObject.SetActive false\ncall FALIED.GameObject.SetActive false\nframes 2\n";
 		var log = Scene.Run(LOAD + gm + "input key Escape up\nframes 1\nget Time.timeScale\ncall GM.GAME_MANAGER.FOTO_MODE\n" +
 			"get Cam.look.enabled\ninput axis Mouse X 2\nframes 3\nget Cam.Transform.eulerAngles\ninput key Escape up\nframes 1\n" +
 			"get GM.GAME_MANAGER.MENU_PHONE.activeSelf\ncall GM.GAME_MANAGER.QUIT_PHONE_YES\ncall GM.GAME_MANAGER.RESTART_PHONE_YES\n" + gm +
@@ -146,7 +146,7 @@ public class WorldTests : System.IDisposable
 	{
 		// The arrest bar fills while the car is slow and near the police car.
 		Scene.Start();
-		var log = Scene.Run(LOAD + POLICE + "add GM GAME_MANAGER\nset GM.GAME_MANAGER.FALIED.active false\n" + SPEEDING + "frames 400\n" +
+		var log = Scene.Run(LOAD + POLICE + "add GM GAME_MANAGER\ncall FALIED.GameObject.SetActive false\n" + SPEEDING + "frames 400\n" +
 			"get GM.GAME_MANAGER.FALIED.activeSelf\nget GAME_MANAGER.PARKOVKA_FALIED\nget POLICE_UI.fill");
 		Assert.Contains("GM.GAME_MANAGER.FALIED.activeSelf = True", log);
 		Assert.Contains("GAME_MANAGER.PARKOVKA_FALIED = 1", log);
