@@ -196,8 +196,7 @@ namespace UnityEngine
 			if (original is Component oc) return ((GameObject)Clone(oc.gameObject, position, rotation)).components[oc.gameObject.components.IndexOf(oc)];
 			if (!(original is GameObject og))
 			{
-				Object copy = (Object)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null);
-				copy.id = new Object().id;
+				Object copy = Copy(original);
 				copy.name = original.name + "(Clone)";
 				return copy;
 			}
@@ -213,6 +212,14 @@ namespace UnityEngine
 			return root;
 		}
 
+		/// <summary>A field-by-field copy with an id of its own.</summary>
+		static Object Copy(Object original)
+		{
+			Object copy = (Object)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(original, null);
+			copy.id = new Object().id;
+			return copy;
+		}
+
 		static GameObject CloneTree(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
 			GameObject g = new GameObject(source.name, false) { tag = source.tag, layer = source.layer, wired = source.wired };
@@ -223,8 +230,7 @@ namespace UnityEngine
 			map[s] = t;
 			foreach (Component c in source.components.Skip(1))
 			{
-				Component copy = (Component)typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, null);
-				copy.id = new Object().id;
+				Component copy = (Component)Copy(c);
 				copy.gameObjectValue = g;
 				copy.awoken = copy.started = copy.live = false;
 				g.components.Add(copy);

@@ -58,12 +58,6 @@ add Ground BoxCollider
 			+ string.Concat(new[] { "FL", "FR", "RL", "RR" }.Select(w => "set " + w + ".WheelCollider.rpm " + rpm + "\n"));
 	}
 
-	/// <summary>No exception logged and no command refused.</summary>
-	internal static void Clean(List<string> log)
-	{
-		Assert.DoesNotContain(log, l => l.Contains("Exception") || l.StartsWith("error"));
-	}
-
 	internal static float Get(List<string> log, string path)
 	{
 		string line = log.Last(l => l.StartsWith(path + " = "));
@@ -98,7 +92,7 @@ frames 15
 get Car.RCCCarControllerV2.boostInput
 collide Car Wall 30
 get Body.MeshFilter.mesh.vertices");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Equal(3600, Get(log, "Car.RCCCarControllerV2.engineTorque"));
 		Assert.Equal(3, Get(log, "Car.RCCCarControllerV2.currentGear"));
 		Assert.InRange(Get(log, "RL.WheelCollider.motorTorque"), 2000, 2400);

@@ -13,7 +13,7 @@ public class MenuTests
 	static List<string> Run(string commands)
 	{
 		List<string> log = Scene.Run(commands);
-		Assert.DoesNotContain(log, l => l.Contains("Exception") || l.StartsWith("error"));
+		Scene.Clean(log);
 		return log;
 	}
 

@@ -30,7 +30,7 @@ public class ModeTests
 		var log = Scene.Run(Fresh(2) + Level(1, 20, 30, 40) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1)
 			+ "call Levels.GameObject.SetActive true\nadd Timer TIMER Text\nadd Box finish_check\n" + GO + Speed(18)
 			+ "frames 60\ntrigger stay Box Car\nset Gas.RCCUIController.pressing false\n" + Speed(0) + "frames 5\ntrigger stay Box Car\nframes 2\nget TIMER.sec");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Single(log, "FINISH");
 		Assert.InRange(Get(log, "TIMER.sec"), 1, 1.2f);
 		Assert.Equal(1, PlayerPrefs.GetInt("PLACE1"));
@@ -46,7 +46,7 @@ public class ModeTests
 			+ "set Race.RACING_MODE.PLAYER_CAR Car\nset POSITIONS1.Transform.localPosition 5,0,100\ncall Race.GameObject.SetActive true\nget Car.Transform.position\n"
 			+ "add Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 2\nadd Cp1 checkpoint\nadd Cp2 checkpoint\nadd Timer TIMER Text\n"
 			+ GO + Speed(72) + "frames 300\ntrigger enter Cp1 Car\nframes 60\nget Count.Text.text\ntrigger enter Cp2 Car\nframes 2\nget TIMER.sec");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Contains("Car.Transform.position = (5.00, 0.00, 100.00)", log);
 		Assert.Contains("Count.Text.text = 1/2", log);
 		Assert.InRange(Get(log, "TIMER.sec"), 5, 30);
@@ -63,7 +63,7 @@ public class ModeTests
 			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nset RR.WheelCollider.hit.sidewaysSlip 0.9\nframes 120\nget DRIFT_SCORES.score\n"
 			+ "trigger enter Gate Car\nget DRIFT_SCORES.score\nframes 300\nget Score.Text.text\ncollide Car Wall 20\nframes 1\nget DRIFT_SCORES.score\n"
 			+ "frames 400\nset RL.WheelCollider.hit.sidewaysSlip 0\nset RR.WheelCollider.hit.sidewaysSlip 0\nframes 3000\nget TIMER2.sec");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Contains("DRIFT_SCORES.score = 69", log);
 		Assert.Contains("DRIFT_SCORES.score = 138", log);
 		Assert.Contains("Score.Text.text = 454 x 3", log);
@@ -80,7 +80,7 @@ public class ModeTests
 			+ "add Targets drag_set_time Text\nadd Timer TIMER3 Text\nadd Heat PEREGREV\nadd Weather DRAG_WEATHER\nadd Boost BOOST_BUTTON Button Image\nadd Finish finish_check2\n"
 			+ GO + Speed(36) + "frames 30\nget Car.RCCCarControllerV2.currentGear\ncall Car.RCCCarControllerV2.SHIFT_UP\nset Nitro.RCCUIController.pressing true\n"
 			+ "frames 30\nget Car.RCCCarControllerV2.currentGear\nget Car.RCCCarControllerV2.boostInput\nget BOOST_BUTTON.BOOST_FILL\ntrigger stay Finish Car\nframes 2\nget TIMER3.sec");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Equal(GAME_MANAGER.RR, Object.FindObjectOfType<RCCCarControllerV2>().engineTorque);
 		Assert.Equal(new[] { 0f, 1f }, log.Where(l => l.StartsWith("Car.RCCCarControllerV2.currentGear")).Select(l => float.Parse(l.Substring(37))));
 		Assert.Equal(6, Get(log, "Car.RCCCarControllerV2.boostInput"));
@@ -99,7 +99,7 @@ public class ModeTests
 			+ "set Rally.RALLY_MODE.PLAYER_CAR Car\ncall Rally.GameObject.SetActive true\nadd Targets RALLY_SET_TIME Text\n"
 			+ "add Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 2\nadd Cp1 checkpoint_rally\nadd Cp2 checkpoint_rally\nadd Timer TIMER Text\n"
 			+ GO + Speed(72) + "frames 300\ntrigger enter Cp1 Car\nframes 60\ntrigger enter Cp2 Car\nframes 2\nget TIMER.sec\nget Count.Text.text");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Contains("Count.Text.text = 2/2", log);
 		Assert.InRange(Get(log, "TIMER.sec"), 5, 190);
 		Assert.Equal(190, GAME_MANAGER.PARKOVKA_1_TIME_);
@@ -114,20 +114,20 @@ public class ModeTests
 		var log = Scene.Run(Fresh(2) + Level(1, 20, 30, 40) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + "call Levels.GameObject.SetActive true\n"
 			+ "add Timer TIMER Text\nadd Box finish_check\nadd Wall check_falied\n" + GO + Speed(18) + "frames 30\ntrigger enter Wall Car\n" + Speed(0)
 			+ "frames 30\ntrigger stay Box Car\nframes 2");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Contains("FALIED", log);
 		Assert.DoesNotContain("FINISH", log);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 
 		log = Scene.Run(Fresh(5) + Level(1, 0, 0, 0) + "set Car.RCCCarControllerV2.dashBoard true\nadd Dash RCCDashboardInputs\nadd Heat PEREGREV\n"
 			+ GO + Speed(38) + "frames 600");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Equal(2, GAME_MANAGER.PARKOVKA_FALIED);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 
 		log = Scene.Run(Fresh(6) + Level(1, 0, 0, 0) + "add Targets RALLY_SET_TIME Text\nadd Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 1\n"
 			+ "add Cp1 checkpoint_rally\nadd Timer TIMER Text\n" + GO + Speed(72) + "frames 60\nset TIMER.sec 300\ntrigger enter Cp1 Car\nframes 2");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("RALLY_PLACE_RACE1"));
 	}
@@ -137,13 +137,13 @@ public class ModeTests
 	{
 		var log = Scene.Run(Fresh(4) + Level(1, 0, 0, 0) + "add Score DRIFT_SCORES Text\nadd Gate checkpoint1\n" + GO + Speed(40)
 			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nframes 60\ntrigger enter Gate Car\nframes 1\nget DRIFT_SCORES.ALPHA");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.Equal(0, Get(log, "DRIFT_SCORES.ALPHA"));
 
 		log = Scene.Run(Fresh(4) + Level(1, 0, 0, 0) + "set GAME_MANAGER.DRIFT_FREE 1\nadd Timer TIMER2 Text\nadd Killer\ncall Killer.GameObject.SetActive false\n"
 			+ "call Killer.GameObject.AddComponent TIMER_KILLER\nset Killer.TIMER_KILLER.OBJK Timer\ncall Killer.GameObject.SetActive true\nadd Score DRIFT_SCORES Text\nframes 220\nset Gas.RCCUIController.pressing true\n" + Speed(72)
 			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nset RR.WheelCollider.hit.sidewaysSlip 0.9\nframes 300\nset GAME_MANAGER.DRIFT_FINISH 1\nframes 2\nget DRIFT_SCORES.score");
-		Clean(log);
+		Scene.Clean(log);
 		Assert.True(Get(log, "DRIFT_SCORES.score") > 0);
 		Assert.Null(GameObject.Find("Timer"));
 		Assert.False(GameObject.Find("PARKOVKA_WIN"));

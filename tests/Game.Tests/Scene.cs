@@ -16,6 +16,12 @@ public static class Scene
 		Engine.Reset();
 	}
 
+	/// <summary>No exception logged and no command refused.</summary>
+	public static void Clean(List<string> log)
+	{
+		Assert.DoesNotContain(log, l => l.Contains("Exception") || l.StartsWith("error"));
+	}
+
 	public static List<string> Run(string commands)
 	{
 		var output = new List<string>();

@@ -17,8 +17,6 @@ public class WorldTests : System.IDisposable
 	static readonly string SCENE = LOAD + Cam();
 	const string CAR = "add Car Rigidbody\ntag Car PLAYER\n";
 
-	static void NoException(System.Collections.Generic.List<string> log) { Assert.DoesNotContain(log, l => l.Contains("Exception") || l.StartsWith("error")); }
-
 	[Fact]
 	public void FreeRideBuildsTheChosenMapWeatherAndWorld()
 	{
@@ -30,7 +28,7 @@ public class WorldTests : System.IDisposable
 			"get Car.Transform.position\nget Cam.Camera.farClipPlane\nget Cam.AudioSource.clip\n" +
 			"set RCCCarControllerV2.my_speed 20\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
 			"set Car.Transform.position 2300,9,180\nframes 25\nget GM.GAME_MANAGER.FALIED2.activeSelf\nframes 120\nget Cow.WanderBehavior.enabled");
-		NoException(log);
+		Scene.Clean(log);
 		Assert.True(GameObject.Find("NEW_MAP(Clone)") && !GameObject.Find("OLD_MAP") && !GameObject.Find("OBJ1"));
 		Assert.Contains("Car.Transform.position = (3078.00, 23.00, 1508.00)", log);
 		Assert.Contains("Cam.Camera.farClipPlane = 220", log);
@@ -50,7 +48,7 @@ public class WorldTests : System.IDisposable
 		var log = Scene.Run(SCENE + CAR + "add M MISSION_MANAGER2\nadd Bar BILLLBOARDS Image\n" + off + "add Finish finish_check1\nframes 1\n" +
 			"trigger stay Finish Car\ncall M.MISSION_MANAGER2.ACTIVE_ZADANIE_6_1\n" + signs + "frames 1\nget Bar.Image.fillAmount\nframes 50\n" +
 			"get M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf\ncall M.MISSION_MANAGER2.CLOSE_ZADANIE_6_2");
-		NoException(log);
+		Scene.Clean(log);
 		Assert.Contains("Bar.Image.fillAmount = 1", log);
 		Assert.Contains("M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf = False", log);
 		Assert.Equal(1, PlayerPrefs.GetInt("_ZADANIE_6"));
@@ -74,7 +72,7 @@ public class WorldTests : System.IDisposable
 		Assert.Contains("GAME_MANAGER.CHASE = 0", log);
 		Assert.Contains("POLICE_CONTROL.WANTED = 1", log);
 		Assert.Contains("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = True", log);
-		NoException(log);
+		Scene.Clean(log);
 	}
 
 	[Fact]
@@ -86,7 +84,7 @@ public class WorldTests : System.IDisposable
 		var log = Scene.Run(SCENE + "add XP DRIVER_XP\nset RCCCarControllerV2.my_speed 80\nset RCCCarControllerV2.my_rpm 3000\nframes 120\n" +
 			"get XP.DRIVER_XP.UPGRADE_PANEL.activeSelf\ncall XP.DRIVER_XP.UPGRADE_SPEED\nget XP.DRIVER_XP.SPEED_LINE.fillAmount\n" +
 			"call XP.DRIVER_XP.CLOSE_UPGARDE_PANEL\nget XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text");
-		NoException(log);
+		Scene.Clean(log);
 		Assert.Contains("XP.DRIVER_XP.UPGRADE_PANEL.activeSelf = True", log);
 		Assert.Contains("XP.DRIVER_XP.SPEED_LINE.fillAmount = 0.2", log);
 		Assert.Contains("XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text = 2", log);
@@ -102,7 +100,7 @@ public class WorldTests : System.IDisposable
 		var log = Scene.Run(SCENE + "add Radio RADIO_MANAGER\ncall Radio.RADIO_MANAGER.SWITCH_RADIO\nget Radio.RADIO_MANAGER.STATION.text\nframes 100\n" +
 			"get Radio.RADIO_MANAGER.RADIO_SOURCE.activeSelf\ncall Radio.RADIO_MANAGER.NEXT_STATION\nget Radio.RADIO_MANAGER.STATION.text\n" +
 			"call Radio.RADIO_MANAGER.PREV_STATION\ncall Radio.RADIO_MANAGER.PREV_STATION\nget Radio.RADIO_MANAGER.STATION.text");
-		NoException(log);
+		Scene.Clean(log);
 		Assert.Contains("Radio.RADIO_MANAGER.STATION.text = DNB FM", log);
 		Assert.Contains("Radio.RADIO_MANAGER.RADIO_SOURCE.activeSelf = True", log);
 		Assert.Contains("Radio.RADIO_MANAGER.STATION.text = ROCK FM", log);
@@ -120,7 +118,7 @@ public class WorldTests : System.IDisposable
 			"get GM.GAME_MANAGER.MENU_PHONE.activeSelf\ncall GM.GAME_MANAGER.QUIT_PHONE_YES\ncall GM.GAME_MANAGER.RESTART_PHONE_YES\n" + gm +
 			"call GM.GAME_MANAGER.MAINMENU_PHONE_YES\nadd Btn engine_start Image\nset Btn.Image.fillAmount 0\ncall Btn.engine_start.START_ENGINE\n" +
 			"frames 30\nget Btn.Image.fillAmount\nframes 30");
-		NoException(log);
+		Scene.Clean(log);
 		Assert.Contains("Time.timeScale = 0", log);
 		Assert.Contains("Cam.look.enabled = True", log);
 		Assert.Contains("Cam.Transform.eulerAngles = (0.00, 6.00, 0.00)", log);
@@ -136,7 +134,7 @@ public class WorldTests : System.IDisposable
 		Scene.Start();
 		var log = Scene.Run("add Cam Camera TempCameraMove\ninput key w down\nframes 60\ninput key w up\ninput key d down\nframes 30\ninput key d up\n" +
 			"get Cam.Transform.position\ninput key RightArrow down\nframes 60\nget Cam.Transform.eulerAngles");
-		NoException(log);
+		Scene.Clean(log);
 		Assert.Contains("Cam.Transform.position = (100.00, 0.00, 200.00)", log);
 		Assert.Contains("Cam.Transform.eulerAngles = (0.00, 40.00, 0.00)", log);
 	}
@@ -150,6 +148,6 @@ public class WorldTests : System.IDisposable
 			"get GM.GAME_MANAGER.FALIED.activeSelf\nget GAME_MANAGER.PARKOVKA_FALIED\nget POLICE_UI.fill");
 		Assert.Contains("GM.GAME_MANAGER.FALIED.activeSelf = True", log);
 		Assert.Contains("GAME_MANAGER.PARKOVKA_FALIED = 1", log);
-		NoException(log);
+		Scene.Clean(log);
 	}
 }
