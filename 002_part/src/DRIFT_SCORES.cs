@@ -23,6 +23,7 @@ public class DRIFT_SCORES : MonoBehaviour
 
 	
 	float CRASH_TIME;
+	int TIME_OVER;
 	
 	public Image CRASH_IAMGE;
 	public Text TOTAL_TEXT;
@@ -65,11 +66,12 @@ public class DRIFT_SCORES : MonoBehaviour
 		// The timer only appears once the car moves faster than 1, and never in free drift.
 		if (RCCCarControllerV2.my_speed > 1 & GAME_MANAGER.DRIFT_FREE == 0) {TIEMR.SetActive(true);}
 		
-		// While the timer reads under 1, the current score is added to the total every frame, not
-		// just once.
-		if (TIMER2.sec <1)
+		// When the timer runs out, the running score is added to the total once.
+		if (TIMER2.sec <1 & TIME_OVER == 0)
 		{
 			TOTAL_score+=(int)score;
+			score = 0;
+			TIME_OVER = 1;
 		}
 		
 		// TT2 rises while DRIFTING is 2, capped at 3, and falls three times as fast otherwise; the

@@ -158,8 +158,8 @@ public class DRIVER_XP : MonoBehaviour {
 			}
 
 			// XP is a 0 to 1 fraction matching the bar's fillAmount, so just under 1 counts as
-			// full.
-			if(XP_FLOAT>.99f){
+			// full; ff keeps a level-up from running again until CLOSE_UPGARDE_PANEL clears it.
+			if(XP_FLOAT>.99f && ff==0){
 
 
 				// No level-up while all four stats are at 9; XP is also reset near full in that
@@ -168,6 +168,7 @@ public class DRIVER_XP : MonoBehaviour {
 
 			AudioSource.PlayClipAtPoint (LEVEL_UP, Camera.main.transform.localPosition);
 
+					ff = 1;
 					UPGRADE_PANEL_OK.SetActive (false);
 					CHK_UPGRADE = 0;
 
@@ -200,8 +201,7 @@ public class DRIVER_XP : MonoBehaviour {
 
 					BOOK.BOOK_PICKUP = 1;
 
-					// Mission progress grows by 0.383 only once per level-up, because CHK_UPGRADE2
-					// blocks a repeat until the block above clears it.
+					// Mission progress grows by 0.383 once per level-up.
 					if(CHK_UPGRADE2==0){
 						FF = PlayerPrefs.GetFloat("PROGRESS");
 						PlayerPrefs.SetFloat ("PROGRESS", FF + .383f);
@@ -244,6 +244,7 @@ public class DRIVER_XP : MonoBehaviour {
 			PlayerPrefs.Save ();
 			BOOK.BOOK_PICKUP = -1;
 			CHK_UPGRADE = 0;
+			ff = 0;
 			UPGRADE_PANEL.SetActive (false);
 			// Sets another script's static timer to 10 on every close.
 			TIMER1.sec = 10;

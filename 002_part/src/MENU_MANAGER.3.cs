@@ -265,7 +265,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
            IntenseVibration.Instance.Vibrate(200);
          }
                 AudioSource.PlayClipAtPoint(COLOR_SND, Camera.main.transform.localPosition); 
-    CAR_COLOR = 9;  
+    CAR_COLOR = 10;  
      STYLES_ = 0;
         PlayerPrefs.SetInt("STYLE", 0);
     PlayerPrefs.SetInt("COLOR", CAR_COLOR);
@@ -279,7 +279,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
            IntenseVibration.Instance.Vibrate(200);
          }
                 AudioSource.PlayClipAtPoint(COLOR_SND, Camera.main.transform.localPosition); 
-    CAR_COLOR = 10;   
+    CAR_COLOR = 9;   
      STYLES_ = 0;
         PlayerPrefs.SetInt("STYLE", 0);
     PlayerPrefs.SetInt("COLOR", CAR_COLOR);

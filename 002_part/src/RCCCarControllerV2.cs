@@ -629,6 +629,8 @@ damageMultiplier = 30f;
 			if(PlayerPrefs.GetInt("STEER") == 9)
 			{ steerAngle = 55f;	highspeedsteerAngle = 28f;	highspeedsteerAngleAtspeed = 67f; }
 
+			defSteerAngle = steerAngle;
+
 
 
 			if(PlayerPrefs.GetInt("BRAKE") == 0)

@@ -68,7 +68,7 @@ add Ground BoxCollider
 	public void PedalTiltUpgradeAndBoostDriveTheCarItsGearsNeedleAndDamage()
 	{
 		string scene = Fresh(1);
-		foreach (var (key, value) in new[] { ("CONTROL", 2), ("TILT", 2), ("ENGINE", 9), ("MAX_SPEED", 0), ("ZADANIE_6", 1), ("DEFORM", 1) })
+		foreach (var (key, value) in new[] { ("CONTROL", 2), ("TILT", 2), ("ENGINE", 9), ("STEER", 9), ("MAX_SPEED", 0), ("ZADANIE_6", 1), ("DEFORM", 1) })
 			PlayerPrefs.SetInt(key, value);
 		var log = Scene.Run(scene + @"add Speedo DASH
 add Boost BOOST_BUTTON Button Image
@@ -78,7 +78,9 @@ fill Body.MeshFilter.mesh.vertices 1
 add Wall BoxCollider
 set Wall.Transform.position 0,0,3
 call GM.GAME_MANAGER.CLOSE_SMS
+set Input.acceleration 0.5,0,0
 frames 3
+get FL.WheelCollider.steerAngle
 set Gas.RCCUIController.pressing true
 set Input.acceleration 0.25,0,0
 " + Speed(90) + @"frames 120
@@ -93,10 +95,11 @@ get Car.RCCCarControllerV2.boostInput
 collide Car Wall 30
 get Body.MeshFilter.mesh.vertices");
 		Scene.Clean(log);
+		Assert.Equal("FL.WheelCollider.steerAngle = 55", log.First(l => l.StartsWith("FL.WheelCollider.steerAngle")));
 		Assert.Equal(3600, Get(log, "Car.RCCCarControllerV2.engineTorque"));
 		Assert.Equal(3, Get(log, "Car.RCCCarControllerV2.currentGear"));
 		Assert.InRange(Get(log, "RL.WheelCollider.motorTorque"), 2000, 2400);
-		Assert.Equal(5, Get(log, "FL.WheelCollider.steerAngle"));
+		Assert.Equal(14, Get(log, "FL.WheelCollider.steerAngle"));
 		Assert.InRange(Get(log, "Speedo.Transform.localEulerAngles"), 17, 19.5f);
 		Assert.Equal(6, Get(log, "Car.RCCCarControllerV2.boostInput"));
 		Assert.Equal(0.5f, Get(log, "Body.MeshFilter.mesh.vertices"), 3);

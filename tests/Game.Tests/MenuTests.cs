@@ -83,11 +83,11 @@ public class MenuTests
 	public void GaragePaintsRimsAndUnlocksTheLastSkinAtFullProgress()
 	{
 		Scene.Start();
-		Menu("call Menu.MENU_MANAGER._SET_BLUE_COLOR\ncall Menu.MENU_MANAGER._SET_BLUE_RIM\nframes 5");
+		Menu("call Menu.MENU_MANAGER._SET_YELLOW_COLOR\ncall Menu.MENU_MANAGER._SET_BLUE_RIM\nframes 5");
 		PlayerPrefs.SetFloat("PROGRESS", 100f);
 		var log = Run("add Styles STYLES_SELECT\nframes 1\nget Styles.STYLES_SELECT.CLOSED_TEXT.text\n"
 			+ "set Styles.STYLES_SELECT.ID 17\ncall Styles.STYLES_SELECT.UPDATE_UNLOCK\nget Styles.STYLES_SELECT.CLOSED_WIN.activeSelf\ncall Styles.STYLES_SELECT.ACCEPT_SKIN");
-		Assert.Equal("BLUE_TEX", Manager.CAR_OBJ.GetComponent<MeshRenderer>().material.mainTexture.name);
+		Assert.Equal("YELLOW_TEX", Manager.CAR_OBJ.GetComponent<MeshRenderer>().material.mainTexture.name);
 		Assert.Equal(new Color(0f, 0.7f, 0.6f, 1), Manager.DISKI.color);
 		Assert.Contains("Styles.STYLES_SELECT.CLOSED_TEXT.text = Complete level 6 in the championship!", log);
 		Assert.Contains("Styles.STYLES_SELECT.CLOSED_WIN.activeSelf = False", log);

@@ -62,13 +62,15 @@ public class ModeTests
 			+ "add Score DRIFT_SCORES Text\nadd Gate checkpoint1\nadd Wall BoxCollider\n" + GO + Speed(72)
 			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nset RR.WheelCollider.hit.sidewaysSlip 0.9\nframes 120\nget DRIFT_SCORES.score\n"
 			+ "trigger enter Gate Car\nget DRIFT_SCORES.score\nframes 300\nget Score.Text.text\ncollide Car Wall 20\nframes 1\nget DRIFT_SCORES.score\n"
-			+ "frames 400\nset RL.WheelCollider.hit.sidewaysSlip 0\nset RR.WheelCollider.hit.sidewaysSlip 0\nframes 3000\nget TIMER2.sec");
+			+ "frames 3400\nget TIMER2.sec\nget DRIFT_SCORES.TOTAL_score\nframes 120\nget DRIFT_SCORES.TOTAL_score");
 		Scene.Clean(log);
 		Assert.Contains("DRIFT_SCORES.score = 69", log);
 		Assert.Contains("DRIFT_SCORES.score = 138", log);
 		Assert.Contains("Score.Text.text = 454 x 3", log);
 		Assert.Contains("DRIFT_SCORES.score = 0", log);
 		Assert.Contains("TIMER2.sec = 0", log);
+		var totals = log.Where(l => l.StartsWith("DRIFT_SCORES.TOTAL_score")).ToList();
+		Assert.Equal(totals[0], totals[1]);
 		Assert.Equal(1, PlayerPrefs.GetInt("DRIFT_PLACE1"));
 		Assert.Equal(0, PlayerPrefs.GetInt("DRIFT2", 1));
 	}

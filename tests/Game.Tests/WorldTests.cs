@@ -82,11 +82,12 @@ public class WorldTests : System.IDisposable
 		PlayerPrefs.SetInt("PLAYER_LEVEL", 1);
 		PlayerPrefs.SetFloat("XP", 0.98f);
 		var log = Scene.Run(SCENE + "add XP DRIVER_XP\nset RCCCarControllerV2.my_speed 80\nset RCCCarControllerV2.my_rpm 3000\nframes 120\n" +
-			"get XP.DRIVER_XP.UPGRADE_PANEL.activeSelf\ncall XP.DRIVER_XP.UPGRADE_SPEED\nget XP.DRIVER_XP.SPEED_LINE.fillAmount\n" +
+			"get XP.DRIVER_XP.UPGRADE_PANEL.activeSelf\ncall XP.DRIVER_XP.UPGRADE_SPEED\nget XP.DRIVER_XP.SPEED_LINE.fillAmount\nframes 120\nget XP.DRIVER_XP.UP2.interactable\n" +
 			"call XP.DRIVER_XP.CLOSE_UPGARDE_PANEL\nget XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text");
 		Scene.Clean(log);
 		Assert.Contains("XP.DRIVER_XP.UPGRADE_PANEL.activeSelf = True", log);
 		Assert.Contains("XP.DRIVER_XP.SPEED_LINE.fillAmount = 0.2", log);
+		Assert.Contains("XP.DRIVER_XP.UP2.interactable = False", log);
 		Assert.Contains("XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text = 2", log);
 		Assert.Equal(1, PlayerPrefs.GetInt("MAX_SPEED"));
 		Assert.Equal(2, PlayerPrefs.GetInt("PLAYER_LEVEL"));
