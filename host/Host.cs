@@ -42,7 +42,7 @@ public static class Host
 	{
 		switch (w[0])
 		{
-			case "load": Application.LoadLevel(int.Parse(w[1])); break;
+			case "load": Engine.Load(int.Parse(w[1])); break;
 			case "add":
 				GameObject g = new GameObject(w[1]);
 				g.SetActive(false);
@@ -71,7 +71,7 @@ public static class Host
 				int dot = w[1].LastIndexOf('.');
 				(object self, Type type) = Target(w[1].Substring(0, dot));
 				string[] args = w.Skip(2).ToArray();
-				MethodInfo method = type.GetMethods(ANY).First(x => x.Name == w[1].Substring(dot + 1) && x.GetParameters().Length == args.Length);
+				MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).First(x => x.Name == w[1].Substring(dot + 1) && x.GetParameters().Length == args.Length);
 				object result = method.Invoke(self, method.GetParameters().Select((p, i) => Parse(args[i], p.ParameterType)).ToArray());
 				if (result is System.Collections.IEnumerator routine && self is MonoBehaviour mb) mb.StartCoroutine(routine);
 				break;

@@ -16,7 +16,6 @@ namespace UnityEngine
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static readonly List<(float time, Action action)> timers = new List<(float, Action)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-		static bool inFrame;
 		static int pendingLevel = -1;
 
 		/// <summary>Every log line, in order; the host prints them as they come.</summary>
@@ -32,7 +31,6 @@ namespace UnityEngine
 		/// <summary>Runs one frame of 1/60 s.</summary>
 		public static void Frame()
 		{
-			inFrame = true;
 			Time.Advance(1f / 60f);
 			foreach (Behaviour b in LiveBehaviours())
 				if (!b.started && IsLive(b)) { b.started = true; Send(b, "Start"); }
@@ -54,8 +52,7 @@ namespace UnityEngine
 				destroyQueue.RemoveAt(0);
 				DestroyNow(o);
 			}
-			inFrame = false;
-			if (pendingLevel >= 0) LoadLevel(pendingLevel);
+			if (pendingLevel >= 0) Load(pendingLevel);
 		}
 
 		public static void Frames(int n) { for (int i = 0; i < n; i++) Frame(); }
@@ -283,11 +280,14 @@ namespace UnityEngine
 
 		static Object Named(Object o, string name) { o.name = name; return o; }
 
-		/// <summary>Loads a scene: the scene's objects go, and the index becomes
-		/// Application.loadedLevel. Called within a frame, it happens at the frame's end.</summary>
-		internal static void LoadLevel(int index)
+		/// <summary>A load asked for by the game happens at the end of the frame; asked for between
+		/// frames (a button pressed for the next frame), at the end of the next frame.</summary>
+		internal static void LoadLevel(int index) { pendingLevel = index; }
+
+		/// <summary>Loads a scene at once: the scene's objects go, and the index becomes
+		/// Application.loadedLevel.</summary>
+		public static void Load(int index)
 		{
-			if (inFrame) { pendingLevel = index; return; }
 			pendingLevel = -1;
 			foreach (GameObject g in objects.Where(g => g.transform.parent == null).ToList()) DestroyNow(g);
 			Application.loadedLevelValue = index;
@@ -334,7 +334,6 @@ namespace UnityEngine
 			timers.Clear();
 			log.Clear();
 			pendingLevel = -1;
-			inFrame = false;
 			Time.Reset();
 			Input.Reset();
 			Screen.Reset();

@@ -33,9 +33,10 @@ set Car.RCCCarControllerV2.boostUI Nitro
 add Ground BoxCollider
 ";
 
-	/// <summary>A new run with the car's wheels under it on the ground, and no state left from
-	/// other runs that stops a car (water, police, a mission, a book, vibration).</summary>
-	internal static string Fresh(int scene)
+	/// <summary>A new run that starts with those commands (a scene), then the car with its wheels
+	/// under it on the ground, and no state left from other runs that stops a car (water, police, a
+	/// mission, a book, vibration).</summary>
+	internal static string Fresh(string start)
 	{
 		Scene.Start();
 		MENU_MANAGER.VIBRATOR = 0;
@@ -47,7 +48,7 @@ add Ground BoxCollider
 		string wheels = "";
 		foreach (string w in new[] { "FL", "FR", "RL", "RR" })
 			wheels += "set " + w + ".Transform.parent Car\nset " + w + ".WheelCollider.hit.collider Ground\n";
-		return "load " + scene + "\n" + CAR + wheels;
+		return start + CAR + wheels;
 	}
 
 	/// <summary>The body moving forward at that speed, its wheels turning to match.</summary>
@@ -67,7 +68,7 @@ add Ground BoxCollider
 	[Fact]
 	public void PedalTiltUpgradeAndBoostDriveTheCarItsGearsNeedleAndDamage()
 	{
-		string scene = Fresh(1);
+		string scene = Fresh("load 1\n");
 		foreach (var (key, value) in new[] { ("CONTROL", 2), ("TILT", 2), ("ENGINE", 9), ("STEER", 9), ("MAX_SPEED", 0), ("ZADANIE_6", 1), ("DEFORM", 1) })
 			PlayerPrefs.SetInt(key, value);
 		var log = Scene.Run(scene + @"add Speedo DASH

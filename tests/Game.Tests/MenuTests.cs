@@ -7,7 +7,7 @@ using Xunit;
 
 public class MenuTests
 {
-	const string MENU = "add Cam Camera AudioListener\ntag Cam MainCamera\nadd Menu MENU_MANAGER ScreenFader\nframes 3\n";
+	internal const string MENU = "add Cam Camera AudioListener\ntag Cam MainCamera\nadd Menu MENU_MANAGER ScreenFader\nframes 3\n";
 
 	/// <summary>The commands' log and output, with no exception or host error in them.</summary>
 	static List<string> Run(string commands)
@@ -20,7 +20,6 @@ public class MenuTests
 	/// <summary>The menu as the README builds it, then the commands.</summary>
 	static List<string> Menu(string commands)
 	{
-		MENU_MANAGER.loading___ = 0;
 		return Run(MENU + commands);
 	}
 
@@ -115,7 +114,7 @@ public class MenuTests
 		Scene.Start();
 		Menu("call Menu.MENU_MANAGER._SELECT_MAP2\ncall Menu.MENU_MANAGER._SELECT_FOG\nframes 5");
 		Assert.Equal(new Color(0, 1, 0, 0.8f), Manager.FOG_BORDER.GetComponent<Image>().color);
-		var log = Run("call Menu.MENU_MANAGER._START_FREE_RIDE\nget MENU_MANAGER.WEATHER");
+		var log = Run("call Menu.MENU_MANAGER._START_FREE_RIDE\nframes 1\nget MENU_MANAGER.WEATHER");
 		Assert.Contains("scene 1 loaded", log);
 		Assert.Contains("MENU_MANAGER.WEATHER = 3", log);
 		Assert.Equal(1, PlayerPrefs.GetInt("MAP"));
@@ -182,13 +181,16 @@ public class MenuTests
 		Menu("add L1 Image LEVEL_ID\nset L1.LEVEL_ID.ID 1\nadd L2 Image LEVEL_ID\nset L2.LEVEL_ID.ID 2");
 		PlayerPrefs.SetInt("PLACE1", 2);
 		var log = Run("frames 1\nget L1.LEVEL_ID.MESTO_IMG.sprite\ncall L2.LEVEL_ID.SELECT_LEVEL\ncall Menu.MENU_MANAGER._SELECT_RALLY_2_LEVELS\n"
-			+ "get Menu.MENU_MANAGER.RALLY_CLOSED.activeSelf\ncall L1.LEVEL_ID.SELECT_LEVEL\nget GAME_MANAGER.PARKOVKA_LEVEL_ID");
+			+ "get Menu.MENU_MANAGER.RALLY_CLOSED.activeSelf\ncall L1.LEVEL_ID.SELECT_LEVEL\nframes 1\nget GAME_MANAGER.PARKOVKA_LEVEL_ID\nget MENU_MANAGER.loading___\n"
+			+ MENU + "get Menu.MENU_MANAGER.MAIN_MENU_WIN.activeSelf");
 		Assert.Contains("L1.LEVEL_ID.MESTO_IMG.sprite = MESTO2 (Sprite)", log);
 		int buzz = log.IndexOf("android getSystemService:vibrator.vibrate([9, 5], 0)");
 		Assert.Equal("sound CLOSED_SND", log[buzz + 1]);
 		Assert.Contains("Menu.MENU_MANAGER.RALLY_CLOSED.activeSelf = True", log);
 		Assert.Contains("scene 2 loaded", log);
 		Assert.Contains("GAME_MANAGER.PARKOVKA_LEVEL_ID = 1", log);
+		Assert.Contains("MENU_MANAGER.loading___ = 0", log);
+		Assert.Contains("Menu.MENU_MANAGER.MAIN_MENU_WIN.activeSelf = True", log);
 	}
 
 	[Fact]

@@ -5,13 +5,19 @@ using static DrivingTests;
 
 public class ModeTests
 {
-	/// <summary>The picked level (1-based) with its medal limits, as the level pickers and the
-	/// scene's target labels leave them.</summary>
-	static string Level(int id, int gold, int silver, int bronze)
+	/// <summary>The menu with the mode's level picker (LEVEL_ID, RACING_ID1…) for level ID, pressed:
+	/// the mode's scene loads at the end of the next frame.</summary>
+	static string Pick(string picker, int id)
 	{
-		return "set GAME_MANAGER.PARKOVKA_LEVEL_ID " + id + "\nset GAME_MANAGER.PARKOVKA_LEVEL_ID2 " + (id + 1)
-			+ "\nset GAME_MANAGER.PARKOVKA_MESTO_ID 0\nset GAME_MANAGER.DRIFT_FREE 0\nset GAME_MANAGER.PARKOVKA_1_TIME_ " + gold
-			+ "\nset GAME_MANAGER.PARKOVKA_2_TIME_ " + silver + "\nset GAME_MANAGER.PARKOVKA_3_TIME_ " + bronze + "\n";
+		return MenuTests.MENU + "add Pick Image " + picker + "\nset Pick." + picker + ".ID " + id + "\nframes 1\ncall Pick." + picker + ".SELECT_LEVEL\nframes 1\n";
+	}
+
+	/// <summary>The level object that the mode's script switches on, holding a label named "1"
+	/// with the level's medal limits as the Inspector gives them.</summary>
+	static string Limits(string level, int gold, int silver, int bronze)
+	{
+		return "add 1\nset 1.Transform.parent " + level + "\ncall " + level + ".GameObject.SetActive false\ncall 1.GameObject.AddComponent Text\ncall 1.GameObject.AddComponent parkovka_set_time\n"
+			+ "set 1.parkovka_set_time.PARKOVKA_1_TIME " + gold + "\nset 1.parkovka_set_time.PARKOVKA_2_TIME " + silver + "\nset 1.parkovka_set_time.PARKOVKA_3_TIME " + bronze + "\n";
 	}
 
 	/// <summary>A script whose Awake reads an array: added to an inactive object, its array filled,
@@ -27,11 +33,12 @@ public class ModeTests
 	[Fact]
 	public void ParkingStopInTheBoxGivesAMedalUnlocksTheNextLevelAndAddsProgress()
 	{
-		var log = Scene.Run(Fresh(2) + Level(1, 20, 30, 40) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1)
-			+ "call Levels.GameObject.SetActive true\nadd Timer TIMER Text\nadd Box finish_check\n" + GO + Speed(18)
+		var log = Scene.Run(Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + Limits("LEVELS0", 20, 30, 40)
+			+ "call Levels.GameObject.SetActive true\nget 1.Text.text\nadd Timer TIMER Text\nadd Box finish_check\n" + GO + Speed(18)
 			+ "frames 60\ntrigger stay Box Car\nset Gas.RCCUIController.pressing false\n" + Speed(0) + "frames 5\ntrigger stay Box Car\nframes 2\nget TIMER.sec");
 		Scene.Clean(log);
 		Assert.Single(log, "FINISH");
+		Assert.Contains("1.Text.text = 20", log);
 		Assert.InRange(Get(log, "TIMER.sec"), 1, 1.2f);
 		Assert.Equal(1, PlayerPrefs.GetInt("PLACE1"));
 		Assert.Equal(0, PlayerPrefs.GetInt("LEVEL2", 1));
@@ -42,23 +49,23 @@ public class ModeTests
 	[Fact]
 	public void RaceStartsOnItsPositionAndItsLastCheckpointFinishesIntoAMedal()
 	{
-		var log = Scene.Run(Fresh(3) + Level(2, 5, 30, 40) + Picker("Race", "RACING_MODE", "LEVELS", 2) + "fill Race.RACING_MODE.POSITIONS 2\n"
-			+ "set Race.RACING_MODE.PLAYER_CAR Car\nset POSITIONS1.Transform.localPosition 5,0,100\ncall Race.GameObject.SetActive true\nget Car.Transform.position\n"
+		var log = Scene.Run(Fresh(Pick("RACING_ID1", 1)) + Picker("Race", "RACING_MODE", "LEVELS", 1) + Limits("LEVELS0", 0, 20, 30) + "fill Race.RACING_MODE.POSITIONS 1\n"
+			+ "set Race.RACING_MODE.PLAYER_CAR Car\nset POSITIONS0.Transform.localPosition 5,0,100\ncall Race.GameObject.SetActive true\nget Car.Transform.position\n"
 			+ "add Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 2\nadd Cp1 checkpoint\nadd Cp2 checkpoint\nadd Timer TIMER Text\n"
 			+ GO + Speed(72) + "frames 300\ntrigger enter Cp1 Car\nframes 60\nget Count.Text.text\ntrigger enter Cp2 Car\nframes 2\nget TIMER.sec");
 		Scene.Clean(log);
 		Assert.Contains("Car.Transform.position = (5.00, 0.00, 100.00)", log);
 		Assert.Contains("Count.Text.text = 1/2", log);
-		Assert.InRange(Get(log, "TIMER.sec"), 5, 30);
-		Assert.Equal(2, PlayerPrefs.GetInt("PLACE_RACE2"));
-		Assert.Equal(0, PlayerPrefs.GetInt("RACE3", 1));
+		Assert.InRange(Get(log, "TIMER.sec"), 5, 10);
+		Assert.Equal(1, PlayerPrefs.GetInt("PLACE_RACE1"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RACE2", 1));
 		Assert.Equal(2, GAME_MANAGER.RACING_FINISH);
 	}
 
 	[Fact]
 	public void DriftScoreGrowsWithItsMultiplierAndTargetsIsLostInACrashAndIsGradedWhenTheTimeRunsOut()
 	{
-		var log = Scene.Run(Fresh(4) + Level(1, 0, 0, 0) + "fill Car.RCCCarControllerV2.crashClips 1\nadd Targets drift_set_time Text\nadd Timer TIMER2 Text\n"
+		var log = Scene.Run(Fresh(Pick("DRIFT_ID", 1)) + "fill Car.RCCCarControllerV2.crashClips 1\nadd Targets drift_set_time Text\nadd Timer TIMER2 Text\n"
 			+ "add Score DRIFT_SCORES Text\nadd Gate checkpoint1\nadd Wall BoxCollider\n" + GO + Speed(72)
 			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nset RR.WheelCollider.hit.sidewaysSlip 0.9\nframes 120\nget DRIFT_SCORES.score\n"
 			+ "trigger enter Gate Car\nget DRIFT_SCORES.score\nframes 300\nget Score.Text.text\ncollide Car Wall 20\nframes 1\nget DRIFT_SCORES.score\n"
@@ -78,7 +85,7 @@ public class ModeTests
 	[Fact]
 	public void DragInManualGearsWithBoostAndWeatherFinishesIntoAMedalAndTheDragKeys()
 	{
-		var log = Scene.Run(Fresh(5) + Level(1, 0, 0, 0) + Picker("Levels", "SELECT_DRAG_LEVEL", "LEVELS", 1) + "call Levels.GameObject.SetActive true\n"
+		var log = Scene.Run(Fresh(Pick("DRAG_ID", 1)) + Picker("Levels", "SELECT_DRAG_LEVEL", "LEVELS", 1) + "call Levels.GameObject.SetActive true\n"
 			+ "add Targets drag_set_time Text\nadd Timer TIMER3 Text\nadd Heat PEREGREV\nadd Weather DRAG_WEATHER\nadd Boost BOOST_BUTTON Button Image\nadd Finish finish_check2\n"
 			+ GO + Speed(36) + "frames 30\nget Car.RCCCarControllerV2.currentGear\ncall Car.RCCCarControllerV2.SHIFT_UP\nset Nitro.RCCUIController.pressing true\n"
 			+ "frames 30\nget Car.RCCCarControllerV2.currentGear\nget Car.RCCCarControllerV2.boostInput\nget BOOST_BUTTON.BOOST_FILL\ntrigger stay Finish Car\nframes 2\nget TIMER3.sec");
@@ -97,7 +104,7 @@ public class ModeTests
 	[Fact]
 	public void RallyLastCheckpointFinishesIntoAMedalAndTheRallyKeys()
 	{
-		var log = Scene.Run(Fresh(6) + Level(1, 0, 0, 0) + Picker("Rally", "RALLY_MODE", "LEVELS", 1) + "fill Rally.RALLY_MODE.POSITIONS 1\n"
+		var log = Scene.Run(Fresh(Pick("RALLY_ID", 1)) + Picker("Rally", "RALLY_MODE", "LEVELS", 1) + "fill Rally.RALLY_MODE.POSITIONS 1\n"
 			+ "set Rally.RALLY_MODE.PLAYER_CAR Car\ncall Rally.GameObject.SetActive true\nadd Targets RALLY_SET_TIME Text\n"
 			+ "add Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 2\nadd Cp1 checkpoint_rally\nadd Cp2 checkpoint_rally\nadd Timer TIMER Text\n"
 			+ GO + Speed(72) + "frames 300\ntrigger enter Cp1 Car\nframes 60\ntrigger enter Cp2 Car\nframes 2\nget TIMER.sec\nget Count.Text.text");
@@ -111,9 +118,9 @@ public class ModeTests
 	}
 
 	[Fact]
-	public void AFailZoneAnOverheatOrALateRallyIsShownAsAFailure()
+	public void AFailZoneASlowParkingAnOverheatOrALateRallyIsShownAsAFailure()
 	{
-		var log = Scene.Run(Fresh(2) + Level(1, 20, 30, 40) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + "call Levels.GameObject.SetActive true\n"
+		var log = Scene.Run(Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + "call Levels.GameObject.SetActive true\n"
 			+ "add Timer TIMER Text\nadd Box finish_check\nadd Wall check_falied\n" + GO + Speed(18) + "frames 30\ntrigger enter Wall Car\n" + Speed(0)
 			+ "frames 30\ntrigger stay Box Car\nframes 2");
 		Scene.Clean(log);
@@ -121,14 +128,21 @@ public class ModeTests
 		Assert.DoesNotContain("FINISH", log);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 
-		log = Scene.Run(Fresh(5) + Level(1, 0, 0, 0) + "set Car.RCCCarControllerV2.dashBoard true\nadd Dash RCCDashboardInputs\nadd Heat PEREGREV\n"
+		log = Scene.Run(Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + Limits("LEVELS0", 1, 1, 1)
+			+ "call Levels.GameObject.SetActive true\nadd Timer TIMER Text\nadd Box finish_check\n" + GO + Speed(18) + "frames 720\n" + Speed(0)
+			+ "frames 5\ntrigger stay Box Car\nframes 2\nget TIMER.sec");
+		Scene.Clean(log);
+		Assert.InRange(Get(log, "TIMER.sec"), 11, 13);
+		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
+		Assert.Equal(0, PlayerPrefs.GetInt("PLACE1"));
+
+		log = Scene.Run(Fresh(Pick("DRAG_ID", 1)) + "set Car.RCCCarControllerV2.dashBoard true\nadd Dash RCCDashboardInputs\nadd Heat PEREGREV\n"
 			+ GO + Speed(38) + "frames 600");
 		Scene.Clean(log);
-		Assert.Equal(2, GAME_MANAGER.PARKOVKA_FALIED);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 
-		log = Scene.Run(Fresh(6) + Level(1, 0, 0, 0) + "add Targets RALLY_SET_TIME Text\nadd Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 1\n"
-			+ "add Cp1 checkpoint_rally\nadd Timer TIMER Text\n" + GO + Speed(72) + "frames 60\nset TIMER.sec 300\ntrigger enter Cp1 Car\nframes 2");
+		log = Scene.Run(Fresh(Pick("RALLY_ID", 1)) + "add Targets RALLY_SET_TIME Text\nadd Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 1\n"
+			+ "add Cp1 checkpoint_rally\nadd Timer TIMER Text\n" + GO + Speed(72) + "frames 12700\ntrigger enter Cp1 Car\nframes 2");
 		Scene.Clean(log);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("RALLY_PLACE_RACE1"));
@@ -137,14 +151,14 @@ public class ModeTests
 	[Fact]
 	public void ASlowDriftThroughAGateOrAFreeDriftEarnsNothing()
 	{
-		var log = Scene.Run(Fresh(4) + Level(1, 0, 0, 0) + "add Score DRIFT_SCORES Text\nadd Gate checkpoint1\n" + GO + Speed(40)
+		var log = Scene.Run(Fresh(Pick("DRIFT_ID", 1)) + "add Score DRIFT_SCORES Text\nadd Gate checkpoint1\n" + GO + Speed(40)
 			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nframes 60\ntrigger enter Gate Car\nframes 1\nget DRIFT_SCORES.ALPHA");
 		Scene.Clean(log);
 		Assert.Equal(0, Get(log, "DRIFT_SCORES.ALPHA"));
 
-		log = Scene.Run(Fresh(4) + Level(1, 0, 0, 0) + "set GAME_MANAGER.DRIFT_FREE 1\nadd Timer TIMER2 Text\nadd Killer\ncall Killer.GameObject.SetActive false\n"
+		log = Scene.Run(Fresh(MenuTests.MENU + "call Menu.MENU_MANAGER.DRIFTING_FREE_MODE\nframes 1\n") + "add Timer TIMER2 Text\nadd Killer\ncall Killer.GameObject.SetActive false\n"
 			+ "call Killer.GameObject.AddComponent TIMER_KILLER\nset Killer.TIMER_KILLER.OBJK Timer\ncall Killer.GameObject.SetActive true\nadd Score DRIFT_SCORES Text\nframes 220\nset Gas.RCCUIController.pressing true\n" + Speed(72)
-			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nset RR.WheelCollider.hit.sidewaysSlip 0.9\nframes 300\nset GAME_MANAGER.DRIFT_FINISH 1\nframes 2\nget DRIFT_SCORES.score");
+			+ "set RL.WheelCollider.hit.sidewaysSlip 0.9\nset RR.WheelCollider.hit.sidewaysSlip 0.9\nframes 300\nget DRIFT_SCORES.score");
 		Scene.Clean(log);
 		Assert.True(Get(log, "DRIFT_SCORES.score") > 0);
 		Assert.Null(GameObject.Find("Timer"));

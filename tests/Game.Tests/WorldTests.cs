@@ -116,8 +116,8 @@ public class WorldTests : System.IDisposable
 			"call PARKOVKA_FALIE.GameObject.SetActive false\ncall LAODING.GameObject.SetActive false\ncall FALIED.GameObject.SetActive false\nframes 2\n";
 		var log = Scene.Run(LOAD + gm + "input key Escape up\nframes 1\nget Time.timeScale\ncall GM.GAME_MANAGER.FOTO_MODE\n" +
 			"get Cam.look.enabled\ninput axis Mouse X 2\nframes 3\nget Cam.Transform.eulerAngles\ninput key Escape up\nframes 1\n" +
-			"get GM.GAME_MANAGER.MENU_PHONE.activeSelf\ncall GM.GAME_MANAGER.QUIT_PHONE_YES\ncall GM.GAME_MANAGER.RESTART_PHONE_YES\n" + gm +
-			"call GM.GAME_MANAGER.MAINMENU_PHONE_YES\nadd Btn engine_start Image\nset Btn.Image.fillAmount 0\ncall Btn.engine_start.START_ENGINE\n" +
+			"get GM.GAME_MANAGER.MENU_PHONE.activeSelf\ncall GM.GAME_MANAGER.QUIT_PHONE_YES\ncall GM.GAME_MANAGER.RESTART_PHONE_YES\nframes 1\n" + gm +
+			"call GM.GAME_MANAGER.MAINMENU_PHONE_YES\nframes 1\nadd Btn engine_start Image\nset Btn.Image.fillAmount 0\ncall Btn.engine_start.START_ENGINE\n" +
 			"frames 30\nget Btn.Image.fillAmount\nframes 30");
 		Scene.Clean(log);
 		Assert.Contains("Time.timeScale = 0", log);
