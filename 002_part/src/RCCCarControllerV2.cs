@@ -569,15 +569,17 @@ damageMultiplier = 30f;
 		// Target speeds for changing gear: max speed shared evenly by the gears.
 		if(autoGenerateTargetSpeedsForChangingGear){
 			gearSpeed = new float[totalGears];
-			for(int i = 0; i < totalGears; i++)
+			for(int i = 0; i < totalGears; i++){
 				gearSpeed[i] = Mathf.Lerp(0f, maxspeed, (float)(i + 1) / totalGears);
+			}
 		}
 
 		// Torque curves by wheel speed: full from where the gear below ends (first gear: half its target speed), none a quarter past this gear's target speed; higher gears pull weaker from standstill.
 		if(autoGenerateGearCurves){
 			engineTorqueCurve = new AnimationCurve[totalGears];
-			for(int i = 0; i < totalGears; i++)
+			for(int i = 0; i < totalGears; i++){
 				engineTorqueCurve[i] = new AnimationCurve(new Keyframe(0f, 1f - (float)i / totalGears), new Keyframe(i == 0 ? gearSpeed[0] / 2f : gearSpeed[i - 1], 1f), new Keyframe(gearSpeed[i] * 1.25f, 0f));
+			}
 		}
 
 		// Start the engine if using.

@@ -19,8 +19,8 @@ private int SND;
 		if ( CURRENT_CHECKPOINT >= ALL_CHECKOINTS) {
 			
 			// The last checkpoint finishes the race (scene 3) or the rally (scene 6), once.
-			if (ALL_DONE == 0 && Application.loadedLevel == 3) GAME_MANAGER.RACING_FINISH = 1;
-			if (ALL_DONE == 0 && Application.loadedLevel == 6) GAME_MANAGER.RALLY_FINISH = 1;
+			if (ALL_DONE == 0 && Application.loadedLevel == 3) { GAME_MANAGER.RACING_FINISH = 1; }
+			if (ALL_DONE == 0 && Application.loadedLevel == 6) { GAME_MANAGER.RALLY_FINISH = 1; }
 			ALL_DONE = 1;
 			CURRENT_CHECKPOINT = ALL_CHECKOINTS;
 			}

@@ -1,5 +1,5 @@
-// Stand-in for the Google Play Games plug-in (a sign-in service, not rebuilt): Activate makes it
-// the Social platform, which here is the engine stand-in's own, so sign-in succeeds and is logged.
+// Stand-in for the Google Play Games plug-in (a sign-in service, not rebuilt): Activate only logs;
+// sign-in is the engine stand-in's Social, which succeeds and is logged.
 using UnityEngine;
 
 namespace GooglePlayGames

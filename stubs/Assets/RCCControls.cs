@@ -8,8 +8,8 @@ public class RCCUIController : MonoBehaviour
 {
 	public float input;
 	public bool pressing;
-	public float sensitivity = 5f;
-	public float gravity = 5f;
+	float sensitivity = 5f;
+	float gravity = 5f;
 
 	void Update()
 	{

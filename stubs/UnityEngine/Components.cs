@@ -1,6 +1,5 @@
 // Stand-in for Unity's components and assets: not Unity itself. They hold their values; what
 // reaches the outside (a sound played) is logged; physics, rendering and audio do nothing else.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -11,7 +10,6 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 		public Texture mainTexture { get { return textures.TryGetValue("_MainTex", out Texture t) ? t : null; } set { SetTexture("_MainTex", value); } }
 		public void SetTexture(string property, Texture texture) { textures[property] = texture; }
-		public void SetFloat(string property, float value) { }
 		public void SetVector(string property, Vector4 value) { }
 		public Vector2 mainTextureOffset { get; set; }
 	}
@@ -43,8 +41,7 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center, extents;
-		public Vector3 size { get { return extents * 2; } }
+		public Vector3 extents;
 	}
 
 	public class Renderer : Component
@@ -52,13 +49,12 @@ namespace UnityEngine
 		Material materialValue;
 		public bool enabled { get; set; } = true;
 		public Material material { get { return materialValue ?? (materialValue = new Material { name = name }); } set { materialValue = value; } }
-		public Bounds bounds { get { return new Bounds { center = transform.position, extents = transform.lossyScale * 0.5f }; } }
+		public Bounds bounds { get { return new Bounds { extents = transform.lossyScale * 0.5f }; } }
 	}
 	public class MeshRenderer : Renderer { }
 	public class SpriteRenderer : Renderer
 	{
 		public Color color { get; set; } = Color.white;
-		public Sprite sprite { get; set; }
 	}
 	public class MeshFilter : Component
 	{
@@ -97,11 +93,10 @@ namespace UnityEngine
 		}
 		public void Stop() { playing = false; }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { Engine.Log("sound " + (c ? c.name : "none")); }
-		public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { PlayClipAtPoint(c, position); }
 	}
 
 	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
+	public enum CollisionDetectionMode { Discrete }
 
 	/// <summary>No simulation: velocity is what the host or the scripts set; forces move nothing.</summary>
 	public class Rigidbody : Component
@@ -130,16 +125,12 @@ namespace UnityEngine
 		public PhysicMaterial material { get { return materialValue ?? (materialValue = new PhysicMaterial { name = (sharedMaterial ? sharedMaterial.name : "Default") + " (Instance)" }); } set { materialValue = value; } }
 		public PhysicMaterial sharedMaterial { get; set; }
 	}
-	public class BoxCollider : Collider
-	{
-		public Vector3 center { get; set; }
-		public Vector3 size { get; set; } = Vector3.one;
-	}
+	public class BoxCollider : Collider { }
 
 	public struct ContactPoint
 	{
 		public Vector3 point, normal;
-		public Collider thisCollider, otherCollider;
+		public Collider thisCollider;
 	}
 
 	/// <summary>A collision the host reports: the other object and the relative speed.</summary>
@@ -148,13 +139,11 @@ namespace UnityEngine
 		public Collider collider;
 		public Vector3 relativeVelocity;
 		public ContactPoint[] contacts = new ContactPoint[0];
-		public GameObject gameObject { get { return collider ? collider.gameObject : null; } }
-		public Transform transform { get { return collider ? collider.transform : null; } }
 	}
 
 	public struct JointSpring
 	{
-		public float spring, damper, targetPosition;
+		public float spring, damper;
 	}
 
 	public struct WheelFrictionCurve
@@ -164,7 +153,7 @@ namespace UnityEngine
 
 	public struct WheelHit
 	{
-		public Vector3 point, normal, forwardDir, sidewaysDir;
+		public Vector3 point, normal;
 		public float force, forwardSlip, sidewaysSlip;
 		public Collider collider;
 	}
@@ -178,7 +167,7 @@ namespace UnityEngine
 		public float forceAppPointDistance { get; set; }
 		public float wheelDampingRate { get; set; } = 0.25f;
 		public Vector3 center { get; set; }
-		public JointSpring suspensionSpring { get; set; } = new JointSpring { spring = 35000, damper = 4500, targetPosition = 0.5f };
+		public JointSpring suspensionSpring { get; set; } = new JointSpring { spring = 35000, damper = 4500 };
 		public WheelFrictionCurve forwardFriction { get; set; } = new WheelFrictionCurve { extremumSlip = 0.4f, extremumValue = 1, asymptoteSlip = 0.8f, asymptoteValue = 0.5f, stiffness = 1 };
 		public WheelFrictionCurve sidewaysFriction { get; set; } = new WheelFrictionCurve { extremumSlip = 0.2f, extremumValue = 1, asymptoteSlip = 0.5f, asymptoteValue = 0.75f, stiffness = 1 };
 		public float motorTorque { get; set; }
@@ -198,8 +187,6 @@ namespace UnityEngine
 	public class Light : Behaviour
 	{
 		public float intensity { get; set; } = 1f;
-		public Color color { get; set; } = Color.white;
-		public float range { get; set; } = 10f;
 	}
 
 	public class Camera : Behaviour
@@ -225,7 +212,6 @@ namespace UnityEngine
 		public float startSize { get; set; } = 1f;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
 	}
 
 	/// <summary>The legacy particle emitter: emit says whether it emits.</summary>
@@ -244,8 +230,6 @@ namespace UnityEngine
 
 	public class Animation : Behaviour
 	{
-		public bool Play() { return true; }
-		public bool Play(string name) { return true; }
 		public void CrossFade(string name, float fadeLength) { }
 	}
 }

@@ -312,8 +312,8 @@ namespace UnityEngine
 			Vector3 towards = (other.transform.position - g.transform.position).normalized;
 			if (towards == Vector3.zero) towards = Vector3.forward;
 			Vector3 point = (g.transform.position + other.transform.position) / 2;
-			var hitG = new Collision { collider = b, relativeVelocity = towards * speed, contacts = new[] { new ContactPoint { point = point, normal = -towards, thisCollider = a, otherCollider = b } } };
-			var hitO = new Collision { collider = a, relativeVelocity = -towards * speed, contacts = new[] { new ContactPoint { point = point, normal = towards, thisCollider = b, otherCollider = a } } };
+			var hitG = new Collision { collider = b, relativeVelocity = towards * speed, contacts = new[] { new ContactPoint { point = point, normal = -towards, thisCollider = a } } };
+			var hitO = new Collision { collider = a, relativeVelocity = -towards * speed, contacts = new[] { new ContactPoint { point = point, normal = towards, thisCollider = b } } };
 			foreach (Component c in g.components.ToList()) if (c is Behaviour x && IsLive(x)) Send(c, "OnCollisionEnter", hitG);
 			foreach (Component c in other.components.ToList()) if (c is Behaviour x && IsLive(x)) Send(c, "OnCollisionEnter", hitO);
 		}

@@ -2,61 +2,37 @@
 // service. Signing in succeeds and is logged; each achievement report is logged and succeeds.
 using System;
 
-namespace UnityEngine.SocialPlatforms
+namespace UnityEngine.SocialPlatforms.GameCenter
 {
-	public interface ILocalUser
-	{
-		bool authenticated { get; }
-		void Authenticate(Action<bool> callback);
-	}
+	/// <summary>The platform Unity falls back to, here only for the game's using directives: Social
+	/// holds the signed-in user and logs the reports.</summary>
+	public class GameCenterPlatform { }
+}
 
-	public interface ISocialPlatform
+namespace UnityEngine.SocialPlatforms.Impl
+{
+	public class LocalUser
 	{
-		ILocalUser localUser { get; }
-		void ReportProgress(string achievementID, double progress, Action<bool> callback);
-		void ShowAchievementsUI();
-	}
-
-	namespace Impl
-	{
-		public class LocalUser : ILocalUser
+		public bool authenticated { get; private set; }
+		public void Authenticate(Action<bool> callback)
 		{
-			public bool authenticated { get; private set; }
-			public void Authenticate(Action<bool> callback)
-			{
-				authenticated = true;
-				Engine.Log("signed in");
-				callback?.Invoke(true);
-			}
-		}
-	}
-
-	namespace GameCenter
-	{
-		/// <summary>The platform Unity falls back to: sign-in and reports, logged.</summary>
-		public class GameCenterPlatform : ISocialPlatform
-		{
-			readonly Impl.LocalUser user = new Impl.LocalUser();
-			public ILocalUser localUser { get { return user; } }
-			public void ReportProgress(string achievementID, double progress, Action<bool> callback)
-			{
-				Engine.Log("achievement " + achievementID + " " + progress);
-				callback?.Invoke(true);
-			}
-			public void ShowAchievementsUI() { Engine.Log("achievements screen"); }
+			authenticated = true;
+			Engine.Log("signed in");
+			callback?.Invoke(true);
 		}
 	}
 }
 
 namespace UnityEngine
 {
-	using UnityEngine.SocialPlatforms;
-
 	public static class Social
 	{
-		static readonly ISocialPlatform Active = new SocialPlatforms.GameCenter.GameCenterPlatform();
-		public static ILocalUser localUser { get { return Active.localUser; } }
-		public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
-		public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }
+		public static SocialPlatforms.Impl.LocalUser localUser { get; } = new SocialPlatforms.Impl.LocalUser();
+		public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
+		{
+			Engine.Log("achievement " + achievementID + " " + progress);
+			callback?.Invoke(true);
+		}
+		public static void ShowAchievementsUI() { Engine.Log("achievements screen"); }
 	}
 }

@@ -26,7 +26,7 @@ namespace UnityEngine
 		internal static void Reset() { time = deltaTime = 0; frameCount = 0; timeScaleValue = 1f; fixedDeltaTime = 0.02f; }
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, I = 105, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276 }
+	public enum KeyCode { Escape = 27, I = 105, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276 }
 
 	/// <summary>Reads the values the host sets: axes, keys held, pressed or let go this frame,
 	/// the accelerometer and mouse buttons.</summary>
@@ -85,9 +85,9 @@ namespace UnityEngine
 		internal static void Reset() { width = 1280; height = 720; }
 	}
 
-	public enum AnisotropicFiltering { Disable, Enable, ForceEnable }
+	public enum AnisotropicFiltering { Disable, Enable }
 
-	public enum QualityLevel { Fastest, Fast, Simple, Good, Beautiful, Fantastic }
+	public enum QualityLevel { Fastest, Fast, Simple }
 
 	public static class QualitySettings
 	{
@@ -194,8 +194,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Vector3 point;
-		public Vector3 normal;
-		public float distance;
 		public Collider collider;
 		public Transform transform { get { return collider ? collider.transform : null; } }
 	}

@@ -1,7 +1,6 @@
 // Stand-in for Unity's UI (UnityEngine.UI, EventSystems) and immediate-mode GUI: not Unity
 // itself. Widgets hold their state and draw nothing; a GUI button is true once when the host
 // clicks its label.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -29,7 +28,6 @@ namespace UnityEngine
 		static readonly HashSet<string> clicked = new HashSet<string>();
 		static readonly HashSet<string> shown = new HashSet<string>();
 		public static Color backgroundColor { get; set; } = Color.white;
-		public static Color color { get; set; } = Color.white;
 		public static GUISkin skin { get; set; } = new GUISkin();
 
 		/// <summary>The host's click: the next button drawn with this label returns true, once.</summary>
@@ -42,10 +40,8 @@ namespace UnityEngine
 		internal static void EndFrame() { shown.Clear(); }
 
 		public static void Label(Rect position, string text) { }
-		public static void Label(Rect position, string text, GUIStyle style) { }
 		public static void Box(Rect position, string text) { }
 		public static bool Button(Rect position, string text) { return Pressed(text); }
-		public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(text); }
 	}
 
 	public static class GUILayout
@@ -65,9 +61,7 @@ namespace UnityEngine.Events
 	public delegate void UnityAction<T0>(T0 arg0);
 	public class UnityEvent<T0>
 	{
-		readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-		public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-		public void Invoke(T0 arg0) { foreach (UnityAction<T0> c in calls.ToArray()) c(arg0); }
+		public void AddListener(UnityAction<T0> call) { }
 	}
 }
 
@@ -82,7 +76,6 @@ namespace UnityEngine.UI
 	public class Text : Graphic
 	{
 		public string text { get; set; } = "";
-		public int fontSize { get; set; } = 14;
 	}
 
 	public class Image : Graphic
@@ -109,14 +102,13 @@ namespace UnityEngine.EventSystems
 {
 	public class BaseEventData
 	{
-		public bool used { get; private set; }
-		public void Use() { used = true; }
+		public void Use() { }
 	}
 	public class PointerEventData : BaseEventData
 	{
 		public Vector2 position { get; set; }
 	}
-	public enum EventTriggerType { PointerEnter, PointerExit, PointerDown, PointerUp, PointerClick, Drag, EndDrag }
+	public enum EventTriggerType { PointerDown, Drag, EndDrag }
 
 	/// <summary>Holds the entries whose callbacks the pointer's events call.</summary>
 	public class EventTrigger : MonoBehaviour

@@ -6,15 +6,18 @@ using Xunit;
 
 public class DrivingTests
 {
-	/// <summary>The camera with its vignette, the game manager, and the car tagged PLAYER on four
-	/// grounded wheels with its UI pedals (Gas, Brake, Nitro), as a game scene holds them.</summary>
-	internal const string CAR = @"add Cam Camera AudioListener UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration
+	/// <summary>The camera with its vignette and the game manager, as a game scene holds them.</summary>
+	const string SCENE = @"add Cam Camera AudioListener UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration
 tag Cam MainCamera
 add GM GAME_MANAGER
 set GM.GAME_MANAGER.EFFFECT1 Cam
 call PARKOVKA_WIN.GameObject.SetActive false
 call PARKOVKA_FALIE.GameObject.SetActive false
-add FL WheelCollider
+";
+
+	/// <summary>The car tagged PLAYER on four wheels on the ground, with its UI pedals (Gas, Brake,
+	/// Nitro).</summary>
+	internal static readonly string CAR = @"add FL WheelCollider
 add FR WheelCollider
 add RL WheelCollider
 add RR WheelCollider
@@ -31,24 +34,20 @@ set Car.RCCCarControllerV2.gasPedalUI Gas
 set Car.RCCCarControllerV2.brakePedalUI Brake
 set Car.RCCCarControllerV2.boostUI Nitro
 add Ground BoxCollider
-";
+" + string.Concat(new[] { "FL", "FR", "RL", "RR" }.Select(w => "set " + w + ".Transform.parent Car\nset " + w + ".WheelCollider.hit.collider Ground\n"));
 
 	/// <summary>A new run that starts with those commands (a scene), then the car with its wheels
 	/// under it on the ground, and no state left from other runs that stops a car (water, police, a
-	/// mission, a book, vibration).</summary>
+	/// mission, a book).</summary>
 	internal static string Fresh(string start)
 	{
 		Scene.Start();
-		MENU_MANAGER.VIBRATOR = 0;
 		RCCCarControllerV2.IN_WATER = 0;
 		WATER_CONTROL.WATER_FALIED = 0;
 		POLICE_UI.fill = 0;
 		MISSION_MANAGER.BUSY_NOW = 0;
 		LOCATION_MANAGER.CURRENT_MAP = 0;
-		string wheels = "";
-		foreach (string w in new[] { "FL", "FR", "RL", "RR" })
-			wheels += "set " + w + ".Transform.parent Car\nset " + w + ".WheelCollider.hit.collider Ground\n";
-		return start + CAR + wheels;
+		return start + SCENE + CAR;
 	}
 
 	/// <summary>The body moving forward at that speed, its wheels turning to match.</summary>

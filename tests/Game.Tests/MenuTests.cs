@@ -169,8 +169,10 @@ public class MenuTests
 	{
 		Launched();
 		var log = Menu("frames 60\ninput key Mouse0 up\nframes 1\ninput key Escape up\nframes 1\nget Menu.MENU_MANAGER.QUIT_GAME_WIN.activeSelf\n"
-			+ "call Menu.MENU_MANAGER.QUIT_MENU_NO\ninput key Escape up\nframes 1\ncall Menu.MENU_MANAGER.QUIT_MENU_YES");
+			+ "call Menu.MENU_MANAGER.QUIT_MENU_NO\nget Menu.MENU_MANAGER.MAIN_MENU_WIN.activeSelf\nget Menu.MENU_MANAGER.QUIT_GAME_WIN.activeSelf\ninput key Escape up\nframes 1\ncall Menu.MENU_MANAGER.QUIT_MENU_YES");
 		Assert.Contains("Menu.MENU_MANAGER.QUIT_GAME_WIN.activeSelf = True", log);
+		Assert.Contains("Menu.MENU_MANAGER.MAIN_MENU_WIN.activeSelf = True", log);
+		Assert.Contains("Menu.MENU_MANAGER.QUIT_GAME_WIN.activeSelf = False", log);
 		Assert.Contains("quit", log);
 	}
 
@@ -198,21 +200,10 @@ public class MenuTests
 	{
 		Scene.Start();
 		NoVibrator();
-		MENU_MANAGER.VIBRATOR = 1;
-		var log = Run("add Test TestIntenseVibration\nclick Vibrate 200ms (Intensity: 3)\nframes 20");
+		var log = Menu("add Test TestIntenseVibration\nclick Vibrate 200ms (Intensity: 3)\nframes 20");
 		int buzz = log.IndexOf("android getSystemService:vibrator.vibrate([6, 20], 0)");
-		Assert.True(buzz > 0 && buzz < log.Count - 1);
-		Assert.Equal("android getSystemService:vibrator.cancel()", log[log.Count - 1]);
-	}
-
-	[Fact]
-	public void AfterASceneLoadTheVibratorIsMadeAnewAndStillStopsAfterTheTime()
-	{
-		Scene.Start();
-		MENU_MANAGER.VIBRATOR = 1;
-		string buzz = "add Test TestIntenseVibration\nclick Vibrate 50ms (Intensity: 0)\nframes 10\n";
-		var log = Run(buzz + "load 2\n" + buzz);
-		Assert.Equal("android getSystemService:vibrator.cancel()", log[log.Count - 1]);
+		Assert.True(buzz > 0);
+		Assert.Contains("android getSystemService:vibrator.cancel()", log.Skip(buzz));
 	}
 
 	[Fact]

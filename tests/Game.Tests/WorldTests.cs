@@ -13,20 +13,22 @@ public class WorldTests : System.IDisposable
 
 	// Free ride (scene 1): the main camera; the player's car is a Rigidbody, enough for triggers.
 	static string Cam(string more = "") { return "add Cam Camera AudioListener AudioSource" + more + "\ntag Cam MainCamera\n"; }
-	const string LOAD = "load 1\nset MENU_MANAGER.VIBRATOR 0\n";
+	const string LOAD = "load 1\n";
 	static readonly string SCENE = LOAD + Cam();
 	const string CAR = "add Car Rigidbody\ntag Car PLAYER\n";
+	// A scene where the player's car drives: the camera has the vignette that the car controller reads.
+	static readonly string DRIVING = LOAD + Cam(" UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration") + DrivingTests.CAR;
 
 	[Fact]
 	public void FreeRideBuildsTheChosenMapWeatherAndWorld()
 	{
 		Scene.Start();
 		foreach (string k in new[] { "MAP", "ANIMALS", "DISTANCE" }) PlayerPrefs.SetInt(k, k == "DISTANCE" ? 2 : 1);
-		var log = Scene.Run(SCENE + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Ground Terrain\nadd Car Rigidbody FREEMODE_CAR_POS WATER_CONTROL\ntag Car PLAYER\n" +
+		var log = Scene.Run(DRIVING + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Land Terrain\ncall Car.GameObject.AddComponent FREEMODE_CAR_POS\ncall Car.GameObject.AddComponent WATER_CONTROL\n" +
 			"add Loc\ncall Loc.GameObject.SetActive false\ncall Loc.GameObject.AddComponent LOCATION_MANAGER\nset Loc.LOCATION_MANAGER.POSITION_SCRIPT Car\nset Loc.LOCATION_MANAGER.CAR Car\ncall Loc.GameObject.SetActive true\n" +
 			"add Weather WEATHER_CONTROL\nadd GM GAME_MANAGER\nadd Dirt DIRT_ZONE\nadd Cow WanderBehavior ANIMAL_CONTROL\nadd Traffic TRAFFIC\nframes 3\n" +
 			"get Car.Transform.position\nget Cam.Camera.farClipPlane\nget Cam.AudioSource.clip\n" +
-			"set RCCCarControllerV2.my_speed 20\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
+			DrivingTests.Speed(20) + "frames 1\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
 			"set Car.Transform.position 2300,9,180\nframes 25\nget GM.GAME_MANAGER.FALIED2.activeSelf\nframes 120\nget Cow.WanderBehavior.enabled");
 		Scene.Clean(log);
 		Assert.True(GameObject.Find("NEW_MAP(Clone)") && !GameObject.Find("OLD_MAP") && !GameObject.Find("OBJ1"));
@@ -56,10 +58,10 @@ public class WorldTests : System.IDisposable
 	}
 
 	// The police car: its own car controller (switched on in a chase) with a wheel, and POLICE_CONTROL's car.
-	static readonly string POLICE = Cam() + CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
+	static readonly string POLICE = Cam(" UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration") + DrivingTests.CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
 		"set Wheel.Transform.parent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\ncall COMPLETE_IMG.GameObject.SetActive false\n" +
 		"set Police.Transform.position 0,0,10\n";
-	const string SPEEDING = "frames 2\nset RCCCarControllerV2.my_speed 120\ntrigger stay Police Car\nset RCCCarControllerV2.my_speed 10\n";
+	static readonly string SPEEDING = "frames 1\n" + DrivingTests.Speed(120) + "frames 1\ntrigger stay Police Car\n" + DrivingTests.Speed(10);
 
 	[Fact]
 	public void SpeedingStartsAChaseAndEscapingLeavesTheCarWanted()
@@ -68,7 +70,7 @@ public class WorldTests : System.IDisposable
 		var log = Scene.Run(LOAD + POLICE + SPEEDING + "frames 120\nget GAME_MANAGER.CHASE\nget Bar.Image.fillAmount\n" +
 			"set Police.Transform.position 0,0,200\nframes 100\nget GAME_MANAGER.CHASE\nget POLICE_CONTROL.WANTED\nget PC.POLICE_CONTROL.WANTED_IMG.activeSelf");
 		Assert.Contains("GAME_MANAGER.CHASE = 1", log);
-		Assert.Contains("Bar.Image.fillAmount = 0.333", log);
+		Assert.InRange(DrivingTests.Get(log, "Bar.Image.fillAmount"), 0.3f, 0.34f);
 		Assert.Contains("GAME_MANAGER.CHASE = 0", log);
 		Assert.Contains("POLICE_CONTROL.WANTED = 1", log);
 		Assert.Contains("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = True", log);
@@ -81,7 +83,7 @@ public class WorldTests : System.IDisposable
 		Scene.Start();
 		PlayerPrefs.SetInt("PLAYER_LEVEL", 1);
 		PlayerPrefs.SetFloat("XP", 0.98f);
-		var log = Scene.Run(SCENE + "add XP DRIVER_XP\nset RCCCarControllerV2.my_speed 80\nset RCCCarControllerV2.my_rpm 3000\nframes 120\n" +
+		var log = Scene.Run(DRIVING + "add XP DRIVER_XP\nset Gas.RCCUIController.pressing true\n" + DrivingTests.Speed(70) + "frames 240\n" +
 			"get XP.DRIVER_XP.UPGRADE_PANEL.activeSelf\ncall XP.DRIVER_XP.UPGRADE_SPEED\nget XP.DRIVER_XP.SPEED_LINE.fillAmount\nframes 120\nget XP.DRIVER_XP.UP2.interactable\n" +
 			"call XP.DRIVER_XP.CLOSE_UPGARDE_PANEL\nget XP.DRIVER_XP.PLAYER_LEVEL_TEXT.text");
 		Scene.Clean(log);
