@@ -121,9 +121,8 @@ namespace UnityEngine
 		PhysicMaterial materialValue;
 		public bool enabled { get; set; } = true;
 		public bool isTrigger { get; set; }
-		/// <summary>The collider's own copy of its shared material, made on first read, as Unity does.</summary>
-		public PhysicMaterial material { get { return materialValue ?? (materialValue = new PhysicMaterial { name = (sharedMaterial ? sharedMaterial.name : "Default") + " (Instance)" }); } set { materialValue = value; } }
-		public PhysicMaterial sharedMaterial { get; set; }
+		/// <summary>The collider's own copy of the default material, made on first read, as Unity does.</summary>
+		public PhysicMaterial material { get { return materialValue ?? (materialValue = new PhysicMaterial { name = "Default (Instance)" }); } }
 	}
 	public class BoxCollider : Collider { }
 

@@ -12,7 +12,7 @@ namespace UnityEngine
 		public Quaternion localRotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
 
-		public Transform parent { get { return parentValue; } set { SetParent(value); } }
+		public Transform parent { get { return parentValue; } }
 		public Transform root { get { return parentValue == null ? this : parentValue.root; } }
 
 		public void SetParent(Transform p) { SetParent(p, true); }

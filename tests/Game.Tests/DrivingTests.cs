@@ -34,7 +34,7 @@ set Car.RCCCarControllerV2.gasPedalUI Gas
 set Car.RCCCarControllerV2.brakePedalUI Brake
 set Car.RCCCarControllerV2.boostUI Nitro
 add Ground BoxCollider
-" + string.Concat(new[] { "FL", "FR", "RL", "RR" }.Select(w => "set " + w + ".Transform.parent Car\nset " + w + ".WheelCollider.hit.collider Ground\n"));
+" + string.Concat(new[] { "FL", "FR", "RL", "RR" }.Select(w => "call " + w + ".Transform.SetParent Car\nset " + w + ".WheelCollider.hit.collider Ground\n"));
 
 	/// <summary>A new run that starts with those commands (a scene), then the car with its wheels
 	/// under it on the ground, and no state left from other runs that stops a car (water, police, a
@@ -73,7 +73,7 @@ add Ground BoxCollider
 		var log = Scene.Run(scene + @"add Speedo DASH
 add Boost BOOST_BUTTON Button Image
 add Body MeshFilter
-set Body.Transform.parent Car
+call Body.Transform.SetParent Car
 fill Body.MeshFilter.mesh.vertices 1
 add Wall BoxCollider
 set Wall.Transform.position 0,0,3

@@ -16,7 +16,7 @@ public class ModeTests
 	/// with the level's medal limits as the Inspector gives them.</summary>
 	static string Limits(string level, int gold, int silver, int bronze)
 	{
-		return "add 1\nset 1.Transform.parent " + level + "\ncall " + level + ".GameObject.SetActive false\ncall 1.GameObject.AddComponent Text\ncall 1.GameObject.AddComponent parkovka_set_time\n"
+		return "add 1\ncall 1.Transform.SetParent " + level + "\ncall " + level + ".GameObject.SetActive false\ncall 1.GameObject.AddComponent Text\ncall 1.GameObject.AddComponent parkovka_set_time\n"
 			+ "set 1.parkovka_set_time.PARKOVKA_1_TIME " + gold + "\nset 1.parkovka_set_time.PARKOVKA_2_TIME " + silver + "\nset 1.parkovka_set_time.PARKOVKA_3_TIME " + bronze + "\n";
 	}
 
@@ -59,6 +59,7 @@ public class ModeTests
 		Assert.InRange(Get(log, "TIMER.sec"), 5, 10);
 		Assert.Equal(1, PlayerPrefs.GetInt("PLACE_RACE1"));
 		Assert.Equal(0, PlayerPrefs.GetInt("RACE2", 1));
+		Assert.Equal(0.373f, PlayerPrefs.GetFloat("PROGRESS"));
 		Assert.Equal(2, GAME_MANAGER.RACING_FINISH);
 	}
 

@@ -59,7 +59,7 @@ public class WorldTests : System.IDisposable
 
 	// The police car: its own car controller (switched on in a chase) with a wheel, and POLICE_CONTROL's car.
 	static readonly string POLICE = Cam(" UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration") + DrivingTests.CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
-		"set Wheel.Transform.parent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\ncall COMPLETE_IMG.GameObject.SetActive false\n" +
+		"call Wheel.Transform.SetParent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\ncall COMPLETE_IMG.GameObject.SetActive false\n" +
 		"set Police.Transform.position 0,0,10\n";
 	static readonly string SPEEDING = "frames 1\n" + DrivingTests.Speed(120) + "frames 1\ntrigger stay Police Car\n" + DrivingTests.Speed(10);
 
