@@ -28,13 +28,20 @@ public class ModeTests
 			+ "\nfill " + name + "." + type + "." + field + " " + count + "\n";
 	}
 
+	/// <summary>The first parking level picked in the menu, with its medal limits, its timer and
+	/// its parking box.</summary>
+	static string Parking(int gold, int silver, int bronze)
+	{
+		return Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + Limits("LEVELS0", gold, silver, bronze)
+			+ "call Levels.GameObject.SetActive true\nadd Timer TIMER Text\nadd Box finish_check\n";
+	}
+
 	const string GO = "call GM.GAME_MANAGER.CLOSE_SMS\nframes 220\nset Gas.RCCUIController.pressing true\n";
 
 	[Fact]
 	public void ParkingStopInTheBoxGivesAMedalUnlocksTheNextLevelAndAddsProgress()
 	{
-		var log = Scene.Run(Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + Limits("LEVELS0", 20, 30, 40)
-			+ "call Levels.GameObject.SetActive true\nget 1.Text.text\nadd Timer TIMER Text\nadd Box finish_check\n" + GO + Speed(18)
+		var log = Scene.Run(Parking(20, 30, 40) + "get 1.Text.text\n" + GO + Speed(18)
 			+ "frames 60\ntrigger stay Box Car\nset Gas.RCCUIController.pressing false\n" + Speed(0) + "frames 5\ntrigger stay Box Car\nframes 2\nget TIMER.sec");
 		Scene.Clean(log);
 		Assert.Single(log, "FINISH");
@@ -121,16 +128,14 @@ public class ModeTests
 	[Fact]
 	public void AFailZoneASlowParkingAnOverheatOrALateRallyIsShownAsAFailure()
 	{
-		var log = Scene.Run(Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + "call Levels.GameObject.SetActive true\n"
-			+ "add Timer TIMER Text\nadd Box finish_check\nadd Wall check_falied\n" + GO + Speed(18) + "frames 30\ntrigger enter Wall Car\n" + Speed(0)
+		var log = Scene.Run(Parking(20, 30, 40) + "add Wall check_falied\n" + GO + Speed(18) + "frames 30\ntrigger enter Wall Car\n" + Speed(0)
 			+ "frames 30\ntrigger stay Box Car\nframes 2");
 		Scene.Clean(log);
 		Assert.Contains("FALIED", log);
 		Assert.DoesNotContain("FINISH", log);
 		Assert.True(GameObject.Find("PARKOVKA_FALIE").activeSelf);
 
-		log = Scene.Run(Fresh(Pick("LEVEL_ID", 1)) + Picker("Levels", "SLECT_PARKOVKA_LEVEL", "LEVELS", 1) + Limits("LEVELS0", 1, 1, 1)
-			+ "call Levels.GameObject.SetActive true\nadd Timer TIMER Text\nadd Box finish_check\n" + GO + Speed(18) + "frames 720\n" + Speed(0)
+		log = Scene.Run(Parking(1, 1, 1) + GO + Speed(18) + "frames 720\n" + Speed(0)
 			+ "frames 5\ntrigger stay Box Car\nframes 2\nget TIMER.sec");
 		Scene.Clean(log);
 		Assert.InRange(Get(log, "TIMER.sec"), 11, 13);

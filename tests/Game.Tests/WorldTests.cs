@@ -58,7 +58,7 @@ public class WorldTests : System.IDisposable
 	}
 
 	// The police car: its own car controller (switched on in a chase) with a wheel, and POLICE_CONTROL's car.
-	static readonly string POLICE = Cam(" UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration") + DrivingTests.CAR + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
+	static readonly string POLICE = DRIVING + "add PC POLICE_CONTROL\nadd Bar POLICE_UI Image\nadd Police POLICE_AI RCCCarControllerV2\nadd Wheel WheelCollider\n" +
 		"call Wheel.Transform.SetParent Police\nset Police.POLICE_AI.AI Police\nset PC.POLICE_CONTROL.CAR Police\ncall COMPLETE_IMG.GameObject.SetActive false\n" +
 		"set Police.Transform.position 0,0,10\n";
 	static readonly string SPEEDING = "frames 1\n" + DrivingTests.Speed(120) + "frames 1\ntrigger stay Police Car\n" + DrivingTests.Speed(10);
@@ -67,7 +67,7 @@ public class WorldTests : System.IDisposable
 	public void SpeedingStartsAChaseAndEscapingLeavesTheCarWanted()
 	{
 		Scene.Start();
-		var log = Scene.Run(LOAD + POLICE + SPEEDING + "frames 120\nget GAME_MANAGER.CHASE\nget Bar.Image.fillAmount\n" +
+		var log = Scene.Run(POLICE + SPEEDING + "frames 120\nget GAME_MANAGER.CHASE\nget Bar.Image.fillAmount\n" +
 			"set Police.Transform.position 0,0,200\nframes 100\nget GAME_MANAGER.CHASE\nget POLICE_CONTROL.WANTED\nget PC.POLICE_CONTROL.WANTED_IMG.activeSelf");
 		Assert.Contains("GAME_MANAGER.CHASE = 1", log);
 		Assert.InRange(DrivingTests.Get(log, "Bar.Image.fillAmount"), 0.3f, 0.34f);
@@ -147,7 +147,7 @@ public class WorldTests : System.IDisposable
 	{
 		// The arrest bar fills while the car is slow and near the police car.
 		Scene.Start();
-		var log = Scene.Run(LOAD + POLICE + "add GM GAME_MANAGER\ncall FALIED.GameObject.SetActive false\n" + SPEEDING + "frames 400\n" +
+		var log = Scene.Run(POLICE + "add GM GAME_MANAGER\ncall FALIED.GameObject.SetActive false\n" + SPEEDING + "frames 400\n" +
 			"get GM.GAME_MANAGER.FALIED.activeSelf\nget GAME_MANAGER.PARKOVKA_FALIED\nget POLICE_UI.fill");
 		Assert.Contains("GM.GAME_MANAGER.FALIED.activeSelf = True", log);
 		Assert.Contains("GAME_MANAGER.PARKOVKA_FALIED = 1", log);
