@@ -112,8 +112,8 @@ public class FREEMODE_CAR_POS : MonoBehaviour {
             enabled = false;
         }
 		
-		// RND is only rolled on map 0. On any other map it keeps its default of 0, so the car is
-		// moved to the RND 0 spawn.
+		// RND is only rolled on map 0. On any other map Awake stops here, and Start places the car.
+		if(LOCATION_MANAGER.CURRENT_MAP != 0) {return;}
 		if(LOCATION_MANAGER.CURRENT_MAP == 0)
 		{
 			// This yields 0 to 11, because the upper bound is exclusive.

@@ -22,10 +22,11 @@ public class WorldTests : System.IDisposable
 	[Fact]
 	public void FreeRideBuildsTheChosenMapWeatherAndWorld()
 	{
+		// The map's manager wakes before the car's spawn script, as a scene may order them.
 		Scene.Start();
 		foreach (string k in new[] { "MAP", "ANIMALS", "DISTANCE" }) PlayerPrefs.SetInt(k, k == "DISTANCE" ? 2 : 1);
-		var log = Scene.Run(DRIVING + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Land Terrain\ncall Car.GameObject.AddComponent FREEMODE_CAR_POS\ncall Car.GameObject.AddComponent WATER_CONTROL\n" +
-			"add Loc\ncall Loc.GameObject.SetActive false\ncall Loc.GameObject.AddComponent LOCATION_MANAGER\nset Loc.LOCATION_MANAGER.POSITION_SCRIPT Car\nset Loc.LOCATION_MANAGER.CAR Car\ncall Loc.GameObject.SetActive true\n" +
+		var log = Scene.Run(DRIVING + "set MENU_MANAGER.WEATHER 2\nseed 5\nadd Land Terrain\ncall Car.GameObject.SetActive false\ncall Car.GameObject.AddComponent FREEMODE_CAR_POS\ncall Car.GameObject.AddComponent WATER_CONTROL\n" +
+			"add Loc\ncall Loc.GameObject.SetActive false\ncall Loc.GameObject.AddComponent LOCATION_MANAGER\nset Loc.LOCATION_MANAGER.POSITION_SCRIPT Car\nset Loc.LOCATION_MANAGER.CAR Car\ncall Loc.GameObject.SetActive true\ncall Car.GameObject.SetActive true\n" +
 			"add Weather WEATHER_CONTROL\nadd GM GAME_MANAGER\nadd Dirt DIRT_ZONE\nadd Cow WanderBehavior ANIMAL_CONTROL\nadd Traffic TRAFFIC\nframes 3\n" +
 			"get Car.Transform.position\nget Cam.Camera.farClipPlane\nget Cam.AudioSource.clip\n" +
 			DrivingTests.Speed(20) + "frames 1\ntrigger stay Dirt Car\nframes 25\nget DIRT_FX1.ParticleEmitter.emit\n" +
