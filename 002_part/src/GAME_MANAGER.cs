@@ -997,7 +997,7 @@ public class GAME_MANAGER : MonoBehaviour
 				
 				// The lights light one by one at 1, 2 and 3 seconds. activeInHierarchy keeps each
 				// sound to a single play, and all the lights hide after 3.5 seconds.
-				if(start__race_timer < 3.05f){
+				if(start__race_timer < 3.5f){
 					
 					if(start__race_timer > 1){
 						
@@ -1021,9 +1021,8 @@ public class GAME_MANAGER : MonoBehaviour
 						START_2.SetActive (true);
 					}
 					}
-					// The 3 to 3.05 second window is about one frame, so the final sound can be
-					// skipped if a frame jumps over it.
-					if(start__race_timer > 3 & start__race_timer < 3.05f){
+					// The third light and the final sound come once, between 3 and 3.5 seconds.
+					if(start__race_timer > 3 & start__race_timer < 3.5f){
 
 						if(START_3.activeInHierarchy == false){
 
@@ -1144,7 +1143,7 @@ public class GAME_MANAGER : MonoBehaviour
 				if(PlayerPrefs.GetInt("DRIFT36") == 0 & Social.localUser.authenticated)
 				{Social.ReportProgress("ACHIEVEMENT_ID_DRIFT_36",100.0,(bool success) => {return;});}
 				
-				if(PARKOVKA_MESTO_ID != 2){
+				if(PARKOVKA_MESTO_ID != 2 & PARKOVKA_MESTO_ID != 1){
 					
 					PlayerPrefs.SetInt("DRIFT_PLACE"+PARKOVKA_LEVEL_ID,2);
 
@@ -1281,7 +1280,7 @@ public class GAME_MANAGER : MonoBehaviour
 				
 				PlayerPrefs.SetInt ("RACE"+PARKOVKA_LEVEL_ID2, 0);
 				
-				if(PARKOVKA_MESTO_ID != 2){
+				if(PARKOVKA_MESTO_ID != 2 & PARKOVKA_MESTO_ID != 1){
 					
 					PlayerPrefs.SetInt("PLACE_RACE"+PARKOVKA_LEVEL_ID,2);
 
@@ -1426,7 +1425,7 @@ public class GAME_MANAGER : MonoBehaviour
 				
 				PlayerPrefs.SetInt ("RALLY_RACE"+PARKOVKA_LEVEL_ID2, 0);
 				
-				if(PARKOVKA_MESTO_ID != 2){
+				if(PARKOVKA_MESTO_ID != 2 & PARKOVKA_MESTO_ID != 1){
 					
 					PlayerPrefs.SetInt("RALLY_PLACE_RACE"+PARKOVKA_LEVEL_ID,2);
 					
@@ -1627,7 +1626,7 @@ public class GAME_MANAGER : MonoBehaviour
 					
 					PlayerPrefs.SetInt ("LEVEL"+PARKOVKA_LEVEL_ID2, 0);
 					
-					if(PARKOVKA_MESTO_ID != 2){
+					if(PARKOVKA_MESTO_ID != 2 & PARKOVKA_MESTO_ID != 1){
 						
 						PlayerPrefs.SetInt("PLACE"+PARKOVKA_LEVEL_ID,2);
 						
@@ -1761,7 +1760,7 @@ public class GAME_MANAGER : MonoBehaviour
 					
 					PlayerPrefs.SetInt ("DRAG"+PARKOVKA_LEVEL_ID2, 0);
 					
-					if(PARKOVKA_MESTO_ID != 2){
+					if(PARKOVKA_MESTO_ID != 2 & PARKOVKA_MESTO_ID != 1){
 						
 						PlayerPrefs.SetInt("DRAG_PLACE"+PARKOVKA_LEVEL_ID,2);
 						

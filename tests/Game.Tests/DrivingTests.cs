@@ -36,12 +36,12 @@ set Car.RCCCarControllerV2.boostUI Nitro
 add Ground BoxCollider
 " + string.Concat(new[] { "FL", "FR", "RL", "RR" }.Select(w => "call " + w + ".Transform.SetParent Car\nset " + w + ".WheelCollider.hit.collider Ground\n"));
 
-	/// <summary>A new run that starts with those commands (a scene), then the car with its wheels
-	/// under it on the ground, and no state left from other runs that stops a car (water, police, a
-	/// mission, a book).</summary>
-	internal static string Fresh(string start)
+	/// <summary>A new run (a first launch, or one on the saved prefs) that starts with those
+	/// commands (a scene), then the car with its wheels under it on the ground, and no state left
+	/// from other runs that stops a car (water, police, a mission, a book).</summary>
+	internal static string Fresh(string start, bool firstLaunch = true)
 	{
-		Scene.Start();
+		Scene.Start(firstLaunch);
 		RCCCarControllerV2.IN_WATER = 0;
 		WATER_CONTROL.WATER_FALIED = 0;
 		POLICE_UI.fill = 0;

@@ -56,10 +56,11 @@ public class ModeTests
 	[Fact]
 	public void RaceStartsOnItsPositionAndItsLastCheckpointFinishesIntoAMedal()
 	{
-		var log = Scene.Run(Fresh(Pick("RACING_ID1", 1)) + Picker("Race", "RACING_MODE", "LEVELS", 1) + Limits("LEVELS0", 0, 20, 30) + "fill Race.RACING_MODE.POSITIONS 1\n"
+		System.Func<int, bool, string> race = (gold, firstLaunch) => Fresh(Pick("RACING_ID1", 1), firstLaunch) + Picker("Race", "RACING_MODE", "LEVELS", 1) + Limits("LEVELS0", gold, 20, 30) + "fill Race.RACING_MODE.POSITIONS 1\n"
 			+ "set Race.RACING_MODE.PLAYER_CAR Car\nset POSITIONS0.Transform.localPosition 5,0,100\ncall Race.GameObject.SetActive true\nget Car.Transform.position\n"
 			+ "add Count checkpoint_control Text\nset Count.checkpoint_control.ALL_CHECKOINTS 2\nadd Cp1 checkpoint\nadd Cp2 checkpoint\nadd Timer TIMER Text\n"
-			+ GO + Speed(72) + "frames 300\ntrigger enter Cp1 Car\nframes 60\nget Count.Text.text\ntrigger enter Cp2 Car\nframes 2\nget TIMER.sec");
+			+ GO + Speed(72) + "frames 300\ntrigger enter Cp1 Car\nframes 60\nget Count.Text.text\ntrigger enter Cp2 Car\nframes 2\nget TIMER.sec";
+		var log = Scene.Run(race(0, true));
 		Scene.Clean(log);
 		Assert.Contains("Car.Transform.position = (5.00, 0.00, 100.00)", log);
 		Assert.Contains("Count.Text.text = 1/2", log);
@@ -68,6 +69,11 @@ public class ModeTests
 		Assert.Equal(0, PlayerPrefs.GetInt("RACE2", 1));
 		Assert.Equal(0.373f, PlayerPrefs.GetFloat("PROGRESS"));
 		Assert.Equal(2, GAME_MANAGER.RACING_FINISH);
+
+		// A replay of the won race that finishes only in the second-tier time keeps the first place.
+		Scene.Clean(Scene.Run(race(-10, false)));
+		Assert.True(GameObject.Find("PARKOVKA_2_ST").activeSelf);
+		Assert.Equal(1, PlayerPrefs.GetInt("PLACE_RACE1"));
 	}
 
 	[Fact]
