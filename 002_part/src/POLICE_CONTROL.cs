@@ -34,8 +34,7 @@ public class POLICE_CONTROL : MonoBehaviour
 
     void LateUpdate()
     {
-        // The body runs every 100th frame, yet subtracts a single frame's deltaTime, so the 5
-        // second timer drains far slower than real time.
+        // The body runs every 100th frame, so the timer drains by a hundred frames' deltaTime.
         if (Time.frameCount % 100 == 0)
         {
             if (wanted_timer > 0)
@@ -58,7 +57,7 @@ public class POLICE_CONTROL : MonoBehaviour
                     wanted_timer = 5;
                 }
 
-                wanted_timer -= 1 * Time.deltaTime;
+                wanted_timer -= 100 * Time.deltaTime;
                 if (wanted_timer < 0.2f)
                 {
                     wanted_timer = 0;

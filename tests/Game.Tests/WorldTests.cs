@@ -69,12 +69,16 @@ public class WorldTests : System.IDisposable
 	{
 		Scene.Start();
 		var log = Scene.Run(POLICE + SPEEDING + "frames 120\nget GAME_MANAGER.CHASE\nget Bar.Image.fillAmount\n" +
-			"set Police.Transform.position 0,0,200\nframes 100\nget GAME_MANAGER.CHASE\nget POLICE_CONTROL.WANTED\nget PC.POLICE_CONTROL.WANTED_IMG.activeSelf");
+			"set Police.Transform.position 0,0,200\nframes 100\nget GAME_MANAGER.CHASE\nget POLICE_CONTROL.WANTED\nget PC.POLICE_CONTROL.WANTED_IMG.activeSelf\n" +
+			"frames 400\nget POLICE_CONTROL.WANTED\nget PC.POLICE_CONTROL.WANTED_IMG.activeSelf");
 		Assert.Contains("GAME_MANAGER.CHASE = 1", log);
 		Assert.InRange(DrivingTests.Get(log, "Bar.Image.fillAmount"), 0.3f, 0.34f);
 		Assert.Contains("GAME_MANAGER.CHASE = 0", log);
 		Assert.Contains("POLICE_CONTROL.WANTED = 1", log);
 		Assert.Contains("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = True", log);
+		// Five seconds after the escape the car is no longer wanted.
+		Assert.Equal("POLICE_CONTROL.WANTED = 0", log.Last(l => l.StartsWith("POLICE_CONTROL.WANTED")));
+		Assert.Equal("PC.POLICE_CONTROL.WANTED_IMG.activeSelf = False", log.Last(l => l.StartsWith("PC.POLICE_CONTROL.WANTED_IMG")));
 		Scene.Clean(log);
 	}
 
