@@ -727,7 +727,7 @@ damageMultiplier = 30f;
 			{engineTorque = 4300f;}
 
 			if(PlayerPrefs.GetInt("ENGINE") == 9)
-			{engineTorque = 3600f;}		
+			{engineTorque = 4600f;}		
 
 			}
 
@@ -1576,7 +1576,7 @@ if(skidSound.volume > 0 & my_speed <45 )
 			// Below 100 wheel rpm the traction check is skipped so launches from standstill are
 			// not cut.
 			if (Mathf.Abs(wc.rpm) >= 100) {
-				if (hit.forwardSlip > 0.25f) {
+				if (hit.forwardSlip > TCSThreshold) {
 					TCSAct = true;
 					// TCS cuts torque by torque * slip * strength, never more than engineTorque;
 					// with slip 0.5 and strength 1 a 3000 torque drops to 1500.
@@ -1707,7 +1707,7 @@ if(skidSound.volume > 0 & my_speed <45 )
 
 				}
 			} else {
-				engineSoundOff.volume = Mathf.Lerp (engineSoundOff.volume, Mathf.Clamp ((1 + gasInput) * fuelInput, minEngineSoundVolume * fuelInput, .5f), Time.deltaTime * 50);
+				engineSoundOff.volume = Mathf.Lerp (engineSoundOff.volume, Mathf.Clamp ((1 + -gasInput) * fuelInput, minEngineSoundVolume * fuelInput, .5f), Time.deltaTime * 50);
 			}
 
 			// Engine sound pitch.
@@ -2890,8 +2890,8 @@ GUI.Label (new Rect (Screen.width - (200) - ScreenXMargins, 210, 400, 150), "WCS
 		released.AddListener(( data ) => {
 			steeringWheelPressed = false;
 		} );
-		// Release fires on end of drag, so a tap without drag can leave it pressed.
-		eventTrigger.triggers.Add( new EventTrigger.Entry() { callback = released, eventID = EventTriggerType.EndDrag } );
+		// Release fires when the finger lifts, after a drag or a tap.
+		eventTrigger.triggers.Add( new EventTrigger.Entry() { callback = released, eventID = EventTriggerType.PointerUp } );
 		
 		
 	}

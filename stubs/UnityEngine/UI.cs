@@ -108,7 +108,7 @@ namespace UnityEngine.EventSystems
 	{
 		public Vector2 position { get; set; }
 	}
-	public enum EventTriggerType { PointerDown, Drag, EndDrag }
+	public enum EventTriggerType { PointerDown, Drag, PointerUp }
 
 	/// <summary>Holds the entries whose callbacks the pointer's events call.</summary>
 	public class EventTrigger : MonoBehaviour

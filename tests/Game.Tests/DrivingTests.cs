@@ -77,10 +77,13 @@ call Body.Transform.SetParent Car
 fill Body.MeshFilter.mesh.vertices 1
 add Wall BoxCollider
 set Wall.Transform.position 0,0,3
+add Rim WHEEL_STEERING
+set Rim.Transform.localEulerAngles 0,30,0
 call GM.GAME_MANAGER.CLOSE_SMS
 set Input.acceleration 0.5,0,0
 frames 3
 get FL.WheelCollider.steerAngle
+get Rim.Transform.localEulerAngles
 set Gas.RCCUIController.pressing true
 set Input.acceleration 0.25,0,0
 " + Speed(90) + @"frames 120
@@ -96,9 +99,10 @@ collide Car Wall 30
 get Body.MeshFilter.mesh.vertices");
 		Scene.Clean(log);
 		Assert.Equal("FL.WheelCollider.steerAngle = 55", log.First(l => l.StartsWith("FL.WheelCollider.steerAngle")));
-		Assert.Equal(3600, Get(log, "Car.RCCCarControllerV2.engineTorque"));
+		Assert.Contains("Rim.Transform.localEulerAngles = (0.00, 30.00, 0.00)", log);
+		Assert.Equal(4600, Get(log, "Car.RCCCarControllerV2.engineTorque"));
 		Assert.Equal(3, Get(log, "Car.RCCCarControllerV2.currentGear"));
-		Assert.InRange(Get(log, "RL.WheelCollider.motorTorque"), 2000, 2400);
+		Assert.InRange(Get(log, "RL.WheelCollider.motorTorque"), 2550, 3050);
 		Assert.Equal(14, Get(log, "FL.WheelCollider.steerAngle"));
 		Assert.InRange(Get(log, "Speedo.Transform.localEulerAngles"), 17, 19.5f);
 		Assert.Equal(6, Get(log, "Car.RCCCarControllerV2.boostInput"));
