@@ -50,12 +50,16 @@ public class WorldTests : System.IDisposable
 		// The other manager's finish zone leaves its own flag set; this manager's stage must not mind.
 		var log = Scene.Run(SCENE + CAR + "add M MISSION_MANAGER2\nadd Bar BILLLBOARDS Image\n" + off + "add Finish finish_check1\nframes 1\n" +
 			"trigger stay Finish Car\ncall M.MISSION_MANAGER2.ACTIVE_ZADANIE_6_1\n" + signs + "frames 1\nget Bar.Image.fillAmount\nframes 50\n" +
-			"get M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf\ncall M.MISSION_MANAGER2.CLOSE_ZADANIE_6_2");
+			"get M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf\ncall M.MISSION_MANAGER2.CLOSE_ZADANIE_6_2\n" +
+			"add Drop finish_check3\ntrigger stay Drop Car\ntrigger stay Drop Car\nframes 1\nget ACCESORIES2.boxes3");
 		Scene.Clean(log);
 		Assert.Contains("Bar.Image.fillAmount = 1", log);
 		Assert.Contains("M.MISSION_MANAGER2.ZADANIE_6_1.activeSelf = False", log);
 		Assert.Equal(1, PlayerPrefs.GetInt("_ZADANIE_6"));
 		Assert.Equal(0.373f, PlayerPrefs.GetFloat("PROGRESS"));
+		// A drop-off point counts once, though the car touches it twice before it goes.
+		Assert.Contains("ACCESORIES2.boxes3 = 0.25", log);
+		Assert.False(GameObject.Find("Drop"));
 	}
 
 	// The police car: its own car controller (switched on in a chase) with a wheel, and POLICE_CONTROL's car.
