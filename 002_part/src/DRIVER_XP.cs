@@ -214,8 +214,7 @@ public class DRIVER_XP : MonoBehaviour {
 		// XP grows only on every 60th frame, by that one frame's deltaTime divided by the level;
 		// at level 2 and 1/60 s a step adds about 0.0083.
 		if (RCCCarControllerV2.my_speed > 60 && RCCCarControllerV2.my_rpm > 2200  && XP_FLOAT<100 &Time.frameCount % 60 == 0) {
-			// PLAYER_LEVEL is 0 on a first run, so this divides by zero: a float result, not an
-			// exception.
+			// PLAYER_LEVEL starts at 1: the menu's first launch writes it.
 			XP_FLOAT += Time.deltaTime / PLAYER_LEVEL ;
 
 			// With every stat maxed, XP is reset before it reaches the 0.99 threshold, so the

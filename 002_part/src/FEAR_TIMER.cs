@@ -20,9 +20,9 @@ public class FEAR_TIMER : MonoBehaviour {
 		}
 
 		if (RCCCarControllerV2.my_speed > 100) {
-			// Fills in 30 seconds above speed 100 and drains at a slower rate, 80 seconds from
-			// full.
-			TIMER += Time.deltaTime / 30;
+			// Fills in 30 seconds above speed 100, up to full, and drains at a slower rate, 80
+			// seconds from full.
+			TIMER = Mathf.Clamp01(TIMER + Time.deltaTime / 30);
 		}else if(TIMER > 0){
 			TIMER -= Time.deltaTime / 80;
 		}

@@ -360,7 +360,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
                 AudioSource.PlayClipAtPoint(COLOR_SND, Camera.main.transform.localPosition); 
     // This value has to match the branch in UPDATE_RIMS_ that holds the intended colour, because
     // rim numbers are not sequential by method.
-    RIMS_ = 8;
+    RIMS_ = 5;
     PlayerPrefs.SetInt("RIMS", RIMS_);
     PlayerPrefs.Save();
     }
@@ -396,7 +396,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
            IntenseVibration.Instance.Vibrate(200);
          }
                 AudioSource.PlayClipAtPoint(COLOR_SND, Camera.main.transform.localPosition); 
-    RIMS_ = 5;
+    RIMS_ = 8;
     PlayerPrefs.SetInt("RIMS", RIMS_);
     PlayerPrefs.Save();
     }

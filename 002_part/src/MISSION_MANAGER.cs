@@ -326,7 +326,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 				ZAD_4 = 2;
 				ZADANIE_COMPLETE = 0;
 			} if (ZADANIE_COMPLETE == 1 & ZADANIE_3_1.activeInHierarchy == true) {
-				Handheld.Vibrate ();
+				if (MENU_MANAGER.VIBRATOR == 1) {Handheld.Vibrate ();}
 				AudioSource.PlayClipAtPoint (COMPLETE, Camera.main.transform.localPosition);
 				BUSY_NOW = 1;
 				ZADANIE_3_1.SetActive (false);
@@ -957,6 +957,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_2", 100.0f, (bool success) => {
 				});
 			}
+			TIMER1.sec = 20;
 		}	
 
 

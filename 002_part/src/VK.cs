@@ -12,6 +12,6 @@ public class VK : MonoBehaviour {
  /// Opens the VK share page with the link, title, description and image as query parameters.
  /// </summary>
  public void VK_(){
-	 	Application.OpenURL("http://m.vk.com/share.php?url=" + ApplicationLink + "&title="+Title+"&description=" + Description + " &image="+ImageUrl);
+	 	Application.OpenURL("http://m.vk.com/share.php?url=" + System.Uri.EscapeDataString(ApplicationLink) + "&title="+System.Uri.EscapeDataString(Title)+"&description=" + System.Uri.EscapeDataString(Description) + "&image="+System.Uri.EscapeDataString(ImageUrl));
 	 }
 }
