@@ -113,12 +113,12 @@ public class FREEMODE_CAR_POS : MonoBehaviour {
         }
 		
 		// RND is only rolled on map 0. On any other map Awake stops here, and Start places the car.
-		if(LOCATION_MANAGER.CURRENT_MAP != 0) {return;}
 		if(LOCATION_MANAGER.CURRENT_MAP == 0)
 		{
 			// This yields 0 to 11, because the upper bound is exclusive.
 			RND = Random.Range(0,12);
 		}
+		else {return;}
 		
 		if(RND == 12)
 		{
