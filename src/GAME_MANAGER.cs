@@ -241,7 +241,7 @@ public class GAME_MANAGER : MonoBehaviour
 
 		start__race_timer = 0f;
 
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 		// Animals are toggled only in scenes other than 2, 4, 5 and 6.
 		if(Application.loadedLevel == 2 || Application.loadedLevel == 4 || Application.loadedLevel == 5 || Application.loadedLevel == 6){

@@ -10,8 +10,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
         // The sign-in result is ignored, so the menu carries on the same way whether or not the
         // player is signed in.
         Social.localUser.Authenticate ((bool success)=> {});
-        // -1 is the value of SleepTimeout.NeverSleep, so the screen stays on while the game runs.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         GRASS_COLOR.color = new Color(1,1,1,1);
         WHEEL.mainTexture = NORM_WHEEL;
         //LOAD DATA

@@ -85,6 +85,11 @@ namespace UnityEngine
 		internal static void Reset() { width = 1280; height = 720; }
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public enum AnisotropicFiltering { Disable, Enable }
 
 	public enum QualityLevel { Fastest, Fast, Simple }
