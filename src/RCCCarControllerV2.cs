@@ -1337,9 +1337,6 @@ if(skidSound.volume > 0 & my_speed <45 )
 	
 	public void Engine (){
 
-		bool left =true;
-
-
 		if(!AIController)
 		{
 
@@ -1347,7 +1344,7 @@ if(skidSound.volume > 0 & my_speed <45 )
 			{
 				// On this map or scene grass or water above the speed limits forces brakes and
 				// cuts forward gas beyond 0.6 outside reverse.
-				if(DIRT_ZONE.GRAZZ == left &  my_speed > 12) {handbrakeInput = 2555;brakeInput = 255;
+				if(DIRT_ZONE.GRAZZ &  my_speed > 12) {handbrakeInput = 2555;brakeInput = 255;
 
 				if(gasInput > 0.6 & !GEAR ){gasInput = 0;}	}
 
@@ -2597,8 +2594,6 @@ PEREGREV.SHIFT = 3;}
 
 	public void Lights (){
 
-bool good = true;
-
 		// Braking hard above 38 after a hit marks the brake lights broken; DEFORM3 turns off
 		// headlights.
 		if(Application.loadedLevel != 6 && DEFORM_ == 1)
@@ -2608,7 +2603,7 @@ bool good = true;
 		}
 
 		
-		if(RCCCamManager.DEFORM3 == 1 & headLightsOn == good)
+		if(RCCCamManager.DEFORM3 == 1 & headLightsOn)
 		{headLightsOn = false;}}
 
 
