@@ -126,7 +126,7 @@ public class RCCCarControllerV2 : MonoBehaviour {
 	public float damageMultiplier = 1f;							//	Increase if you want to deform mesh easier.
 
 	public int maximumContactSparkle = 5;						//	Max total contact/collider spark can be instantiated at time.
-	private System.Collections.Generic.List<ParticleSystem> contactSparkeList = new System.Collections.Generic.List<ParticleSystem>(); //	Collected all contact possibles in list.
+	private System.Collections.Generic.List<ParticleSystem> contactSparkleList = new System.Collections.Generic.List<ParticleSystem>(); //	Collected all contact possibles in list.
 	Quaternion rot = Quaternion.identity;												//	Random rotation of contact sparkles.
 	//	***** Damage End *****
 
@@ -923,7 +923,7 @@ damageMultiplier = 30f;
 			for(int i = 0; i < maximumContactSparkle ; i++){
 				GameObject p = (GameObject)Instantiate(contactSparkle , transform.position , Quaternion.identity);
 				p.transform.SetParent(allContactParticles.transform);
-				contactSparkeList.Add(p.GetComponent<ParticleSystem>());
+				contactSparkleList.Add(p.GetComponent<ParticleSystem>());
 				p.GetComponent<ParticleSystem>().enableEmission = false;
 			}
 			
@@ -1037,11 +1037,11 @@ damageMultiplier = 30f;
 
 		// The first sparkle still playing stops the loop, so one hit never restarts particles
 		// already in use.
-		for(int i = 0 ; i < contactSparkeList.Count ; i++){
-			if(contactSparkeList[i].isPlaying)return;
-			contactSparkeList[i].transform.position = contactPoint;
-			contactSparkeList[i].enableEmission = true;
-			contactSparkeList[i].Play();
+		for(int i = 0 ; i < contactSparkleList.Count ; i++){
+			if(contactSparkleList[i].isPlaying)return;
+			contactSparkleList[i].transform.position = contactPoint;
+			contactSparkleList[i].enableEmission = true;
+			contactSparkleList[i].Play();
 		}
 
 	}
