@@ -1624,13 +1624,13 @@ if(skidSound.volume > 0 & my_speed <45 )
 		slippingLeftWheel.GetGroundHit (out hit);
 		WheelHit hit1;
 		slippingRightWheel.GetGroundHit (out hit1);
-		float dis = Mathf.Abs (hit.sidewaysSlip) + Mathf.Abs (hit1.sidewaysSlip);
+		float sidewaysSlipSum = Mathf.Abs (hit.sidewaysSlip) + Mathf.Abs (hit1.sidewaysSlip);
 
 		// ESP brake torque grows with total sideways slip of the pair: slip 0.6 with strength 0.5
 		// gives brake*0.3.
-		if (dis > ESPThreshold ) {
+		if (sidewaysSlipSum > ESPThreshold ) {
 			ESPAct = true;
-			ApplyBrakeTorque (correspondingWheel, brake * ESPStrength * dis);
+			ApplyBrakeTorque (correspondingWheel, brake * ESPStrength * sidewaysSlipSum);
 		} else {
 			ESPAct = false;
 		}
