@@ -101,7 +101,7 @@ public class GAME_MANAGER : MonoBehaviour
 
 
 
-	float FF;
+	float PROGRESS;
 
 	public GameObject ROAD;
 	public CC_Vintage PC2;
@@ -1081,13 +1081,13 @@ public class GAME_MANAGER : MonoBehaviour
 			// place id is not 1, 2 or 3.
 			if(PARKOVKA_MESTO_ID !=2 & PARKOVKA_MESTO_ID != 1 & PARKOVKA_MESTO_ID !=3){
 			
-			FF = PlayerPrefs.GetFloat("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
 			
 			
 			
-			PlayerPrefs.SetFloat("PROGRESS",(FF + 0.373f));
+			PlayerPrefs.SetFloat("PROGRESS",(PROGRESS + 0.373f));
 			
-			FF = 0f;
+			PROGRESS = 0f;
 			
 			}
 
@@ -1245,13 +1245,13 @@ public class GAME_MANAGER : MonoBehaviour
 				// level that already has a medal adds nothing.
 				if(PARKOVKA_MESTO_ID !=2 & PARKOVKA_MESTO_ID != 1 & PARKOVKA_MESTO_ID !=3){
 					
-					FF = PlayerPrefs.GetFloat("PROGRESS");
+					PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
 					
 					
 					
-					PlayerPrefs.SetFloat("PROGRESS",(FF + 0.373f));
+					PlayerPrefs.SetFloat("PROGRESS",(PROGRESS + 0.373f));
 					
-					FF = 0f;
+					PROGRESS = 0f;
 					
 				}
 				
@@ -1392,13 +1392,13 @@ public class GAME_MANAGER : MonoBehaviour
 				
 				if(PARKOVKA_MESTO_ID !=2 & PARKOVKA_MESTO_ID != 1 & PARKOVKA_MESTO_ID !=3){
 					
-					FF = PlayerPrefs.GetFloat("PROGRESS");
+					PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
 					
 					
 					
-					PlayerPrefs.SetFloat("PROGRESS",(FF + 0.373f));
+					PlayerPrefs.SetFloat("PROGRESS",(PROGRESS + 0.373f));
 					
-					FF = 0f;
+					PROGRESS = 0f;
 					
 				}
 				
@@ -1596,13 +1596,13 @@ public class GAME_MANAGER : MonoBehaviour
 					
 					if(PARKOVKA_MESTO_ID !=2 & PARKOVKA_MESTO_ID != 1 & PARKOVKA_MESTO_ID !=3){
 						
-						FF = PlayerPrefs.GetFloat("PROGRESS");
+						PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
 						
 						
 						
-						PlayerPrefs.SetFloat("PROGRESS",(FF + 0.373f));
+						PlayerPrefs.SetFloat("PROGRESS",(PROGRESS + 0.373f));
 						
-						FF = 0f;
+						PROGRESS = 0f;
 						
 					}
 					
@@ -1730,13 +1730,13 @@ public class GAME_MANAGER : MonoBehaviour
 					
 					if(PARKOVKA_MESTO_ID !=2 & PARKOVKA_MESTO_ID != 1 & PARKOVKA_MESTO_ID !=3){
 						
-						FF = PlayerPrefs.GetFloat("PROGRESS");
+						PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
 						
 						
 						
-						PlayerPrefs.SetFloat("PROGRESS",(FF + 0.373f));
+						PlayerPrefs.SetFloat("PROGRESS",(PROGRESS + 0.373f));
 						
-						FF = 0f;
+						PROGRESS = 0f;
 						
 					}
 					
