@@ -200,7 +200,7 @@ public class GAME_MANAGER : MonoBehaviour
 
     int ADS;
 
-	int firtst;
+	int first;
 
 	public static int CHASE;
 
@@ -300,9 +300,9 @@ public class GAME_MANAGER : MonoBehaviour
 			
 		}
 	
-		firtst = PlayerPrefs.GetInt("PLAY_FIRST_TIME");
+		first = PlayerPrefs.GetInt("PLAY_FIRST_TIME");
 		
-		if(firtst == 0){
+		if(first == 0){
 			
 			
 			PlayerPrefs.SetInt ("PLAY_FIRST_TIME", 1);
