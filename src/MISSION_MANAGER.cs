@@ -9,7 +9,7 @@ using UnityEngine.SocialPlatforms;
 /// completion is saved to PlayerPrefs.
 /// </summary>
 public class MISSION_MANAGER : MonoBehaviour {
-	float FF;
+	float PROGRESS;
 	/// <summary>
 	/// Free-driving time since the last finished job, scaled by 1.2. A new offer appears once it
 	/// passes 150.
@@ -878,11 +878,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_1 = 1;
 			// PROGRESS grows by 0.373 per finished job. With 0 stored before, 14 jobs add up to
 			// 5.222.
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			// Save is called right away so the progress survives if the app is killed.
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			// The achievement is reported only when signed in. A value of 100 marks it fully
 			// complete, and the result of the callback is not used.
 			if (Social.localUser.authenticated) {
@@ -948,11 +948,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 
 			PlayerPrefs.SetInt ("ZADANIE_2", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_2", 100.0f, (bool success) => {
 				});
@@ -1012,11 +1012,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			PlayerPrefs.SetInt ("ZADANIE_3", 1);
 			ZADANINE_TIMER = 0;
 			ZAD_3 = 1;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_3", 100.0f, (bool success) => {
 				});
@@ -1069,11 +1069,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_4", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_4", 100.0f, (bool success) => {
 				});
@@ -1123,11 +1123,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_5", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			TIMER1.sec = 20;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_5", 100.0f, (bool success) => {
@@ -1177,11 +1177,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_6", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_6", 100.0f, (bool success) => {
 				});
@@ -1229,11 +1229,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_7", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			TIMER1.sec = 20;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_7", 100.0f, (bool success) => {
@@ -1269,11 +1269,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_8", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			TIMER1.sec = 20;
 			
 			if (Social.localUser.authenticated) {
@@ -1311,11 +1311,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_9", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_9", 100.0f, (bool success) => {
 				});
@@ -1370,11 +1370,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_10", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			TIMER1.sec = 20;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_10", 100.0f, (bool success) => {
@@ -1429,11 +1429,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_11", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_11", 100.0f, (bool success) => {
 				});
@@ -1492,11 +1492,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			PlayerPrefs.SetInt ("ZADANIE_12", 1);
 			ZADANINE_TIMER = 0;
 			
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_12", 100.0f, (bool success) => {
 				});
@@ -1531,11 +1531,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_13", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_13", 100.0f, (bool success) => {
 				});
@@ -1628,11 +1628,11 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			PlayerPrefs.SetInt ("ZADANIE_14", 1);
 			ZADANINE_TIMER = 0;
-			FF = PlayerPrefs.GetFloat ("PROGRESS");
+			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
-			PlayerPrefs.SetFloat ("PROGRESS", FF + 0.373f);
+			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
 			PlayerPrefs.Save ();
-			FF = 0;
+			PROGRESS = 0;
 			if (Social.localUser.authenticated) {
 				Social.ReportProgress ("YOUR_ACHIEVEMENT_ID_14", 100.0f, (bool success) => {
 				});

@@ -17,7 +17,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
     /// Scratch holder for the stored PROGRESS value while a finished mission adds its share. It is
     /// reset to 0 right after each use.
     /// </summary>
-    private float FF;
+    private float PROGRESS;
     /// <summary>
     /// Calm-play clock that gates mission offers. It only grows while no mission is busy, the
     /// player is not wanted and no chase is running. Each CLOSE_ method that finishes a mission
@@ -962,10 +962,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      ZAD_1 = 1;
      // Adds this mission's share to overall progress. Missions 1 to 9 add 0.373 each and missions
      // 10 and 11 add 0.746 each. Example: 9 x 0.373 + 2 x 0.746 = 4.849 after all eleven.
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF+0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS+0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
      // The achievement is only reported for a signed-in user. 100 marks it fully earned. The
      // result callback ignores success, so a failed report is not retried here.
      if (Social.localUser.authenticated)
@@ -1018,10 +1018,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_2", 1);
      ZADANINE_TIMER = 0;
      ZAD_2 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      TIMER1.sec = 20;
 
@@ -1098,10 +1098,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_3", 1);
      ZADANINE_TIMER = 0;
      ZAD_3 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      if (Social.localUser.authenticated)
      {
@@ -1178,10 +1178,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_4", 1);
      ZADANINE_TIMER = 0;
      ZAD_4 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      if (Social.localUser.authenticated)
      {
@@ -1233,10 +1233,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_5", 1);
      ZADANINE_TIMER = 0;
      ZAD_5 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      TIMER1.sec = 20;
 
@@ -1288,10 +1288,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_6", 1);
      ZADANINE_TIMER = 0;
      ZAD_6 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      if (Social.localUser.authenticated)
      {
@@ -1386,10 +1386,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_7", 1);
      ZADANINE_TIMER = 0;
      ZAD_7 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      TIMER1.sec = 20;
 
@@ -1470,10 +1470,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_8", 1);
      ZADANINE_TIMER = 0;
      ZAD_8 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      TIMER1.sec = 20;
 
@@ -1541,10 +1541,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_9", 1);
      ZADANINE_TIMER = 0;
      ZAD_9 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.373f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      TIMER1.sec = 20;
 
@@ -1596,10 +1596,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_10", 1);
      ZADANINE_TIMER = 0;
      ZAD_10 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.746f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.746f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      if (Social.localUser.authenticated)
      {
@@ -1678,10 +1678,10 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      PlayerPrefs.SetInt("_ZADANIE_11", 1);
      ZADANINE_TIMER = 0;
      ZAD_11 = 1;
-     FF = PlayerPrefs.GetFloat("PROGRESS");
-     PlayerPrefs.SetFloat("PROGRESS", FF + 0.746f);
+     PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+     PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.746f);
      PlayerPrefs.Save();
-     FF = 0;
+     PROGRESS = 0;
 
      if (Social.localUser.authenticated)
      {
