@@ -14,7 +14,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 	/// Free-driving time since the last finished job, scaled by 1.2. A new offer appears once it
 	/// passes 150.
 	/// </summary>
-	float  ZADANINE_TIMER;
+	float  ZADANIE_TIMER;
 	public UnityStandardAssets.ImageEffects.VignetteAndChromaticAberration EFFFECT1;
 	public GameObject MISSION_COM_IMG;
 		public GameObject ZADANIE_1_SMS,ZADANIE_2_SMS, ZADANIE_3_SMS, ZADANIE_1_1SMS,  ZADANIE_1_2SMS, ZADANIE_1_3SMS, ZADANIE_2_1SMS, ZADANIE_2_2SMS, ZADANIE_2_3SMS,  ZADANIE_3_1SMS,  ZADANIE_3_2SMS, ZADANIE_3_3SMS, ZADANIE_4_1SMS, ZADANIE_4_2SMS, ZADANIE_4_3SMS,  ZADANIE_5_1SMS,  ZADANIE_5_2SMS,  ZADANIE_5_3SMS,  ZADANIE_6_1SMS,  ZADANIE_6_2SMS,  ZADANIE_6_3SMS,  ZADANIE_7_1SMS,  ZADANIE_7_2SMS,  ZADANIE_8_1SMS,  ZADANIE_8_2SMS, ZADANIE_9_1SMS,  ZADANIE_9_2SMS, ZADANIE_9_3SMS, ZADANIE_10_1SMS,  ZADANIE_10_2SMS, ZADANIE_10_3SMS, ZADANIE_11_1SMS,  ZADANIE_11_2SMS,  ZADANIE_11_3SMS, ZADANIE_12_1SMS, ZADANIE_12_2SMS, ZADANIE_13_1SMS, ZADANIE_13_2SMS, ZADANIE_13_3SMS,  ZADANIE_13_4SMS ;
@@ -40,7 +40,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 	/// </summary>
 	int ZAD_1, ZAD_2, ZAD_3, ZAD_4, ZAD_5, ZAD_6, ZAD_7, ZAD_8, ZAD_9, ZAD_10, ZAD_11, ZAD_12, ZAD_13, ZAD_14;
 	/// <summary>
-	/// BUSY = 1 while a job is running, which stops ZADANINE_TIMER from counting. BUSY_NOW = 1
+	/// BUSY = 1 while a job is running, which stops ZADANIE_TIMER from counting. BUSY_NOW = 1
 	/// while a mission message is on screen.
 	/// </summary>
 	public static int BUSY, BUSY_NOW;
@@ -53,7 +53,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 	/// across scene reloads.
 	/// </summary>
 	void Start () {
-		ZADANINE_TIMER= 0;
+		ZADANIE_TIMER= 0;
 		BILLLBOARDS.billboard = 0;
 		ACCESORIES.boxes = 0;
 		ACCESORIES1.boxes2 = 0;
@@ -114,7 +114,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 		// The timer only advances while no job, wanted level or chase is active. At the 1.2
 		// factor, the 150 threshold is about 125 s of real time.
 		if (BUSY == 0 & POLICE_CONTROL.WANTED == 0 & GAME_MANAGER.CHASE == 0) {
-			ZADANINE_TIMER += Time.deltaTime * 1.2f;
+			ZADANIE_TIMER += Time.deltaTime * 1.2f;
 		}
 		
 		// Completion checks and offers run every 50 frames, about 0.8 s at 60 fps. A goal reached
@@ -165,7 +165,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			// The first job offer. UI must be visible and the message hidden, and showing the
 			// message hides UI, so the offer cannot fire again until it is dealt with. ZAD_1 = 2
 			// also blocks it until the job is finished.
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_1 == 0 & UI.activeInHierarchy == true & ZADANIE_1_SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_1 == 0 & UI.activeInHierarchy == true & ZADANIE_1_SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -215,7 +215,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			// Each later offer requires every earlier job to be 1 (finished and saved), so jobs
 			// are always offered strictly in sequence.
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_2 == 0 & ZAD_1 == 1 & UI.activeInHierarchy == true & ZADANIE_1_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_2 == 0 & ZAD_1 == 1 & UI.activeInHierarchy == true & ZADANIE_1_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -264,7 +264,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			}
 			
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_3 == 0 & ZAD_2 == 1 & ZAD_1 == 1 & UI.activeInHierarchy == true & ZADANIE_2_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_3 == 0 & ZAD_2 == 1 & ZAD_1 == 1 & UI.activeInHierarchy == true & ZADANIE_2_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -313,7 +313,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 				}
 			}
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_4 == 0 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & UI.activeInHierarchy == true & ZADANIE_3_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_4 == 0 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & UI.activeInHierarchy == true & ZADANIE_3_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -354,7 +354,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 				ALPHA2 = 1;
 				EFFFECT1.enabled = true;
 			}
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_5 == 0 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & UI.activeInHierarchy == true & ZADANIE_4_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_5 == 0 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & UI.activeInHierarchy == true & ZADANIE_4_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -399,7 +399,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			}
 			// 5
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_6 == 0 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_5_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_6 == 0 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_5_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -443,7 +443,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			}
 			// 6
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_7 == 0 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_6_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_7 == 0 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_6_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -496,7 +496,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_7 == 1 & ZAD_8 == 0 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_7_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_7 == 1 & ZAD_8 == 0 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_7_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -530,7 +530,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			// 8
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_9 == 0 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_8_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_9 == 0 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_8_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -562,7 +562,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 				EFFFECT1.enabled = true;
 			}
 			// 9
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_10 == 0 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_9_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_10 == 0 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_9_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -608,7 +608,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			// 10
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_11 == 0 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_10_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_11 == 0 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_10_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -654,7 +654,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_12 == 0 & ZAD_11 == 1 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_11_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_12 == 0 & ZAD_11 == 1 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_11_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -706,7 +706,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			
 			
 			
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_13 == 0 & ZAD_12 == 1 & ZAD_11 == 1 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_12_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_13 == 0 & ZAD_12 == 1 & ZAD_11 == 1 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_12_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -736,7 +736,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			}
 			
 			// 13
-			if (ZADANINE_TIMER > 150 & Time.timeScale > 0 & ZAD_14 == 0 & ZAD_13 == 1 & ZAD_12 == 1 & ZAD_11 == 1 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_13_1SMS.activeInHierarchy == false) {
+			if (ZADANIE_TIMER > 150 & Time.timeScale > 0 & ZAD_14 == 0 & ZAD_13 == 1 & ZAD_12 == 1 & ZAD_11 == 1 & ZAD_10 == 1 & ZAD_9 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_6 == 1 & ZAD_1 == 1 & ZAD_3 == 1 & ZAD_2 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & UI.activeInHierarchy == true & ZADANIE_13_1SMS.activeInHierarchy == false) {
 				if (MENU_MANAGER.VIBRATOR == 1) {
 					IntenseVibration.Instance.Vibrate (300);
 				}
@@ -857,7 +857,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 
 		/// <summary>
 		/// Finishes the first job. BUSY goes back to 0 so the offer timer resumes, and
-		/// ZADANINE_TIMER restarts from 0, giving another ~125 s before the next offer.
+		/// ZADANIE_TIMER restarts from 0, giving another ~125 s before the next offer.
 		/// </summary>
 		public void CLOSE_ZADANIE_3 () {
 			BUSY_NOW = 0;
@@ -874,7 +874,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			// The saved key and ZAD_1 are both set, so this job stays finished in this session and
 			// after a restart.
 			PlayerPrefs.SetInt ("ZADANIE_1", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			ZAD_1 = 1;
 			// PROGRESS grows by 0.373 per finished job. With 0 stored before, 14 jobs add up to
 			// 5.222.
@@ -947,7 +947,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_2 = 1;
 
 			PlayerPrefs.SetInt ("ZADANIE_2", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1010,7 +1010,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			comp_time = 4;
 			
 			PlayerPrefs.SetInt ("ZADANIE_3", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			ZAD_3 = 1;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
@@ -1068,7 +1068,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_4 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_4", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1122,7 +1122,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_5 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_5", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1176,7 +1176,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_6 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_6", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1228,7 +1228,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_7 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_7", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1268,7 +1268,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_8 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_8", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1310,7 +1310,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_9 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_9", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1369,7 +1369,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_10 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_10", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1428,7 +1428,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_11 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_11", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1490,7 +1490,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_12 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_12", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
@@ -1530,7 +1530,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_13 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_13", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);
@@ -1627,7 +1627,7 @@ public class MISSION_MANAGER : MonoBehaviour {
 			ZAD_14 = 1;
 			
 			PlayerPrefs.SetInt ("ZADANIE_14", 1);
-			ZADANINE_TIMER = 0;
+			ZADANIE_TIMER = 0;
 			PROGRESS = PlayerPrefs.GetFloat ("PROGRESS");
 			
 			PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + 0.373f);

@@ -23,7 +23,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
     /// player is not wanted and no chase is running. Each CLOSE_ method that finishes a mission
     /// resets it to 0.
     /// </summary>
-    private float ZADANINE_TIMER;
+    private float ZADANIE_TIMER;
 	public GameObject MISSION_COM_IMG;
 	public VignetteAndChromaticAberration EFFFECT1;
 	public GameObject ZADANIE_1_SMS;
@@ -154,7 +154,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
     /// </summary>
     void Start () 
 	{
-        ZADANINE_TIMER = 0;
+        ZADANIE_TIMER = 0;
         BILLLBOARDS.billboard = 0;
         ACCESORIES.boxes = 0;
         ACCESORIES1.boxes2 = 0;
@@ -232,7 +232,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
         {
             // At 1.2x game time the 150 threshold below is reached after 125 seconds of calm play.
             // Example: 150 / 1.2 = 125.
-            ZADANINE_TIMER = ZADANINE_TIMER + Time.deltaTime*1.2f;
+            ZADANIE_TIMER = ZADANIE_TIMER + Time.deltaTime*1.2f;
         }
 
 
@@ -266,7 +266,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
             // Offer for mission 1. It requires the calm clock past 150, an unpaused game and the
             // main UI visible. The SMS must not already be showing, so the offer fires once.
             // Hiding UI and setting ZAD_1 to 2 also stop a repeat on the next poll.
-            if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 0 & UI.activeInHierarchy == a & !ZADANIE_1_SMS.activeInHierarchy)
+            if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 0 & UI.activeInHierarchy == a & !ZADANIE_1_SMS.activeInHierarchy)
                 {
                     if(MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -337,7 +337,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Offer for mission 2. It needs ZAD_1 == 1, so the offer waits until mission 1 is
                 // saved. Each later offer block extends this chain by one more mission.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 0 & UI.activeInHierarchy == a & !ZADANIE_2_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 0 & UI.activeInHierarchy == a & !ZADANIE_2_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -376,7 +376,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 3.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 0 & UI.activeInHierarchy == a & !ZADANIE_3_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 0 & UI.activeInHierarchy == a & !ZADANIE_3_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -437,7 +437,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 4.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 0 & UI.activeInHierarchy == a & !ZADANIE_4_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 0 & UI.activeInHierarchy == a & !ZADANIE_4_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -499,7 +499,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 5.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 0 & UI.activeInHierarchy == a & !ZADANIE_5_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 0 & UI.activeInHierarchy == a & !ZADANIE_5_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -538,7 +538,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 6.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 0 & UI.activeInHierarchy == a & !ZADANIE_6_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 0 & UI.activeInHierarchy == a & !ZADANIE_6_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -577,7 +577,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 7. This is the longest chain, with stages 7_1, 7_2 and 7_3.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 0 & UI.activeInHierarchy == a & !ZADANIE_7_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 0 & UI.activeInHierarchy == a & !ZADANIE_7_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -662,7 +662,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 8.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 0 & UI.activeInHierarchy == a & !ZADANIE_8_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 0 & UI.activeInHierarchy == a & !ZADANIE_8_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -722,7 +722,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 9.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 0 & UI.activeInHierarchy == a & !ZADANIE_9_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 0 & UI.activeInHierarchy == a & !ZADANIE_9_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -782,7 +782,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 10.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 0 & UI.activeInHierarchy == a & !ZADANIE_10_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 0 & UI.activeInHierarchy == a & !ZADANIE_10_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -821,7 +821,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 11, the last mission in the chain.
-                if (ZADANINE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 1 & ZAD_11 == 0 & UI.activeInHierarchy == a & !ZADANIE_11_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 1 & ZAD_11 == 0 & UI.activeInHierarchy == a & !ZADANIE_11_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -958,7 +958,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      // Saves completion before progress, then Save() flushes both, so a crash after this point
      // keeps the mission done.
      PlayerPrefs.SetInt("_ZADANIE_1", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_1 = 1;
      // Adds this mission's share to overall progress. Missions 1 to 9 add 0.373 each and missions
      // 10 and 11 add 0.746 each. Example: 9 x 0.373 + 2 x 0.746 = 4.849 after all eleven.
@@ -1016,7 +1016,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_2", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_2 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1096,7 +1096,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_3", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_3 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1176,7 +1176,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_4", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_4 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1231,7 +1231,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_5", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_5 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1286,7 +1286,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_6", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_6 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1384,7 +1384,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_7", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_7 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1468,7 +1468,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_8", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_8 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1539,7 +1539,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_9", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_9 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.373f);
@@ -1594,7 +1594,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_10", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_10 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.746f);
@@ -1676,7 +1676,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
      AudioSource.PlayClipAtPoint(OK, Camera.main.transform.localPosition);
      comp_time = 4;
      PlayerPrefs.SetInt("_ZADANIE_11", 1);
-     ZADANINE_TIMER = 0;
+     ZADANIE_TIMER = 0;
      ZAD_11 = 1;
      PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
      PlayerPrefs.SetFloat("PROGRESS", PROGRESS + 0.746f);
