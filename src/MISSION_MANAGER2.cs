@@ -191,9 +191,6 @@ public class MISSION_MANAGER2 : MonoBehaviour {
     /// </summary>
     void LateUpdate()
     {
-        // Compared against activeInHierarchy in the conditions below.
-        bool a = true;
-
         // While ALPHA2 is positive, the FX sprite takes the current fade alpha before it is
         // lowered below.
         if (ALPHA2 > 0)
@@ -251,13 +248,13 @@ public class MISSION_MANAGER2 : MonoBehaviour {
             // The billboard counter only completes a stage while ZADANIE_6_1 is active. With &
             // every object named here must be assigned, because activeInHierarchy is read even
             // when the earlier tests fail.
-            if (BILLLBOARDS.billboard > 0.99f & ZADANIE_COMPLETE == 0 & ZADANIE_6_1.activeInHierarchy == a)
+            if (BILLLBOARDS.billboard > 0.99f & ZADANIE_COMPLETE == 0 & ZADANIE_6_1.activeInHierarchy)
             {
                 BILLLBOARDS.billboard = 0;
                 ZADANIE_COMPLETE = 1;
             }
             // The boxes counter only completes a stage while ZADANIE_7_2 is active.
-            if (ACCESORIES.boxes > 0.99f & ZADANIE_COMPLETE == 0 & ZADANIE_7_2.activeInHierarchy == a)
+            if (ACCESORIES.boxes > 0.99f & ZADANIE_COMPLETE == 0 & ZADANIE_7_2.activeInHierarchy)
             {
                 ACCESORIES.boxes = 0;
                 ZADANIE_COMPLETE = 1;
@@ -266,7 +263,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
             // Offer for mission 1. It requires the calm clock past 150, an unpaused game and the
             // main UI visible. The SMS must not already be showing, so the offer fires once.
             // Hiding UI and setting ZAD_1 to 2 also stop a repeat on the next poll.
-            if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 0 & UI.activeInHierarchy == a & !ZADANIE_1_SMS.activeInHierarchy)
+            if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 0 & UI.activeInHierarchy & !ZADANIE_1_SMS.activeInHierarchy)
                 {
                     if(MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -285,7 +282,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 // Completion blocks must come after the stage they finish and clear
                 // ZADANIE_COMPLETE. Otherwise one flag would run through several stages in the
                 // same pass. Mission 1 moves from stage ZADANIE_1 to ZADANIE_2 here.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_1.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -311,7 +308,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Last stage of mission 1. It only shows the closing SMS. The mission is saved
                 // when the player dismisses it in CLOSE_ZADANIE_3.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_2.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -337,7 +334,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Offer for mission 2. It needs ZAD_1 == 1, so the offer waits until mission 1 is
                 // saved. Each later offer block extends this chain by one more mission.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 0 & UI.activeInHierarchy == a & !ZADANIE_2_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 0 & UI.activeInHierarchy & !ZADANIE_2_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -353,7 +350,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 2 has a single playable stage. Finishing it goes straight to the closing
                 // SMS ZADANIE_2_2_SMS.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_2_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_2_1.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -376,7 +373,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 3.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 0 & UI.activeInHierarchy == a & !ZADANIE_3_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 0 & UI.activeInHierarchy & !ZADANIE_3_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -391,7 +388,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 3 moves from stage 3_1 to stage 3_2, with its SMS shown in between.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_3_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_3_1.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -414,7 +411,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 3 final stage. It leads to the closing SMS handled by CLOSE_ZADANIE_3_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_3_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_3_2.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -437,7 +434,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 4.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 0 & UI.activeInHierarchy == a & !ZADANIE_4_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 0 & UI.activeInHierarchy & !ZADANIE_4_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -452,7 +449,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 4 moves from stage 4_1 to stage 4_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_4_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_4_1.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -475,7 +472,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 4 final stage. It leads to the closing SMS handled by CLOSE_ZADANIE_4_3.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_4_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_4_2.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -499,7 +496,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 5.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 0 & UI.activeInHierarchy == a & !ZADANIE_5_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 0 & UI.activeInHierarchy & !ZADANIE_5_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -515,7 +512,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 5 has a single stage. It leads to the closing SMS handled by
                 // CLOSE_ZADANIE_5_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_5_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_5_1.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -538,7 +535,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 6.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 0 & UI.activeInHierarchy == a & !ZADANIE_6_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 0 & UI.activeInHierarchy & !ZADANIE_6_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -554,7 +551,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 6 has a single stage. The billboard check above is the in-file way to
                 // reach it.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_6_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_6_1.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -577,7 +574,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 7. This is the longest chain, with stages 7_1, 7_2 and 7_3.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 0 & UI.activeInHierarchy == a & !ZADANIE_7_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 0 & UI.activeInHierarchy & !ZADANIE_7_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -593,7 +590,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 7 moves from 7_1 to 7_2. Stage 7_2 is the one the boxes counter can
                 // complete.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_7_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_7_1.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -617,7 +614,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 7 moves from 7_2 to 7_3. ACTIVE_ZADANIE_7_2 also activates 7_3, and
                 // setting it active twice has no further effect.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_7_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_7_2.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -640,7 +637,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 7 final stage. It leads to the closing SMS handled by CLOSE_ZADANIE_7_3.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_7_3.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_7_3.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -662,7 +659,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 8.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 0 & UI.activeInHierarchy == a & !ZADANIE_8_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 0 & UI.activeInHierarchy & !ZADANIE_8_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -677,7 +674,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 8 moves from stage 8_1 to 8_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_8_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_8_1.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -700,7 +697,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 8 final stage. It leads to the closing SMS handled by CLOSE_ZADANIE_8_3.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_8_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_8_2.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -722,7 +719,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 9.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 0 & UI.activeInHierarchy == a & !ZADANIE_9_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 0 & UI.activeInHierarchy & !ZADANIE_9_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -738,7 +735,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 9 stage 9_1 is done. Its SMS leads to ACTIVE_ZADANIE_9_2, which
                 // activates stage 9_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_9_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_9_1.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -759,7 +756,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 9 final stage. It leads to the closing SMS handled by CLOSE_ZADANIE_9_3.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_9_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_9_2.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -782,7 +779,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 10.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 0 & UI.activeInHierarchy == a & !ZADANIE_10_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 0 & UI.activeInHierarchy & !ZADANIE_10_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -798,7 +795,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 10 has a single stage. It leads to the closing SMS handled by
                 // CLOSE_ZADANIE_10_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_10_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_10_1.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
@@ -821,7 +818,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Offer for mission 11, the last mission in the chain.
-                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 1 & ZAD_11 == 0 & UI.activeInHierarchy == a & !ZADANIE_11_1_SMS.activeInHierarchy)
+                if (ZADANIE_TIMER > 150f & Time.timeScale > 0 & ZAD_1 == 1 & ZAD_2 == 1 & ZAD_3 == 1 & ZAD_4 == 1 & ZAD_5 == 1 & ZAD_6 == 1 & ZAD_7 == 1 & ZAD_8 == 1 & ZAD_9 == 1 & ZAD_10 == 1 & ZAD_11 == 0 & UI.activeInHierarchy & !ZADANIE_11_1_SMS.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -836,7 +833,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
                 }
 
                 // Mission 11 moves from stage 11_1 to 11_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_11_1.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_11_1.activeInHierarchy)
                 {
                     if (MENU_MANAGER.VIBRATOR == 1)
                     {
@@ -860,7 +857,7 @@ public class MISSION_MANAGER2 : MonoBehaviour {
 
                 // Mission 11 final stage. It leads to the closing SMS handled by
                 // CLOSE_ZADANIE_11_2.
-                if (ZADANIE_COMPLETE == 1 & ZADANIE_11_2.activeInHierarchy == a)
+                if (ZADANIE_COMPLETE == 1 & ZADANIE_11_2.activeInHierarchy)
                 {
                     MISSION_MANAGER.BUSY_NOW = 1;
                     if (MENU_MANAGER.VIBRATOR == 1)
