@@ -6,11 +6,9 @@ public partial class MENU_MANAGER : MonoBehaviour
 {
 	void Update () 
 	{
-	bool yes_ = true;
-
 	//=================================================================
 
-		if(WELCOME_TAP.activeInHierarchy == yes_ & !gameObject.GetComponent<ScreenFader>().enabled == true)
+		if(WELCOME_TAP.activeInHierarchy & !gameObject.GetComponent<ScreenFader>().enabled)
 		{
 		// The tap prompt is live only while WELCOME_TAP is active and the ScreenFader is disabled,
 		// so taps during the fade are ignored. Otherwise WELCO_TEXT shows instead of WELCO_TEXT2.
@@ -498,7 +496,7 @@ public partial class MENU_MANAGER : MonoBehaviour
 
 		// On Android the back button arrives as KeyCode.Escape. It closes the menu only while
 		// MAIN_MENU_WIN is active, so back on the welcome or loading screens does nothing here.
-		if(Input.GetKeyUp(KeyCode.Escape) & MAIN_MENU_WIN.activeInHierarchy == yes_)
+		if(Input.GetKeyUp(KeyCode.Escape) & MAIN_MENU_WIN.activeInHierarchy)
 		{
 		AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.localPosition);
 		QUIT_MENU();
