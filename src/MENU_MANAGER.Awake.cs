@@ -348,7 +348,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		ABS_ = PlayerPrefs.GetInt ("ABS");
 		TCS_ = PlayerPrefs.GetInt ("TCS");
 		ESP_ = PlayerPrefs.GetInt ("ESP");
-		ANIAMLS_ = PlayerPrefs.GetInt ("ANIMALS");
+		ANIMALS_ = PlayerPrefs.GetInt ("ANIMALS");
 		GEAR_ = PlayerPrefs.GetInt ("GEAR");
 		POLICE_ = PlayerPrefs.GetInt ("POLICE");
 		

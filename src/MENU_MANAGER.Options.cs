@@ -346,13 +346,13 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 		
 		PlayerPrefs.SetInt ("ANIMALS", 0);
-		ANIAMLS_ = 0;
+		ANIMALS_ = 0;
 	}
 	public void SET_ANIMALS_ON() {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 
 		PlayerPrefs.SetInt ("ANIMALS", 1);
-		ANIAMLS_ = 1;
+		ANIMALS_ = 1;
 	}
 	
 	public void SET_GRASS_OFF() {

@@ -235,12 +235,12 @@ public partial class MENU_MANAGER : MonoBehaviour
 		ESP_OFF.GetComponent<Button>().interactable = false;
 		}
 		
-		if(ANIAMLS_ == 1)
+		if(ANIMALS_ == 1)
 		{
 		ANIMALS_OFF.GetComponent<Button>().interactable = true;
 		ANIMALS_ON.GetComponent<Button>().interactable = false;
 		}
-		if(ANIAMLS_ == 0)
+		if(ANIMALS_ == 0)
 		{
 		ANIMALS_ON.GetComponent<Button>().interactable = true;
 		ANIMALS_OFF.GetComponent<Button>().interactable = false;

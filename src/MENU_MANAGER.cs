@@ -262,7 +262,7 @@ public partial class MENU_MANAGER : MonoBehaviour
 	int ABS_;
 	int TCS_;
 	int ESP_;
-	int ANIAMLS_;
+	int ANIMALS_;
 	int GRASS_;
 	int STORY_;
 	int TRAFFIC_;
