@@ -344,7 +344,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
 		
 		//LOAD CONTRLO TYPE
 		CONTROL_TYPE = PlayerPrefs.GetInt ("CONTROL");
-		STERRING_HELP = PlayerPrefs.GetInt ("HELP");
+		STEERING_HELP = PlayerPrefs.GetInt ("HELP");
 		ABS_ = PlayerPrefs.GetInt ("ABS");
 		TCS_ = PlayerPrefs.GetInt ("TCS");
 		ESP_ = PlayerPrefs.GetInt ("ESP");

@@ -461,22 +461,22 @@ public partial class MENU_MANAGER : MonoBehaviour {
 	public void SET_HELP_0() {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 		PlayerPrefs.SetInt ("HELP", 0);
-		STERRING_HELP = 0;
+		STEERING_HELP = 0;
 	}
 	public void SET_HELP_1() {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 		PlayerPrefs.SetInt ("HELP", 1);
-		STERRING_HELP = 1;
+		STEERING_HELP = 1;
 	}
 	public void SET_HELP_2() {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 		PlayerPrefs.SetInt ("HELP", 2);
-		STERRING_HELP = 2;
+		STEERING_HELP = 2;
 	}
 	public void SET_HELP_3() {
 		AudioSource.PlayClipAtPoint (CLICK,Camera.main.transform.localPosition);
 		PlayerPrefs.SetInt ("HELP", 3);
-		STERRING_HELP = 3;
+		STEERING_HELP = 3;
 	}
 	
 	public void SET_ABS_OFF() {

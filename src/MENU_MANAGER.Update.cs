@@ -164,28 +164,28 @@ public partial class MENU_MANAGER : MonoBehaviour
 		
 		// Steering help 0 is shown by CONTROL_0, not a HELP_ button, so this group has four
 		// buttons for the values 0–3.
-		if(STERRING_HELP == 0)
+		if(STEERING_HELP == 0)
 		{
 		CONTROL_0.GetComponent<Button>().interactable = false;
 		HELP_1.GetComponent<Button>().interactable = true;
 		HELP_2.GetComponent<Button>().interactable = true;
 		HELP_3.GetComponent<Button>().interactable = true;
 		}
-		if(STERRING_HELP == 1)
+		if(STEERING_HELP == 1)
 		{
 		CONTROL_0.GetComponent<Button>().interactable = true;
 		HELP_1.GetComponent<Button>().interactable = false;
 		HELP_2.GetComponent<Button>().interactable = true;
 		HELP_3.GetComponent<Button>().interactable = true;
 		}
-		if(STERRING_HELP == 2)
+		if(STEERING_HELP == 2)
 		{
 		CONTROL_0.GetComponent<Button>().interactable = true;
 		HELP_1.GetComponent<Button>().interactable = true;
 		HELP_2.GetComponent<Button>().interactable = false;
 		HELP_3.GetComponent<Button>().interactable = true;
 		}
-		if(STERRING_HELP == 3)
+		if(STEERING_HELP == 3)
 		{
 		CONTROL_0.GetComponent<Button>().interactable = true;
 		HELP_1.GetComponent<Button>().interactable = true;

@@ -258,7 +258,7 @@ public partial class MENU_MANAGER : MonoBehaviour
 	public static int CAR_COLOR;
 	int RIMS_;
 	int CONTROL_TYPE;
-	int STERRING_HELP;
+	int STEERING_HELP;
 	int ABS_;
 	int TCS_;
 	int ESP_;
