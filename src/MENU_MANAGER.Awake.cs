@@ -11,7 +11,7 @@ public partial class MENU_MANAGER : MonoBehaviour {
         // player is signed in.
         Social.localUser.Authenticate ((bool success)=> {});
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
-        GRASS_COLOR.color = new Color(1,1,1,1);
+        GRASS_COLOR.color = Color.white;
         WHEEL.mainTexture = NORM_WHEEL;
         //LOAD DATA
         FIRST_LAUNCH = PlayerPrefs.GetInt ("LAUNCH_FIRST_TIME");
