@@ -18,16 +18,16 @@ public Sprite MESTO1;
 public Sprite MESTO2;
 public Sprite MESTO3;
 
-private int FIRTST_LEVELS;
+private int FIRST_LEVELS;
 void Awake () {
 		// Every button checks this flag, but only the first Awake after a fresh install writes the
 		// defaults.
-		FIRTST_LEVELS = PlayerPrefs.GetInt("_FIRST_1");
+		FIRST_LEVELS = PlayerPrefs.GetInt("_FIRST_1");
 
 
-    if (FIRTST_LEVELS == 0)
+    if (FIRST_LEVELS == 0)
     {
-        FIRTST_LEVELS = 1;
+        FIRST_LEVELS = 1;
         PlayerPrefs.SetInt("_FIRST_1", 1);
         // A value of 0 means open. Levels 1, 13 and 25 start open and all others locked.
         PlayerPrefs.SetInt("LEVEL1", 0);

@@ -14,7 +14,7 @@ public class RACING_ID1 : MonoBehaviour
     public Sprite MESTO1;
     public Sprite MESTO2;
     public Sprite MESTO3;
-    int FIRTST_LEVELS;
+    int FIRST_LEVELS;
     int PLACE;
 
 
@@ -25,8 +25,8 @@ public class RACING_ID1 : MonoBehaviour
     void Awake()
     {
 
-        FIRTST_LEVELS = PlayerPrefs.GetInt("_FIRST_2");
-        if (FIRTST_LEVELS == 0)
+        FIRST_LEVELS = PlayerPrefs.GetInt("_FIRST_2");
+        if (FIRST_LEVELS == 0)
         {
             PlayerPrefs.SetInt("_FIRST_2", 1);
             // RACE value 0 means open: races 1, 13 and 25 start unlocked, all others locked with

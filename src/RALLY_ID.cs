@@ -21,15 +21,15 @@ public class RALLY_ID : MonoBehaviour {
 	public Sprite MESTO2;
 	public Sprite MESTO3;
 	
-	private int FIRTST_LEVELS;
+	private int FIRST_LEVELS;
 	private int hh;
 	
 	void Awake ()
 	{
 	// The _FIRST_1112 flag makes this seeding run only once per install, so later unlocks and
 	// medals are not overwritten on the next Awake.
-	FIRTST_LEVELS = PlayerPrefs.GetInt("_FIRST_1112");
-		if(FIRTST_LEVELS == 0)
+	FIRST_LEVELS = PlayerPrefs.GetInt("_FIRST_1112");
+		if(FIRST_LEVELS == 0)
 		{
 		PlayerPrefs.SetInt("_FIRST_1112", 1);
 		
