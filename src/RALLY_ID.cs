@@ -22,7 +22,7 @@ public class RALLY_ID : MonoBehaviour {
 	public Sprite MESTO3;
 	
 	private int FIRST_LEVELS;
-	private int hh;
+	private int WEATHER_ROLL;
 	
 	void Awake ()
 	{
@@ -168,23 +168,23 @@ public class RALLY_ID : MonoBehaviour {
 		
 			// Range(0, 4) returns 0 to 3; values 1 and 2 give WEATHER 2 and values 0 and 3 give
 			// WEATHER 1, so each weather has even odds.
-			hh = UnityEngine.Random.Range (0, 4);
-			if(hh == 1)
+			WEATHER_ROLL = UnityEngine.Random.Range (0, 4);
+			if(WEATHER_ROLL == 1)
 			{
 			MENU_MANAGER.WEATHER = 2;
 			}
 			
-			if(hh == 0)
+			if(WEATHER_ROLL == 0)
 			{
 			MENU_MANAGER.WEATHER = 1;
 			}
 			
-			if(hh == 2)
+			if(WEATHER_ROLL == 2)
 			{
 			MENU_MANAGER.WEATHER = 2;
 			}
 			
-			if(hh == 3)
+			if(WEATHER_ROLL == 3)
 			{
 			MENU_MANAGER.WEATHER = 1;
 			}
