@@ -123,7 +123,7 @@ public class RALLY_ID : MonoBehaviour {
 		if(CLOSED == 0)
 		{
 		// Open races get a grey tint and locked races get a red tint.
-		gameObject.GetComponent<Image>().color = new Color32 ((byte)51,(byte)51,(byte)51,(byte)153);
+		gameObject.GetComponent<Image>().color = new Color32 (51,51,51,153);
 		}
 		else
 		{
@@ -134,19 +134,19 @@ public class RALLY_ID : MonoBehaviour {
 		if(PLACE == 3)
 		{
 		MESTO_IMG.GetComponent<Image>().sprite = MESTO3;
-		MESTO_IMG.GetComponent<Image>().color = new Color32 ((byte)255,(byte)255,(byte)255,(byte)255);
+		MESTO_IMG.GetComponent<Image>().color = new Color32 (255,255,255,255);
 		}
 		
 		if(PLACE == 2)
 		{
 		MESTO_IMG.GetComponent<Image>().sprite = MESTO2;
-		MESTO_IMG.GetComponent<Image>().color = new Color32 ((byte)255,(byte)255,(byte)255,(byte)255);
+		MESTO_IMG.GetComponent<Image>().color = new Color32 (255,255,255,255);
 		}
 		
 		if(PLACE == 1)
 		{
 		MESTO_IMG.GetComponent<Image>().sprite = MESTO1;
-		MESTO_IMG.GetComponent<Image>().color = new Color32 ((byte)255,(byte)255,(byte)255,(byte)255);
+		MESTO_IMG.GetComponent<Image>().color = new Color32 (255,255,255,255);
 		}
 	}
 	
