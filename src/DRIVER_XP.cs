@@ -15,7 +15,7 @@ public class DRIVER_XP : MonoBehaviour {
 	public GameObject TXT_CONTROL;
 	public GameObject TXT_BRAKE;
 	public Image XP_LINE;
-	private float FF;
+	private float PROGRESS;
 
 	public AudioClip LEVEL_UP;
 	public AudioClip SND;
@@ -48,7 +48,7 @@ public class DRIVER_XP : MonoBehaviour {
 	public static int BRAKE_UPGRADE;
 	public static int STEER_UPGRADE;
 	public static int SET_PARAM;
-	private int ff;
+	private int LEVEL_UP_SHOWN;
 
 
 
@@ -158,8 +158,8 @@ public class DRIVER_XP : MonoBehaviour {
 			}
 
 			// XP is a 0 to 1 fraction matching the bar's fillAmount, so just under 1 counts as
-			// full; ff keeps a level-up from running again until CLOSE_UPGARDE_PANEL clears it.
-			if(XP_FLOAT>.99f && ff==0){
+			// full; LEVEL_UP_SHOWN keeps a level-up from running again until CLOSE_UPGARDE_PANEL clears it.
+			if(XP_FLOAT>.99f && LEVEL_UP_SHOWN==0){
 
 
 				// No level-up while all four stats are at 9; XP is also reset near full in that
@@ -168,7 +168,7 @@ public class DRIVER_XP : MonoBehaviour {
 
 			AudioSource.PlayClipAtPoint (LEVEL_UP, Camera.main.transform.localPosition);
 
-					ff = 1;
+					LEVEL_UP_SHOWN = 1;
 					UPGRADE_PANEL_OK.SetActive (false);
 					CHK_UPGRADE = 0;
 
@@ -203,9 +203,9 @@ public class DRIVER_XP : MonoBehaviour {
 
 					// Mission progress grows by 0.383 once per level-up.
 					if(CHK_UPGRADE2==0){
-						FF = PlayerPrefs.GetFloat("PROGRESS");
-						PlayerPrefs.SetFloat ("PROGRESS", FF + .383f);
-						FF = 0;
+						PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
+						PlayerPrefs.SetFloat ("PROGRESS", PROGRESS + .383f);
+						PROGRESS = 0;
 						CHK_UPGRADE2 = 1;
 					}
 				}
@@ -243,7 +243,7 @@ public class DRIVER_XP : MonoBehaviour {
 			PlayerPrefs.Save ();
 			BOOK.BOOK_PICKUP = -1;
 			CHK_UPGRADE = 0;
-			ff = 0;
+			LEVEL_UP_SHOWN = 0;
 			UPGRADE_PANEL.SetActive (false);
 			// Sets another script's static timer to 10 on every close.
 			TIMER1.sec = 10;
