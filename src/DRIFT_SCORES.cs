@@ -15,9 +15,9 @@ public class DRIFT_SCORES : MonoBehaviour
 	public static int DRIFTING;
 	public static float score;
 	public static float TOTAL_score;
-	float TT2;
+	float LOW_SPEED_TIME;
 	
-	float TT;
+	float BANK_TIME;
 	float SCORE_MULTIPLIER;
 	int SCORE_MULTI;
 
@@ -42,7 +42,7 @@ public class DRIFT_SCORES : MonoBehaviour
 		SCORE_MULTI = 0;
 		SCORE_MULTIPLIER = 0;
 		TOTAL_score = 0;
-		TT = 0;
+		BANK_TIME = 0;
 		ALPHA = 0;
 		
 
@@ -74,19 +74,19 @@ public class DRIFT_SCORES : MonoBehaviour
 			TIME_OVER = 1;
 		}
 		
-		// TT2 rises while DRIFTING is 2, capped at 3, and falls three times as fast otherwise; the
-		// warning shows above 2.5 and hides below 0.1, and never while paused.
-		if (TT2 < 0.1f) { LOW_SPEED.SetActive(false);}
-		if (TT2 >2.5f) { LOW_SPEED.SetActive(true); }
+		// LOW_SPEED_TIME rises while DRIFTING is 2, capped at 3, and falls three times as fast
+		// otherwise; the warning shows above 2.5 and hides below 0.1, and never while paused.
+		if (LOW_SPEED_TIME < 0.1f) { LOW_SPEED.SetActive(false);}
+		if (LOW_SPEED_TIME >2.5f) { LOW_SPEED.SetActive(true); }
 		if (Time.timeScale == 0) {LOW_SPEED.SetActive(false);}
 		
 		if (DRIFTING == 2) { 
-			TT2+=Time.deltaTime;
-			if (TT2 >3) { TT2 = 3; }
+			LOW_SPEED_TIME+=Time.deltaTime;
+			if (LOW_SPEED_TIME >3) { LOW_SPEED_TIME = 3; }
 		}
 		else { 
 			
-			if (TT2 >0 ) { TT2-=Time.deltaTime*3; }
+			if (LOW_SPEED_TIME >0 ) { LOW_SPEED_TIME-=Time.deltaTime*3; }
 		}
 
 		if (MENU_MANAGER.LANGUNAGE == 0)
@@ -106,37 +106,37 @@ public class DRIFT_SCORES : MonoBehaviour
 		else { gameObject.GetComponent<Text>().text = "" + (int) score;
 		}
 		
-		// A crash throws away the unbanked score, blocks scoring for 3 seconds and sets TT to -1
-		// so nothing banks in the meantime.
+		// A crash throws away the unbanked score, blocks scoring for 3 seconds and sets BANK_TIME to
+		// -1 so nothing banks in the meantime.
 		if (CRASH == 1)
 		{
 			CRASH_TIME = 3;
 			CRASH = 0;
-			TT = -1;
+			BANK_TIME = -1;
 			score = 0;
 
 		}
 
-		// TT is a 3 second countdown started by drifting; once drifting stops and it drops under
-		// 0.3, the score is banked and the total flashes green.
-		if (TT > 0 & DRIFTING == 0) {
-			if (TT < .3f) {
+		// BANK_TIME is a 3 second countdown started by drifting; once drifting stops and it drops
+		// under 0.3, the score is banked and the total flashes green.
+		if (BANK_TIME > 0 & DRIFTING == 0) {
+			if (BANK_TIME < .3f) {
 				
 				TOTAL_score+=(int)score;
 				TOTAL_IMG.GetComponent<Image>().color = new Color(0, 255, 0, 1);
 				score = 0;
 			}
-			TT -= Time.deltaTime;
-			if (TT < 0.1f)
+			BANK_TIME -= Time.deltaTime;
+			if (BANK_TIME < 0.1f)
 			{
 				TOTAL_IMG.GetComponent<Image>().color = new Color(255, 255, 255, 1);
-				TT = 0;
+				BANK_TIME = 0;
 			}
 		}
 		
 		if (CRASH_TIME > 0)
 		{
-			TT = 0;
+			BANK_TIME = 0;
 			TOTAL_IMG.GetComponent<Image>().color = new Color(255, 255, 255, 1);
 			
 			CRASH_IAMGE.GetComponent<Image>().color = new Color(255, 0, 0, 1);
@@ -156,7 +156,7 @@ public class DRIFT_SCORES : MonoBehaviour
 		if (DRIFTING == 1 & CRASH_TIME<0.1f) {
 			
 			SCORE_MULTIPLIER+=Time.deltaTime/2; 
-			if(TT==0){TT = 3;}
+			if(BANK_TIME==0){BANK_TIME = 3;}
 			if (SCORE_MULTI > 1) { SCORE_MULTI = (int)SCORE_MULTIPLIER;
 				// Example: speed 60 at x3 adds 60 / 2 * 3 = 90 points per second.
 				score+=Time.deltaTime*RCCCarControllerV2.my_speed/2*SCORE_MULTI;
