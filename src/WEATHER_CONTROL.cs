@@ -34,7 +34,7 @@ public class WEATHER_CONTROL : MonoBehaviour {
 	public AudioClip FOG_AMB;
 	public AudioClip NIGHT_AMB;
 	
-	private int jj;
+	private int DAY_SKY;
 	
 	void Start(){
 		
@@ -161,12 +161,12 @@ public class WEATHER_CONTROL : MonoBehaviour {
 	if (MENU_MANAGER.WEATHER ==1){
 		RenderSettings.ambientIntensity = 1f;
 		RenderSettings.fogStartDistance = 220f;
-		// Integer Range excludes the upper bound, so jj is 0 or 1 and each day sky is picked half
-		// the time.
-		jj = UnityEngine.Random.Range(0,2);
-		if (jj == 0) {
+		// Integer Range excludes the upper bound, so DAY_SKY is 0 or 1 and each day sky is picked
+		// half the time.
+		DAY_SKY = UnityEngine.Random.Range(0,2);
+		if (DAY_SKY == 0) {
 			RenderSettings.skybox = DAY;
-		} else if (jj == 1) {
+		} else if (DAY_SKY == 1) {
 			RenderSettings.skybox = day2;
 		}
 		RenderSettings.fogColor = new Color(0.8f, 0.92f, 0.95f, 1);
