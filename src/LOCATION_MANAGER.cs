@@ -127,7 +127,7 @@ void Awake () {
 		System.GC.Collect();
 		Resources.UnloadUnusedAssets ();	
 		
-		GameObject g = (GameObject)Instantiate(NEW_MAP, new Vector3(0, 0, 0), transform.rotation);
+		Instantiate(NEW_MAP, Vector3.zero, transform.rotation);
 
 	
 	}
