@@ -1,17 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// Knocks the prop over when the player hits it faster than 10; h makes it happen only once.
+/// Knocks the prop over when the player hits it faster than 10; DONE makes it happen only once.
 /// </summary>
 public class DESTROY_1 : MonoBehaviour {
 
-private int h;
+private int DONE;
 
 	void OnTriggerEnter (Collider car2) 
 	{
-       if(car2.gameObject.tag == "PLAYER" && h == 0 && RCCCarControllerV2.my_speed > 10)
+       if(car2.gameObject.tag == "PLAYER" && DONE == 0 && RCCCarControllerV2.my_speed > 10)
        {
-       h=1;
+       DONE=1;
 	   
 	   // Adds a Rigidbody at runtime so the prop stays static until hit; a second Rigidbody would
 	   // fail to add.

@@ -5,13 +5,13 @@ using UnityEngine;
 /// </summary>
 public class DESTROY_2 : MonoBehaviour {
 
-private int h;
+private int DONE;
 
 	void OnTriggerEnter (Collider car2) 
 	{
-       if(car2.gameObject.tag == "PLAYER" && h == 0 && RCCCarControllerV2.my_speed > 10)
+       if(car2.gameObject.tag == "PLAYER" && DONE == 0 && RCCCarControllerV2.my_speed > 10)
        {
-       h=1;
+       DONE=1;
 	   
 	   gameObject.AddComponent<Rigidbody>();
 	   // This push comes before mass is set to 20, so it acts on the default mass.

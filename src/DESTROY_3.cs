@@ -7,13 +7,13 @@ using UnityEngine;
 public class DESTROY_3 : MonoBehaviour {
 
 public GameObject OBJ;
-private int h;
+private int DONE;
 
 	void OnTriggerEnter (Collider car2) 
 	{
-       if(car2.gameObject.tag == "PLAYER" && h == 0)
+       if(car2.gameObject.tag == "PLAYER" && DONE == 0)
        {
-       h=1;
+       DONE=1;
 	   
 	   Destroy(OBJ);
 	   // Twenty hits fill the billboard bar; ten fill the boxes bar.

@@ -7,13 +7,13 @@ public class DESTROY_5 : MonoBehaviour {
 
 public GameObject OBJ;
 public AudioClip SND;
-private int h;
+private int DONE;
 
 	void OnTriggerEnter (Collider car2) 
 	{
-       if(car2.gameObject.tag == "PLAYER" && h == 0)
+       if(car2.gameObject.tag == "PLAYER" && DONE == 0)
        {
-       h=1;
+       DONE=1;
 	   
 	   ACCESORIES1.boxes2 += 0.1f;
 	   

@@ -9,11 +9,11 @@ public AnimationClip DEATH;
 
 public AudioClip SND;
 
-private int h;
+private int DONE;
 
 	void OnTriggerEnter (Collider car2) 
 	{
-       if(car2.gameObject.tag == "PLAYER" && RCCCarControllerV2.my_speed > 10 && h == 0)
+       if(car2.gameObject.tag == "PLAYER" && RCCCarControllerV2.my_speed > 10 && DONE == 0)
        {
 		   // Vibrates only when VIBRATOR is set to 1.
 		   if(MENU_MANAGER.VIBRATOR == 1)
@@ -28,7 +28,7 @@ private int h;
 	   gameObject.GetComponent<BoxCollider>().enabled = false;
 	   gameObject.GetComponent<BoxCollider>().isTrigger = false;
 	   gameObject.GetComponent<DESTROY_CPW>().enabled = false;
-	   h=1;
+	   DONE=1;
        }
 	}
 }

@@ -6,11 +6,11 @@ using UnityEngine;
 public class DESTROY_LIGHT : MonoBehaviour {
 
 public GameObject LIGHT;
-private int h;
+private int DONE;
 
 	void OnTriggerEnter (Collider car2) 
 	{
-       if(car2.gameObject.tag == "PLAYER" && h == 0 && RCCCarControllerV2.my_speed > 10)
+       if(car2.gameObject.tag == "PLAYER" && DONE == 0 && RCCCarControllerV2.my_speed > 10)
        {
        Destroy(LIGHT);
 	   
@@ -26,7 +26,7 @@ private int h;
 	   
 	   gameObject.GetComponent<DESTROY_LIGHT>().enabled = false;
 	   
-	   h=1;
+	   DONE=1;
        }
 	}
 }
