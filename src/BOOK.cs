@@ -15,7 +15,7 @@ public GameObject BOOK_JJ;
 public static int BOOK_PICKUP;
 public GameObject BOOK_OBJ;
 
-private float FF;
+private float PROGRESS;
 
 	
 	void Awake () 
@@ -33,10 +33,10 @@ private float FF;
 		// cannot be picked up.
 		if(car2.gameObject.tag == "PLAYER" && BOOK_PICKUP != 1)
 		{
-		FF = PlayerPrefs.GetFloat("PROGRESS");
+		PROGRESS = PlayerPrefs.GetFloat("PROGRESS");
 		// Each book adds 0.373 to the saved progress; 25 books add 9.325.
-		PlayerPrefs.SetFloat("PROGRESS" , FF + 0.373f);
-		FF = 0;
+		PlayerPrefs.SetFloat("PROGRESS" , PROGRESS + 0.373f);
+		PROGRESS = 0;
 		PlayerPrefs.SetInt("BOOK" + ID , 1 );
 		
 		// Pauses gameplay until CLOSE_BOOK restores the timer state.
