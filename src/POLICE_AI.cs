@@ -10,7 +10,7 @@ public class POLICE_AI : MonoBehaviour
     public GameObject LIGHT;
     public GameObject LIGHTS1;
     public GameObject LIGHTS2;
-    int rr;
+    int CHASING;
 
     /// <summary>
     /// Either a standing wanted flag or a speed above 99 inside this trigger starts a chase.
@@ -31,7 +31,7 @@ public class POLICE_AI : MonoBehaviour
 
     void Start()
     {
-        rr = 0;
+        CHASING = 0;
         POLICE_UI.fill = 0;
         UI.SetActive(false);
         LIGHTS1.SetActive(false);
@@ -46,7 +46,6 @@ public class POLICE_AI : MonoBehaviour
     void Update()
     {
 
-        bool v = true;
 
 
         // Distance is refreshed only every 15th frame unless a chase recomputes it below, so DIST
@@ -55,13 +54,13 @@ public class POLICE_AI : MonoBehaviour
         {
 
             DIST = Vector3.Distance(Camera.main.transform.position, transform.position);
-            // rr marks that this car was chasing; escaping beyond 150 turns the chase into a 5
-            // second wanted state instead of ending it outright.
-            if (DIST > 150f & GAME_MANAGER.CHASE == 1 & rr == 1)
+            // Escaping beyond 150 while CHASING turns the chase into a 5 second wanted state
+            // instead of ending it outright.
+            if (DIST > 150f & GAME_MANAGER.CHASE == 1 & CHASING == 1)
             {
             
                 POLICE_CONTROL.WANTED = 1;
-                rr = 0;
+                CHASING = 0;
                 POLICE_CONTROL.wanted_timer = 5;
                 GetComponent<RCCCarControllerV2>().enabled = false;
                 GAME_MANAGER.CHASE = 0;
@@ -92,7 +91,7 @@ public class POLICE_AI : MonoBehaviour
         // escape.
         if (GAME_MANAGER.CHASE == 1)
         {
-            rr = 1;
+            CHASING = 1;
             POLICE_CONTROL.WANTED = 0;
             POLICE_CONTROL.wanted_timer = 0;
             DIST = Vector3.Distance(Camera.main.transform.position, transform.position);
@@ -150,7 +149,7 @@ public class POLICE_AI : MonoBehaviour
 
 
         // Runs once per chase end, because it disables SCRIPT and the check needs SCRIPT enabled.
-        if (GAME_MANAGER.CHASE == 0 & SCRIPT.enabled == v)
+        if (GAME_MANAGER.CHASE == 0 & SCRIPT.enabled)
         {
             UI.SetActive(false);
             AI.GetComponent<RCCCarControllerV2>().brakeInput = 1f;
