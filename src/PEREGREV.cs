@@ -12,7 +12,7 @@ public class PEREGREV : MonoBehaviour {
     public GameObject OBJ2;
     public GameObject OBJ;
         float time;
-        float time2;
+        float OVERHEAT_TIME;
 
         void Awake()
         {
@@ -20,7 +20,7 @@ public class PEREGREV : MonoBehaviour {
             OBJ.SetActive(false);
             time = 0;
             SHIFT = 0;
-        time2 = 0;
+        OVERHEAT_TIME = 0;
             DRIFT_SCORES.CRASH = 0;
         SHIFTUP.GetComponent<Button>().image.color = new Color(255f, 255f, 255f, 1f);
         }
@@ -43,18 +43,18 @@ public class PEREGREV : MonoBehaviour {
         if (SHIFT == 0){
             OBJ2.SetActive(false);
             OBJ.SetActive(false);
-            time2=0;
+            OVERHEAT_TIME=0;
             time = 0;
             SHIFTUP.GetComponent<Button>().image.color = new Color(255f, 255f, 255f, 1f);
         }
 
 
-        // Only SHIFT 3 accumulates time2; any other value leaves it where it is, and 1 or 2 reset
-        // it only while no flash is pending.
+        // Only SHIFT 3 accumulates OVERHEAT_TIME; any other value leaves it where it is, and 1 or 2
+        // reset it only while no flash is pending.
         if (SHIFT == 3)
             {
             OBJ2.SetActive(true);
-            time2 += 1 * Time.deltaTime;
+            OVERHEAT_TIME += 1 * Time.deltaTime;
             SHIFTUP.GetComponent<Button>().image.color = new Color(255f, 0f, 0f, 1f);
         }
         else{
@@ -63,13 +63,13 @@ public class PEREGREV : MonoBehaviour {
             {
                 if (SHIFT == 1)
                 {
-                    time2 = 0;
+                    OVERHEAT_TIME = 0;
                     OBJ2.SetActive(false);
                     SHIFTUP.GetComponent<Button>().image.color = new Color(0f, 255f, 0f, 1f);
                 }
                 if (SHIFT == 2)
                 {
-                    time2 = 0;
+                    OVERHEAT_TIME = 0;
                     OBJ2.SetActive(false);
                     SHIFTUP.GetComponent<Button>().image.color = new Color(255f, 255f, 0f, 1f);
                 }
@@ -82,8 +82,9 @@ public class PEREGREV : MonoBehaviour {
             GAME_MANAGER.PARKOVKA_FALIED = 1;
         }
 
-        // time2 grows by deltaTime, so at 60 fps about 55 frames in state 3 pass 0.9 seconds.
-        if (time2 > 0.9f & SHIFT == 3 )
+        // OVERHEAT_TIME grows by deltaTime, so at 60 fps about 55 frames in state 3 pass 0.9
+        // seconds.
+        if (OVERHEAT_TIME > 0.9f & SHIFT == 3 )
         {
             OBJ2.SetActive(true);
             GAME_MANAGER.PARKOVKA_FALIED = 1;
