@@ -6,11 +6,11 @@ public class TIMER : MonoBehaviour {
 	
 	public static int race_start;
 	public static float sec;
-	int timers;
+	int STARTED;
 	
 	void  Awake (){
 		race_start = 0;
-		timers = 0;
+		STARTED = 0;
 		sec=0;
 		
 		GAME_MANAGER.PARKOVKA_FINISH = 0;
@@ -29,7 +29,7 @@ public class TIMER : MonoBehaviour {
 		}
 		
 		// Level 6 can also add time here, as it is not level 3.
-		if ( Application.loadedLevel != 3 &&  GAME_MANAGER.start__race_timer > 3.5f && timers == 1 && GAME_MANAGER.PARKOVKA_FINISH == 0 && GAME_MANAGER.PARKOVKA_FALIED == 0  )
+		if ( Application.loadedLevel != 3 &&  GAME_MANAGER.start__race_timer > 3.5f && STARTED == 1 && GAME_MANAGER.PARKOVKA_FINISH == 0 && GAME_MANAGER.PARKOVKA_FALIED == 0  )
 		sec += Time.deltaTime;	
 		
 		if ( MENU_MANAGER.LANGUNAGE == 1 ){
@@ -43,7 +43,7 @@ public class TIMER : MonoBehaviour {
 		
 		// The speed check runs after the sec update, so counting begins one frame after the car
 		// first moves.
-		if ( RCCCarControllerV2.my_speed > 1 && timers == 0 )
+		if ( RCCCarControllerV2.my_speed > 1 && STARTED == 0 )
 		{
 			
 			   if ( Application.loadedLevel == 3 && GAME_MANAGER.start__race_timer > 3.5f){
@@ -52,7 +52,7 @@ public class TIMER : MonoBehaviour {
 			   
 			   if ( Application.loadedLevel == 2)
 				{
-					timers = 1;
+					STARTED = 1;
 				}
 			
 		}

@@ -6,7 +6,7 @@ public class TIMER1 : MonoBehaviour {
 
 	public GameObject BOOST;
 	public static int ADS_FREE;
-	private int timers;
+	private int STARTED;
 	public static float sec;
 	public Text text;
 	public Text timer;

@@ -5,11 +5,11 @@ public class TIMER2 : MonoBehaviour {
 
 	public static int SEC_ID;
 	public static float sec;
-	private int timers;
+	private int STARTED;
 	
 	void Start()
 	{
-		timers = 0;
+		STARTED = 0;
 		// 9999 keeps sec away from 0, so drift grading cannot fire before the car first moves.
 		sec = 9999;
 		GAME_MANAGER.PARKOVKA_FINISH = 0;
@@ -37,7 +37,7 @@ public class TIMER2 : MonoBehaviour {
 			}
 		}
 		// The countdown pauses in level 3, and once parking finishes or fails or the drift fails.
-		if (Application.loadedLevel != 3 & timers==1& GAME_MANAGER.PARKOVKA_FINISH==0& GAME_MANAGER.PARKOVKA_FALIED == 0& GAME_MANAGER.DRIFT_FALIED == 0) {
+		if (Application.loadedLevel != 3 & STARTED==1& GAME_MANAGER.PARKOVKA_FINISH==0& GAME_MANAGER.PARKOVKA_FALIED == 0& GAME_MANAGER.DRIFT_FALIED == 0) {
 			sec -= (Time.deltaTime);
 		}
 		if (sec <1) {
@@ -49,11 +49,11 @@ public class TIMER2 : MonoBehaviour {
 		if (MENU_MANAGER.LANGUNAGE == 0) {
 			gameObject.GetComponent<Text>().text =""+ (int)sec + " second";
 		}
-		if (RCCCarControllerV2.my_speed > 1 & timers == 0) {
+		if (RCCCarControllerV2.my_speed > 1 & STARTED == 0) {
 			// Starts when speed first exceeds 1. SEC_ID 60 gives 61, about 60 s of countdown
 			// before the clamp drops it to 0.
 			sec = SEC_ID+1;
-			timers = 1;
+			STARTED = 1;
 		}
 	}
 }

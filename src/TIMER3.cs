@@ -5,14 +5,14 @@ public class TIMER3 : MonoBehaviour {
 
 	public static int race_start;
 	public static float sec;
-	private int timers;
+	private int STARTED;
 	/// <summary>
 	/// Statics outlive scene loads, so the timer and result flags are reset for each new scene.
 	/// </summary>
 	void Awake ()
 	{
 		race_start =0;
-		timers = 0;
+		STARTED = 0;
 		sec = 0;
 		GAME_MANAGER.PARKOVKA_FINISH = 0;
 		GAME_MANAGER.RACING_FALIED = 0;
