@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class control_check : MonoBehaviour {
-	private int hh;
+	private int HIDDEN;
 	void  LateUpdate (){
 		
 		if(Time.frameCount % 60 == 0 ){
@@ -11,16 +11,16 @@ public class control_check : MonoBehaviour {
 				GetComponent<Canvas>().enabled = false;
 				GetComponent<Canvas>().enabled = true;
 			}
-			if (Time.timeScale == 0 && hh == 0) {
+			if (Time.timeScale == 0 && HIDDEN == 0) {
 				GetComponent<Canvas>().enabled = false;
-				hh = 1;
+				HIDDEN = 1;
 			}
 			if (Time.timeScale == 1 && GetComponent<Canvas>().enabled == false) {
 				GetComponent<Canvas>().enabled = true;
-				hh = 0;
+				HIDDEN = 0;
 			}
 
-			if (hh == 1 &&Time.timeScale == 0) {
+			if (HIDDEN == 1 &&Time.timeScale == 0) {
 				GetComponent<Canvas>().enabled = true;
 			}}}
 }
