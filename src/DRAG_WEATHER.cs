@@ -7,15 +7,16 @@ public class DRAG_WEATHER : MonoBehaviour
     public Material RAIN;
     public Material NIGHT;
 
-    private int RND;
+    private int WEATHER_ROLL;
 
     // Use this for initialization
     void Awake()
     {
-        // Integer Random.Range excludes the maximum, so RND is 0 or 1, each about half the time.
-        RND = Random.Range(0, 2);
+        // Integer Random.Range excludes the maximum, so WEATHER_ROLL is 0 or 1, each about half the
+        // time.
+        WEATHER_ROLL = Random.Range(0, 2);
 
-        if (RND == 1)
+        if (WEATHER_ROLL == 1)
         {
             RenderSettings.skybox = RAIN;
             RAIN_FX.SetActive(true);
