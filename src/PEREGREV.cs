@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class PEREGREV : MonoBehaviour {
 
-    public static int PRERGREv;
+    public static int FLASH;
     public static int SHIFT;
     public Button SHIFTUP;
     public GameObject OBJ2;
@@ -28,7 +28,7 @@ public class PEREGREV : MonoBehaviour {
 
         /// <summary>
         /// Order matters: later blocks override earlier SetActive calls in the same frame, so the
-        /// 0.6 second flash set by PRERGREv wins over the SHIFT branches.
+        /// 0.6 second flash that FLASH asks for wins over the SHIFT branches.
         /// </summary>
         void LateUpdate()
         {
@@ -59,7 +59,7 @@ public class PEREGREV : MonoBehaviour {
         }
         else{
             OBJ2.SetActive(false);
-            if (PRERGREv == 0)
+            if (FLASH == 0)
             {
                 if (SHIFT == 1)
                 {
@@ -94,7 +94,7 @@ public class PEREGREV : MonoBehaviour {
             OBJ2.SetActive(true);
             SHIFTUP.GetComponent<Button>().image.color = new Color(255f, 0f, 0f, 1f);
             time -= 1 * Time.deltaTime;
-            // Snapping to zero below 0.1 lets the PRERGREv check, which needs time == 0 exactly,
+            // Snapping to zero below 0.1 lets the FLASH check, which needs time == 0 exactly,
             // fire again.
             if (time < 0.1f)
             {
@@ -104,12 +104,12 @@ public class PEREGREV : MonoBehaviour {
             }
         }
 
-     // PRERGREv is consumed here, so each request gives one 0.6 second flash; a request during a
+     // FLASH is consumed here, so each request gives one 0.6 second flash; a request during a
      // running flash waits until it ends.
-     if (PRERGREv == 1 && time == 0)
+     if (FLASH == 1 && time == 0)
             {
             time = 0.6f;
-            PRERGREv = 0;
+            FLASH = 0;
             OBJ.SetActive(true);
         }
     

@@ -2194,7 +2194,7 @@ PEREGREV.SHIFT = 3;}
 			}
 			
 			if (gasInput > 0.8f  && boostInput == 1 && skidSound.volume == 0 && UIInputs.RPM > maxEngineRPM - 50 ) {
-				PEREGREV.PRERGREv = 1;
+				PEREGREV.FLASH = 1;
 			}
 			
 		} else {
