@@ -89,7 +89,7 @@ public class DRIFT_SCORES : MonoBehaviour
 			if (LOW_SPEED_TIME >0 ) { LOW_SPEED_TIME-=Time.deltaTime*3; }
 		}
 
-		if (MENU_MANAGER.LANGUNAGE == 0)
+		if (MENU_MANAGER.LANGUAGE == 0)
 		{
 			TOTAL_TEXT.gameObject.GetComponent<Text>().text = "" + (int)TOTAL_score;
 			TOTAL_TEXT2.gameObject.GetComponent<Text>().text = "Total: " + (int)TOTAL_score + " score";

@@ -15,14 +15,14 @@ public class LANG_CHANGE : MonoBehaviour {
 
 
 	void Awake () {
-		MENU_MANAGER.LANGUNAGE =  PlayerPrefs.GetInt("LANGUAGE");
+		MENU_MANAGER.LANGUAGE =  PlayerPrefs.GetInt("LANGUAGE");
 		
-				if (MENU_MANAGER.LANGUNAGE == 1)
+				if (MENU_MANAGER.LANGUAGE == 1)
 				{
 			gameObject.GetComponent<Text>().text=""+RUS;
 				}
 				
-						if (MENU_MANAGER.LANGUNAGE == 0)
+						if (MENU_MANAGER.LANGUAGE == 0)
 						{
 			gameObject.GetComponent<Text>().text=""+ENG;
 						}
@@ -33,12 +33,12 @@ public class LANG_CHANGE : MonoBehaviour {
 	// disables the script.
 	if (Application.loadedLevel == 0){
 		
-				if (MENU_MANAGER.LANGUNAGE == 1)
+				if (MENU_MANAGER.LANGUAGE == 1)
 				{
 			gameObject.GetComponent<Text>().text=""+RUS;
 				}
 				
-						if (MENU_MANAGER.LANGUNAGE == 0)
+						if (MENU_MANAGER.LANGUAGE == 0)
 						{
 			gameObject.GetComponent<Text>().text=""+ENG;
 						}		

@@ -12,14 +12,14 @@ public class LANG_CHANGE1 : MonoBehaviour {
 	
 	
 	void Awake () {
-		MENU_MANAGER.LANGUNAGE =  PlayerPrefs.GetInt("LANGUAGE");
+		MENU_MANAGER.LANGUAGE =  PlayerPrefs.GetInt("LANGUAGE");
 		
-				if (MENU_MANAGER.LANGUNAGE == 1)
+				if (MENU_MANAGER.LANGUAGE == 1)
 				{
 			gameObject.GetComponent<TextMesh>().text=""+RUS;
 				}
 				
-						if (MENU_MANAGER.LANGUNAGE == 0)
+						if (MENU_MANAGER.LANGUAGE == 0)
 						{
 			gameObject.GetComponent<TextMesh>().text=""+ENG;
 						}

@@ -381,9 +381,9 @@ public partial class MENU_MANAGER : MonoBehaviour {
 			QualitySettings.anisotropicFiltering = AnisotropicFiltering.Disable;
 		}
 		
-		LANGUNAGE = PlayerPrefs.GetInt ("LANGUAGE");
+		LANGUAGE = PlayerPrefs.GetInt ("LANGUAGE");
 		// ENG
-		if (LANGUNAGE == 0) {
+		if (LANGUAGE == 0) {
 			LANG_IMG.GetComponent<Image> ().sprite = ENG_LANG;
 			LANGUAGE_TEXT.text = "English";
 		}

@@ -66,17 +66,17 @@ public partial class MENU_MANAGER : MonoBehaviour
         AudioSource.PlayClipAtPoint(CLICK, Camera.main.transform.localPosition);
         // Raised before the toggle so that other code reading this flag can tell the player
         // changed language in this menu.
-        LANGUNAGE_CHANGED = 1;
+        LANGUAGE_CHANGED = 1;
         // Cycles 0 → 1 → 0, so only two languages exist; a stored value above 1 wraps to 0 on the
         // next press.
-        LANGUNAGE = LANGUNAGE + 1;
-        if (LANGUNAGE > 1)
+        LANGUAGE = LANGUAGE + 1;
+        if (LANGUAGE > 1)
         {
-            LANGUNAGE = 0;
+            LANGUAGE = 0;
         }
         // Saved before the labels change, so the stored choice matches the value tested below.
-        PlayerPrefs.SetInt("LANGUAGE", LANGUNAGE);
-        if (LANGUNAGE == 0)
+        PlayerPrefs.SetInt("LANGUAGE", LANGUAGE);
+        if (LANGUAGE == 0)
         {
             // Both language buttons, and their labels, are updated together so the two copies
             // never show different languages.

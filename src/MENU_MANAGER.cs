@@ -244,8 +244,8 @@ public partial class MENU_MANAGER : MonoBehaviour
 	/// without a reference to this menu.
 	/// </summary>
 	public static int loading___;
-	public static int LANGUNAGE;
-	public static int LANGUNAGE_CHANGED;
+	public static int LANGUAGE;
+	public static int LANGUAGE_CHANGED;
 	public static int VIBRATOR;
 	public static int FILTERING;
 	public static int WEATHER;

@@ -16,9 +16,9 @@ public class SOVET : MonoBehaviour {
 	// Range(0, 25) returns 0 to 24, so there are 25 possible tips.
 	TIP = UnityEngine.Random.Range (0, 25);
 
-		// The branch reads LANGUNAGE before it is reloaded from PlayerPrefs further down, so the
+		// The branch reads LANGUAGE before it is reloaded from PlayerPrefs further down, so the
 		// language chosen here is whatever was last set in memory.
-		if(MENU_MANAGER.LANGUNAGE == 1)
+		if(MENU_MANAGER.LANGUAGE == 1)
     	{
 	
 		// In Russian, when TIP is 3 the later block assigns text again and wins, so the Google
@@ -154,8 +154,8 @@ public class SOVET : MonoBehaviour {
 		}
 		}
 		
-		// If LANGUNAGE is neither 0 nor 1, text stays null.
-		if(MENU_MANAGER.LANGUNAGE == 0)
+		// If LANGUAGE is neither 0 nor 1, text stays null.
+		if(MENU_MANAGER.LANGUAGE == 0)
     	{
 	
 		if(TIP == 0)
@@ -284,15 +284,15 @@ public class SOVET : MonoBehaviour {
 		}
 		}
 		
-	// Reloading LANGUNAGE from PlayerPrefs here can change the language after the tip is already
+	// Reloading LANGUAGE from PlayerPrefs here can change the language after the tip is already
 	// chosen, and for any value other than 0 or 1 the label is left unchanged.
-	MENU_MANAGER.LANGUNAGE = PlayerPrefs.GetInt ("LANGUAGE");
-	if(MENU_MANAGER.LANGUNAGE == 1)
+	MENU_MANAGER.LANGUAGE = PlayerPrefs.GetInt ("LANGUAGE");
+	if(MENU_MANAGER.LANGUAGE == 1)
     {
     gameObject.GetComponent<Text>().text = text;
     }
 
-	if(MENU_MANAGER.LANGUNAGE == 0)
+	if(MENU_MANAGER.LANGUAGE == 0)
     {
     gameObject.GetComponent<Text>().text = text;
     }

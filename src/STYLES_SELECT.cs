@@ -123,7 +123,7 @@ public class STYLES_SELECT : MonoBehaviour {
 		if (ID == 0) {
 			NAME2.GetComponent<Text> ().text = "( 1/18 )";
 			// Language value 1 selects Russian, and any other value falls back to English.
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Черные двойные линии";
 			} else {
 				NAME.GetComponent<Text> ().text = "Black double Lines";
@@ -133,7 +133,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 1) {
 			NAME2.GetComponent<Text> ().text = "( 2/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Желтая магия";
 			} else {
 				NAME.GetComponent<Text> ().text = "Yellow Magic";
@@ -143,7 +143,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 2) {
 			NAME2.GetComponent<Text> ().text = "( 3/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Белые двойные линии";
 			} else {
 				NAME.GetComponent<Text> ().text = "White double Lines";
@@ -153,7 +153,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 3) {
 			NAME2.GetComponent<Text> ().text = "( 4/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Простой камуфляж";
 			} else {
 				NAME.GetComponent<Text> ().text = "Camo";
@@ -163,7 +163,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 4) {
 			NAME2.GetComponent<Text> ().text = "( 5/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Пустынный камуфляж";
 			} else {
 				NAME.GetComponent<Text> ().text = "Desert camo";
@@ -173,7 +173,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 5) {
 			NAME2.GetComponent<Text> ().text = "( 6/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Огненный череп";
 			} else {
 				NAME.GetComponent<Text> ().text = "Flaming skull";
@@ -183,7 +183,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 6) {
 			NAME2.GetComponent<Text> ().text = "( 7/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Голубые линии";
 			} else {
 				NAME.GetComponent<Text> ().text = "Blue Lines";
@@ -193,7 +193,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 7) {
 			NAME2.GetComponent<Text> ().text = "( 8/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Дрифт ПРО";
 			} else {
 				NAME.GetComponent<Text> ().text = "Drift PRO";
@@ -203,7 +203,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 8) {
 			NAME2.GetComponent<Text> ().text = "( 9/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Лесной камуфляж";
 			} else {
 				NAME.GetComponent<Text> ().text = "Forest camo";
@@ -213,7 +213,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 9) {
 			NAME2.GetComponent<Text> ().text = "( 10/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Дрифт стиль X";
 			} else {
 				NAME.GetComponent<Text> ().text = "Drift Works X";
@@ -223,7 +223,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 10) {
 			NAME2.GetComponent<Text> ().text = "( 11/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Вспышка";
 			} else {
 				NAME.GetComponent<Text> ().text = "Cyan Flash";
@@ -233,7 +233,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 11) {
 			NAME2.GetComponent<Text> ().text = "( 12/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Красный карантин";
 			} else {
 				NAME.GetComponent<Text> ().text = "Red quarantine";
@@ -243,7 +243,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 12) {
 			NAME2.GetComponent<Text> ().text = "( 13/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Фанк камуфляж";
 			} else {
 				NAME.GetComponent<Text> ().text = "Funk camo";
@@ -253,7 +253,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 13) {
 			NAME2.GetComponent<Text> ().text = "( 14/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Свободный стиль 89";
 			} else {
 				NAME.GetComponent<Text> ().text = "Freedom style 89";
@@ -263,7 +263,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 14) {
 			NAME2.GetComponent<Text> ().text = "( 15/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Ралли Стиль 1";
 			} else {
 				NAME.GetComponent<Text> ().text = "Rally Style 1";
@@ -273,7 +273,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 15) {
 			NAME2.GetComponent<Text> ().text = "( 16/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Ралли Стиль 2";
 			} else {
 				NAME.GetComponent<Text> ().text = "Rally Style 2";
@@ -283,7 +283,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 16) {
 			NAME2.GetComponent<Text> ().text = "( 17/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Ралли Стиль 3";
 			} else {
 				NAME.GetComponent<Text> ().text = "Rally Style 3";
@@ -293,7 +293,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 		if (ID == 17) {
 			NAME2.GetComponent<Text> ().text = "( 18/18 )";
-			if (MENU_MANAGER.LANGUNAGE == 1) {
+			if (MENU_MANAGER.LANGUAGE == 1) {
 				NAME.GetComponent<Text> ().text = "Стиль разработчика игры";
 			} else {
 				NAME.GetComponent<Text> ().text = "Game Developer Style";
@@ -317,7 +317,7 @@ public class STYLES_SELECT : MonoBehaviour {
 		// messages are kept in step by hand. For example, the "RACE7" check is paired with the
 		// text for level 6.
 		if (ID == 0 & PlayerPrefs.GetInt ("RACE7") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 6 уровень в режиме Чемпионат!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 6 in the championship!";
@@ -327,7 +327,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 1 & PlayerPrefs.GetInt ("RACE15") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 14 уровень в режиме Чемпионат!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 14 in the championship!";
@@ -337,7 +337,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 2 & PlayerPrefs.GetInt ("RACE27") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 26 уровень в режиме Чемпионат!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 26 in the championship!";
@@ -347,7 +347,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 3 & PlayerPrefs.GetInt ("RACE33") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 32 уровень в режиме Чемпионат!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 32 in the championship!";
@@ -357,7 +357,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 4 & PlayerPrefs.GetInt ("LEVEL5") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 4 уровень в режиме Парковка!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 4 in the Parking!";
@@ -367,7 +367,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 5 & PlayerPrefs.GetInt ("LEVEL15") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 14 уровень в режиме Парковка!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 14 in the Parking!";
@@ -377,7 +377,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 6 & PlayerPrefs.GetInt ("LEVEL23") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 22 уровень в режиме Парковка!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 22 in the Parking!";
@@ -387,7 +387,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 7 & PlayerPrefs.GetInt ("LEVEL35") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 34 уровень в режиме Парковка!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 34 in the Parking!";
@@ -397,7 +397,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 8 & PlayerPrefs.GetInt ("DRIFT11") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 10 уровень в режиме Дрифтинг!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 10 in the Drifting!";
@@ -407,7 +407,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 9 & PlayerPrefs.GetInt ("DRIFT23") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 22 уровень в режиме Дрифтинг!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 22 in the Drifting!";
@@ -417,7 +417,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 10 & PlayerPrefs.GetInt ("DRIFT35") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 34 уровень в режиме Дрифтинг!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 34 in the Drifting!";
@@ -427,7 +427,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 11 & PlayerPrefs.GetInt ("DRAG11") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 10 уровень в режиме Драг!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 10 in the Drag!";
@@ -437,7 +437,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 12 & PlayerPrefs.GetInt ("DRAG23") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 22 уровень в режиме Драг!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 22 in the Drag!";
@@ -447,7 +447,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 13 & PlayerPrefs.GetInt ("DRAG35") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 34 уровень в режиме Драг!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 34 in the Drag!";
@@ -457,7 +457,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 14 & PlayerPrefs.GetInt ("RALLY_RACE11") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 10 уровень в режиме Ралли!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 10 in the Rally!";
@@ -467,7 +467,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 15 & PlayerPrefs.GetInt ("RALLY_RACE23") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 22 уровень в режиме  Ралли!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 22 in the Rally!";
@@ -477,7 +477,7 @@ public class STYLES_SELECT : MonoBehaviour {
 
 
 		if (ID == 16 & PlayerPrefs.GetInt ("RALLY_RACE35") == 1) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите 34 уровень в режиме Ралли!";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete level 34 in the Rally!";
@@ -489,7 +489,7 @@ public class STYLES_SELECT : MonoBehaviour {
 		// The stored progress is a float, so anything below 99.9 keeps this cover shown. A missing
 		// key reads as 0 and also keeps it shown.
 		if (ID == 17 & PlayerPrefs.GetFloat ("PROGRESS") < 99.9f) {
-			if (MENU_MANAGER.LANGUNAGE == 1){
+			if (MENU_MANAGER.LANGUAGE == 1){
 				CLOSED_TEXT.GetComponent<Text> ().text = "Пройдите игру на 100% процентов";
 			} else {
 				CLOSED_TEXT.GetComponent<Text> ().text = "Complete 100% game progress";

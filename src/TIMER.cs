@@ -32,11 +32,11 @@ public class TIMER : MonoBehaviour {
 		if ( Application.loadedLevel != 3 &&  GAME_MANAGER.start__race_timer > 3.5f && STARTED == 1 && GAME_MANAGER.PARKOVKA_FINISH == 0 && GAME_MANAGER.PARKOVKA_FALIED == 0  )
 		sec += Time.deltaTime;	
 		
-		if ( MENU_MANAGER.LANGUNAGE == 1 ){
+		if ( MENU_MANAGER.LANGUAGE == 1 ){
 		   gameObject.GetComponent<Text>().text = "" + (int)sec + " секунд";  
 	    }
 		
-		if ( MENU_MANAGER.LANGUNAGE == 0 ){
+		if ( MENU_MANAGER.LANGUAGE == 0 ){
 		   gameObject.GetComponent<Text>().text = "" + (int)sec + " second";  
 	    }
 		

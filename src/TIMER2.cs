@@ -43,10 +43,10 @@ public class TIMER2 : MonoBehaviour {
 		if (sec <1) {
 			sec = 0;
 		}
-		if (MENU_MANAGER.LANGUNAGE == 1) {
+		if (MENU_MANAGER.LANGUAGE == 1) {
 			gameObject.GetComponent<Text>().text =""+ (int)sec + " секунд";
 		}
-		if (MENU_MANAGER.LANGUNAGE == 0) {
+		if (MENU_MANAGER.LANGUAGE == 0) {
 			gameObject.GetComponent<Text>().text =""+ (int)sec + " second";
 		}
 		if (RCCCarControllerV2.my_speed > 1 & STARTED == 0) {

@@ -25,10 +25,10 @@ public class TIMER3 : MonoBehaviour {
 			sec += (Time.deltaTime);
 		}
 		// 1 shows the Russian label and 0 the English one; other values leave the text unchanged.
-		if (MENU_MANAGER.LANGUNAGE == 1) {
+		if (MENU_MANAGER.LANGUAGE == 1) {
 			gameObject.GetComponent<Text>().text = ""+ (int)sec + " секунд";
 		}
-		if (MENU_MANAGER.LANGUNAGE == 0) {
+		if (MENU_MANAGER.LANGUAGE == 0) {
 			gameObject.GetComponent<Text>().text = ""+ (int)sec + " second";
 		}
 	}

@@ -52,10 +52,10 @@ public class MenuTests
 		PlayerPrefs.Save();
 
 		Scene.Start(firstLaunch: false);
-		log = Menu("get Menu.MENU_MANAGER.RATE_GAME_WIN.activeSelf\nget Menu.MENU_MANAGER.PROGRESS_TEXT.text\nget MENU_MANAGER.LANGUNAGE");
+		log = Menu("get Menu.MENU_MANAGER.RATE_GAME_WIN.activeSelf\nget Menu.MENU_MANAGER.PROGRESS_TEXT.text\nget MENU_MANAGER.LANGUAGE");
 		Assert.Contains("Menu.MENU_MANAGER.RATE_GAME_WIN.activeSelf = True", log);
 		Assert.Contains("Menu.MENU_MANAGER.PROGRESS_TEXT.text = 37.46%", log);
-		Assert.Contains("MENU_MANAGER.LANGUNAGE = 1", log);
+		Assert.Contains("MENU_MANAGER.LANGUAGE = 1", log);
 		Assert.Equal(2, PlayerPrefs.GetInt("PLAY_FIRST_TIME"));
 	}
 
