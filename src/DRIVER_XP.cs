@@ -43,7 +43,7 @@ public class DRIVER_XP : MonoBehaviour {
 	/// Static so other scripts can read the current upgrade levels; all four are reloaded from
 	/// PlayerPrefs in Awake.
 	/// </summary>
-	public static int SPEED_UPGARDE;
+	public static int SPEED_UPGRADE;
 	public static int ENGINE_UPGRADE;
 	public static int BRAKE_UPGRADE;
 	public static int STEER_UPGRADE;
@@ -63,7 +63,7 @@ public class DRIVER_XP : MonoBehaviour {
 		BUTTON_SHOW.SetActive (true);
 		XP_PANEL.SetActive (false);
 
-		SPEED_UPGARDE = PlayerPrefs.GetInt ("MAX_SPEED");
+		SPEED_UPGRADE = PlayerPrefs.GetInt ("MAX_SPEED");
 		ENGINE_UPGRADE = PlayerPrefs.GetInt ("ENGINE");
 		BRAKE_UPGRADE = PlayerPrefs.GetInt ("BRAKE");
 		STEER_UPGRADE = PlayerPrefs.GetInt ("STEER");
@@ -164,7 +164,7 @@ public class DRIVER_XP : MonoBehaviour {
 
 				// No level-up while all four stats are at 9; XP is also reset near full in that
 				// case below.
-				if (SPEED_UPGARDE < 9 || STEER_UPGRADE < 9 || ENGINE_UPGRADE < 9 || BRAKE_UPGRADE < 9) {
+				if (SPEED_UPGRADE < 9 || STEER_UPGRADE < 9 || ENGINE_UPGRADE < 9 || BRAKE_UPGRADE < 9) {
 
 			AudioSource.PlayClipAtPoint (LEVEL_UP, Camera.main.transform.localPosition);
 
@@ -172,7 +172,7 @@ public class DRIVER_XP : MonoBehaviour {
 					UPGRADE_PANEL_OK.SetActive (false);
 					CHK_UPGRADE = 0;
 
-					if(SPEED_UPGARDE<9){
+					if(SPEED_UPGRADE<9){
 						UP1.GetComponent<Button>().interactable = true;
 					} else {
 						UP1.GetComponent<Button>().interactable = false;
@@ -219,7 +219,7 @@ public class DRIVER_XP : MonoBehaviour {
 
 			// With every stat maxed, XP is reset before it reaches the 0.99 threshold, so the
 			// upgrade panel no longer appears.
-			if(XP_FLOAT > .98f && SPEED_UPGARDE > 8 && STEER_UPGRADE > 8 && ENGINE_UPGRADE > 8 && BRAKE_UPGRADE > 8){
+			if(XP_FLOAT > .98f && SPEED_UPGRADE > 8 && STEER_UPGRADE > 8 && ENGINE_UPGRADE > 8 && BRAKE_UPGRADE > 8){
 				XP_FLOAT = 0;
 			}
 		}
@@ -254,9 +254,9 @@ public class DRIVER_XP : MonoBehaviour {
 	/// buttons so only one stat can be picked per level.
 	/// </summary>
 	public void UPGRADE_SPEED(){
-		if(SPEED_UPGARDE<9){
-			SPEED_UPGARDE++;
-			PlayerPrefs.SetInt ("MAX_SPEED", SPEED_UPGARDE);
+		if(SPEED_UPGRADE<9){
+			SPEED_UPGRADE++;
+			PlayerPrefs.SetInt ("MAX_SPEED", SPEED_UPGRADE);
 		}
 		TXT_SPEED.SetActive (true);
 		TXT_ENGINE.SetActive (false);
@@ -337,34 +337,34 @@ public void SHOW_PANEL(){
 	/// outside 0 to 9 leave the bar as it is.
 	/// </summary>
 	public void UPDATE_PARAMS(){
-		if(SPEED_UPGARDE==0){
+		if(SPEED_UPGRADE==0){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .1f;
 		}
-		if(SPEED_UPGARDE==1){
+		if(SPEED_UPGRADE==1){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .2f;
 		}
-		if(SPEED_UPGARDE==2){
+		if(SPEED_UPGRADE==2){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .3f;
 		}
-		if(SPEED_UPGARDE==3){
+		if(SPEED_UPGRADE==3){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .4f;
 		}
-		if(SPEED_UPGARDE==4){
+		if(SPEED_UPGRADE==4){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .5f;
 		}
-		if(SPEED_UPGARDE==5){
+		if(SPEED_UPGRADE==5){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .6f;
 		}
-		if(SPEED_UPGARDE==6){
+		if(SPEED_UPGRADE==6){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .7f;
 		}
-		if(SPEED_UPGARDE==7){
+		if(SPEED_UPGRADE==7){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .8f;
 		}
-		if(SPEED_UPGARDE==8){
+		if(SPEED_UPGRADE==8){
 			SPEED_LINE.GetComponent <Image>().fillAmount = .9f;
 		}
-		if(SPEED_UPGARDE==9){
+		if(SPEED_UPGRADE==9){
 			SPEED_LINE.GetComponent <Image>().fillAmount = 1f;
 		}
 		if(ENGINE_UPGRADE==0){
