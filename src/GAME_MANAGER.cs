@@ -159,7 +159,7 @@ public class GAME_MANAGER : MonoBehaviour
 
 	public static int PARKOVKA_3_TIME_;
 
-	public static int RR;
+	public static int DRAG_TORQUE;
 
 	public GameObject PARKOVKA_1_ST;
 
@@ -237,7 +237,7 @@ public class GAME_MANAGER : MonoBehaviour
 		POLICE_LOAD = PlayerPrefs.GetInt("POLICE");
 
 
-		RR = UnityEngine.Random.Range (5000,10000);
+		DRAG_TORQUE = UnityEngine.Random.Range (5000,10000);
 
 		start__race_timer = 0f;
 

@@ -485,7 +485,7 @@ damageMultiplier = 30f;
 
 			if(Application.loadedLevel == 5)
 			{ CNTRL = 0;
-				engineTorque = GAME_MANAGER.RR ;
+				engineTorque = GAME_MANAGER.DRAG_TORQUE ;
 				}
 
 

@@ -104,7 +104,7 @@ public class ModeTests
 			+ GO + Speed(36) + "frames 30\nget Car.RCCCarControllerV2.currentGear\ncall Car.RCCCarControllerV2.SHIFT_UP\nset Nitro.RCCUIController.pressing true\n"
 			+ "frames 30\nget Car.RCCCarControllerV2.currentGear\nget Car.RCCCarControllerV2.boostInput\nget BOOST_BUTTON.BOOST_FILL\ntrigger stay Finish Car\nframes 2\nget TIMER3.sec");
 		Scene.Clean(log);
-		Assert.Equal(GAME_MANAGER.RR, Object.FindObjectOfType<RCCCarControllerV2>().engineTorque);
+		Assert.Equal(GAME_MANAGER.DRAG_TORQUE, Object.FindObjectOfType<RCCCarControllerV2>().engineTorque);
 		Assert.Equal(new[] { 0f, 1f }, log.Where(l => l.StartsWith("Car.RCCCarControllerV2.currentGear")).Select(l => float.Parse(l.Substring(37))));
 		Assert.Equal(6, Get(log, "Car.RCCCarControllerV2.boostInput"));
 		Assert.InRange(Get(log, "BOOST_BUTTON.BOOST_FILL"), 0.8f, 0.95f);
