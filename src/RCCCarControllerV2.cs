@@ -291,7 +291,7 @@ public static float	my_rpm;
 	//	***** Lights End *****
 
 	//	***** ShiftDetector Start ***** 
-public	static bool GEAR;
+public	static bool REVERSE;
 public static int CUR_GEAR;
 	//	***** ShiftDetector Start ***** 
 
@@ -1099,7 +1099,7 @@ brakeInput = 0f;
 			}
 
 
-GEAR = reverseGear;
+REVERSE = reverseGear;
 
 //////////////////////////////////////////////////////////////////
 if(DRIVER_XP.SET_PARAM == 1 )
@@ -1346,13 +1346,13 @@ if(skidSound.volume > 0 & my_speed <45 )
 				// cuts forward gas beyond 0.6 outside reverse.
 				if(DIRT_ZONE.GRAZZ &  my_speed > 12) {handbrakeInput = 2555;brakeInput = 255;
 
-				if(gasInput > 0.6 & !GEAR ){gasInput = 0;}	}
+				if(gasInput > 0.6 & !REVERSE ){gasInput = 0;}	}
 
 
 
 				if(IN_WATER == 1 &  my_speed > 20) { brakeInput = 95;
 
-					if(gasInput > 0.6 & !GEAR ){gasInput = 0;}	}
+					if(gasInput > 0.6 & !REVERSE ){gasInput = 0;}	}
 
 
 				

@@ -72,7 +72,7 @@ public class WATER_CONTROL : MonoBehaviour {
 			}
 			// A splash needs low height, speed above 10 and GEAR false; IN_WATER reports the
 			// result back to the car controller.
-			if (gameObject.transform.localPosition.y < 11.5f & RCCCarControllerV2.my_speed > 10 & RCCCarControllerV2.GEAR == false) {
+			if (gameObject.transform.localPosition.y < 11.5f & RCCCarControllerV2.my_speed > 10 & RCCCarControllerV2.REVERSE == false) {
 				RCCCarControllerV2.IN_WATER =1;
 				WATER_FX1.gameObject.GetComponent<AudioSource>().enabled = true;
 				WATER_FX1.GetComponent<ParticleEmitter>().emit = true;
