@@ -293,7 +293,7 @@ public static float	my_rpm;
 	//	***** ShiftDetector Start ***** 
 public	static bool REVERSE;
 public static int CUR_GEAR;
-	//	***** ShiftDetector Start ***** 
+	//	***** ShiftDetector End ***** 
 
 	//	***** Damage Start *****
 	public MeshFilter[] deformableMeshFilters;					//	Meshes must be deformed. Don't contain wheel meshes!

@@ -70,7 +70,7 @@ public class WATER_CONTROL : MonoBehaviour {
 				DIRT_FX4.GetComponent<ParticleEmitter>().emit = false;
 
 			}
-			// A splash needs low height, speed above 10 and GEAR false; IN_WATER reports the
+			// A splash needs low height, speed above 10 and REVERSE false; IN_WATER reports the
 			// result back to the car controller.
 			if (gameObject.transform.localPosition.y < 11.5f & RCCCarControllerV2.my_speed > 10 & RCCCarControllerV2.REVERSE == false) {
 				RCCCarControllerV2.IN_WATER =1;
