@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class BOOST_BUTTON : MonoBehaviour {
 
 public static float BOOST_FILL;
-public static int CHECK_REALTIME;
+public static int UNLOCKED;
 
 public GameObject AUDIO;
 public GameObject FX;
@@ -25,7 +25,7 @@ public GameObject FX2;
        }
        else
        {
-       CHECK_REALTIME = 1;
+       UNLOCKED = 1;
        }
 	  }
 	

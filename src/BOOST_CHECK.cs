@@ -9,7 +9,7 @@ public GameObject OBJ;
 
 	void LateUpdate () 
 	{
-		if(Time.frameCount % 300 == 0 && BOOST_BUTTON.CHECK_REALTIME == 1)
+		if(Time.frameCount % 300 == 0 && BOOST_BUTTON.UNLOCKED == 1)
 		{
 		OBJ.SetActive(true);
 		}

@@ -178,7 +178,7 @@ public partial class MENU_MANAGER : MonoBehaviour
 
         // This static is reset directly as well as through the saved keys, because it lives in
         // memory and would otherwise outlast the wipe for the rest of the session.
-        BOOST_BUTTON.CHECK_REALTIME = 0;
+        BOOST_BUTTON.UNLOCKED = 0;
         PlayerPrefs.SetInt("ZADANIE_1", 0);
         PlayerPrefs.SetInt("ZADANIE_2", 0);
         PlayerPrefs.SetInt("ZADANIE_3", 0);

@@ -1160,8 +1160,8 @@ public class MISSION_MANAGER : MonoBehaviour {
 		
 		public void CLOSE_ZADANIE_5_3 () {
 			
-			// Finishing job 5 sets a flag on BOOST_BUTTON in addition to the usual save.
-			BOOST_BUTTON.CHECK_REALTIME = 1;
+			// Finishing job 5 unlocks the boost in addition to the usual save.
+			BOOST_BUTTON.UNLOCKED = 1;
 			
 			BUSY_NOW = 0;
 			
