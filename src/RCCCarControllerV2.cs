@@ -2337,7 +2337,7 @@ PEREGREV.SHIFT = 3;}
 		if (speed > 50) {
 			// Drift angle is the rear right sideways slip above 50 km/h and 0 below;
 			// counter-steering adds it to steer input.
-			driftAngle = CorrespondingGroundHit.sidewaysSlip/1;
+			driftAngle = CorrespondingGroundHit.sidewaysSlip;
 		} else {
 			driftAngle = 0;
 		}
